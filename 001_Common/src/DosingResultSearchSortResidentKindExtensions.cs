@@ -1,0 +1,16 @@
+using System;
+using Velnelin.Fukuyakkun.V1.Shared.ResultSearch;
+
+namespace Common {
+    public static class DosingResultSearchSortResidentKindExtensions {
+        /// <summary>
+        /// Values not defined in the enum fall back to Dosing.
+        /// </summary>
+        public static DosingResultSearchSortResidentKind Validate(this DosingResultSearchSortResidentKind o) {
+            if (!Enum.IsDefined(typeof(DosingResultSearchSortResidentKind), o)) {
+                return DosingResultSearchSortResidentKind.Dosing;
+            }
+            return o;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Diagnostics;
+
+namespace Common
+{
+    public static class ViewBrowserHelper
+    {
+        public const string HelpTakingPointCreate =
+            "https://support.example/133/";
+
+        public const string HelpTakingPointCodeSettings =
+            "https://support.example/134/";
+
+        public static void Execute(string uri)
+        {
+            // On .NET Framework, a URL passed here opens through the shell in the default browser.
+            Process.Start(uri);
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.IO.Ports;
+using System.Threading;
+
+namespace Velnelin.Common.SerialControl
+{
+    public class PrefixSerial:AbstractSerial
+    {
+        protected override void NotifyThread()
+        {
+            StringBuilder sb = new StringBuilder();
+            while (true)
+            {
+                try
+                {
+                    if (mreExit.WaitOne(0) == true)
+                    {
+                        return;
+                    }
+                    // 受信データがキューにあれば処理する
+                    if (recvList.Count <= 0)
+                    {
+                        continue;
+                    }
+
+                    string recv = GetRecvData();
+                    Console.WriteLine("Recv[" + recv + "]");
+                    recv = recv.Replace(((char)0x02).ToString(), string.Empty);
+
+                    //JAHIS制御文字ETX(0x03)があったらそこまでをひとまとめに送付する
+                    if (recv.Contains((char)0x03) == true)
+                    {
+                        sb.Append(recv.Replace(((char)0x03).ToString(), string.Empty));
+                        string tmp = sb.ToString();
+                        sb.Clear();
+                        OnNotifyRecvEvent(tmp);
+                    }
+                    else
+                    {
+                        sb.Append(recv);
+                    }
+                }
+                catch (ThreadAbortException)
+                {
+                    Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " : Thread Abort");
+                    break;
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
+                finally
+                {
+                    Thread.Sleep(10);
+                }
+            }
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " : Thread Exit");
+        }
+    }
+}

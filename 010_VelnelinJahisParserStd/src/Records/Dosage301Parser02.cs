@@ -1,0 +1,9 @@
+namespace Velnelin.Jahis.Parser.Std.Records
+{
+    /// <summary>
+    /// TCONST-01レコードのパーサー“用法レコード”(รูปแบบการบันทึกวิธีการใช้ยา).
+    /// </summary>
+    internal class Dosage301Parser02 : Dosage301Parser01
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Velnelin.Jahis.Parser.Std.Records
+{
+    /// <summary>
+    /// TCONST-01レコードのパーサー“用法補足レコード”(รูปแบบการบันทึกคำย่อที่ใช้ในใบสั่งยา).
+    /// </summary>
+    internal class DosageSupplementary311Parser07 : DosageSupplementary311Parser06
+    {
+    }
+}

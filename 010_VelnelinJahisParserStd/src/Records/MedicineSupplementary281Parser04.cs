@@ -1,0 +1,9 @@
+namespace Velnelin.Jahis.Parser.Std.Records
+{
+    /// <summary>
+    /// TCONST-01レコードのパーサー“薬品補足レコード”(รูปแบบการบันทึกชื่อเสริม ในกรณีที่มีมากกว่า 1 ตัว).
+    /// </summary>
+    internal class MedicineSupplementary281Parser04 : MedicineSupplementary281Parser03
+    {
+    }
+}

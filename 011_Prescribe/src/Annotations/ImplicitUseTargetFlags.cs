@@ -1,0 +1,25 @@
+using System;
+
+namespace Prescribe.Annotations
+{
+    /// <summary>
+    /// Specify what is considered to be used implicitly for entities marked with
+    /// <see cref="MeansImplicitUseAttribute"/> or <see cref="UsedImplicitlyAttribute"/>
+    /// </summary>
+    [Flags]
+    public enum ImplicitUseTargetFlags
+    {
+        /// <summary>
+        /// Default equals Itself (1), so only the marked entity counts as used. WithMembers is 1 |
+        /// 2 = 3.
+        /// </summary>
+        Default = Itself,
+        Itself = 1,
+
+        /// <summary>Members of entity marked with attribute are considered used</summary>
+        Members = 2,
+
+        /// <summary>Entity marked with attribute and all its members considered used</summary>
+        WithMembers = Itself | Members
+    }
+}

@@ -1,0 +1,17 @@
+using Newtonsoft.Json;
+
+namespace WebService.Rest.Dto
+{
+    /// <summary>FDSと連携する従業員マスター情報登録クレンジング処理REST入力</summary>
+    public class FdsCleansingStaffRestInDto
+    {
+        #region プロパティ
+
+        /// <summary>FDSから取得した従業員の元データ</summary>
+        /// <remarks>JSONデータをAES暗号化+BASE64+GZIPしてある</remarks>
+        [JsonProperty("fdsApiDataSet")]
+        public string FdsApiDataSet { get; set; }
+
+        #endregion
+    }
+}

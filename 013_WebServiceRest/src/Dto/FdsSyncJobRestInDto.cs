@@ -1,0 +1,25 @@
+using System;
+
+using Newtonsoft.Json;
+
+namespace WebService.Rest.Dto
+{
+    /// <summary>FDSと連携する職種マスター情報更新取込処理の入力</summary>
+    public class FdsSyncJobRestInDto
+    {
+        #region プロパティ
+
+        /// <summary>FDSから取得した従業員の元データ</summary>
+        /// <remarks>JSONデータをAES暗号化+BASE64+GZIPしてある</remarks>
+        [JsonProperty("fdsApiDataSet")]
+        public string FdsApiDataSet { get; set; }
+
+        /// <summary>取得日時</summary>
+        /// <remarks>
+        /// 完了通知の通知日時として使用</remarks>
+        [JsonProperty("retrieveJst")]
+        public DateTimeOffset RetrieveJst { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,6 @@
+namespace WebService.Rest.Dto
+{
+    public class PlanReceiveListTrashRestOutDto : SuccessFlagBaseRestOutDto
+    {
+    }
+}

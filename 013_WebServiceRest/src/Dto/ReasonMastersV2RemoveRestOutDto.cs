@@ -1,0 +1,9 @@
+namespace WebService.Rest.Dto
+{
+    /// <summary>
+    /// 理由マスター編集画面 削除出力DTO
+    /// </summary>
+    public class ReasonMastersV2RemoveRestOutDto
+    {
+    }
+}

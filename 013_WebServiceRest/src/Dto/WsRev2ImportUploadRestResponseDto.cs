@@ -1,0 +1,11 @@
+using Velnelin.Fukuyakkun.DataModels.Fields;
+
+namespace WebService.Rest.Dto
+{
+	/// <summary>
+	/// Carries no fields; success is signalled by the response itself.
+	/// </summary>
+	public class WsRev2ImportUploadRestResponseDto
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using Velnelin.Fukuyakkun.DataModels.Fields;
+
+namespace WebService.Rest.Dto
+{
+	/// <summary>
+	/// Carries no fields; the outcome is read from the response status alone.
+	/// </summary>
+	public class WsRev2ImportZikikanManyJsonFileUploadRestResponseDto
+	{
+	}
+}

@@ -1,0 +1,94 @@
+namespace WebService {
+    /// <summary>
+    ///   ローカライズされた文字列などを検索するための、厳密に型指定されたリソース クラスです。
+    /// </summary>
+    // このクラスは StronglyTypedResourceBuilder クラスが ResGen
+    // または Visual Studio のようなツールを使用して自動生成されました。
+    // メンバーを追加または削除するには、.ResX ファイルを編集して、/str オプションと共に
+    // ResGen を実行し直すか、または VS プロジェクトをビルドし直します。
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resource {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal Resource() {
+        }
+        
+        /// <summary>
+        ///   このクラスで使用されているキャッシュされた ResourceManager インスタンスを返します。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("WebService.Resource", typeof(Resource).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   厳密に型指定されたこのリソース クラスを使用して、すべての検索リソースに対し、
+        ///   現在のスレッドの CurrentUICulture プロパティをオーバーライドします。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   「Communication to web service failed.」に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string WebServiceCommunicationException {
+            get {
+                return ResourceManager.GetString("WebServiceCommunicationException", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「The endpoint can not be found.」に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string WebServiceEndpointNotFoundException {
+            get {
+                return ResourceManager.GetString("WebServiceEndpointNotFoundException", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Web service other exception.」に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string WebServiceOtherException {
+            get {
+                return ResourceManager.GetString("WebServiceOtherException", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Received ended with error.」に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string WebServiceReceivedProcException {
+            get {
+                return ResourceManager.GetString("WebServiceReceivedProcException", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Web service return time out error.」に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string WebServiceTimeoutException {
+            get {
+                return ResourceManager.GetString("WebServiceTimeoutException", resourceCulture);
+            }
+        }
+    }
+}
