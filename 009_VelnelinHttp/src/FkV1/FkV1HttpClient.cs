@@ -282,8 +282,9 @@ namespace Velnelin.Http.FkV1
             var httpsPrefix = "https://";
             var trimAddress = baseAddress.Trim();
             
-            if (trimAddress.Length < httpsPrefix.Length ||
-                !trimAddress.StartsWith(httpsPrefix, StringComparison.OrdinalIgnoreCase))
+            // Only an address without a scheme gets the HTTPS prefix; one that names its scheme
+            // is kept as it is.
+            if (!trimAddress.Contains("://"))
             {
                 trimAddress = httpsPrefix + trimAddress;
             }
