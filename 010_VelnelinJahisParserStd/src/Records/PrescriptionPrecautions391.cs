@@ -1,5 +1,5 @@
 using Velnelin.Jahis.Parser.Std.Enums;
-using JahisRecord;
+using static Velnelin.Jahis.Parser.Std.Records.JahisRecord;
 using System;
 using System.Text.RegularExpressions;
 
