@@ -1,6 +1,5 @@
 using Velnelin.Common.Tools;
 using Velnelin.Fukuyakkun.DataModels.Fds;
-using Velnelin.Fukuyakkun.DataModels.Shared;
 using Velnelin.Fukuyakkun.DataModels.WebMethodDto;
 using System;
 

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Helper.Extension;
-using PrescribeCommon.Jahis.Helper;
 
 namespace PrescribeCommon.Jahis.Models
 {

@@ -1,5 +1,4 @@
 using System;
-using PrescribeCommon.Jahis.Helper;
 
 namespace PrescribeCommon.Jahis.Models
 {

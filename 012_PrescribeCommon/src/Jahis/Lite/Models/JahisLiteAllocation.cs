@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using PrescribeCommon.MedicineMasterAggregate.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-namespace Velnelin.Gallavia.DataModels.Fds
+namespace Velnelin.Fukuyakkun.DataModels.Fds
 {
     #region Usings
     using System;
