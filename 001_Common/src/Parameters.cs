@@ -6,6 +6,7 @@ using System.Linq;
 using Velnelin.Fukuyakkun.V1.Shared.ResultSearch;
 using PrescribeCommon.Jahis;
 using PrescribeCommon.Jahis.Lite.Models;
+using ConnectServerKind = Common.Const.WebServerKind;
 
 namespace Common
 {
@@ -23,10 +24,10 @@ namespace Common
 		public class JahisLiteParameter
 		{
 			// デフォルト値定数
-			public const RegisterType DefaultInitialRegisterType = RegisterType.WithHistoryUpdate;
+			public const RegisterType DefaultInitialRegisterType = RegisterType.LiteQrRead;
 			public const bool DefaultInitialIsAllocation = true;
-			public const JahisLiteExpireAllocation.ExpireAllocationKindEnum DefaultInitialFromKind = JahisLiteExpireAllocation.ExpireAllocationKindEnum.ResidentAllocation;
-			public const JahisLiteExpireAllocation.ExpireAllocationKindEnum DefaultInitialToKind = JahisLiteExpireAllocation.ExpireAllocationKindEnum.ResidentAllocation;
+			public const JahisLiteExpireAllocation.ExpireAllocationKindEnum DefaultInitialFromKind = JahisLiteExpireAllocation.ExpireAllocationKindEnum.Infinity;
+			public const JahisLiteExpireAllocation.ExpireAllocationKindEnum DefaultInitialToKind = JahisLiteExpireAllocation.ExpireAllocationKindEnum.Infinity;
 			public const bool DefaultIsNotifyFullNameMissMatch = true;
 			public const bool DefaultIsDeallocateOldAllocation = true;
 			public bool IsDeallocateOldAllocation = true;
@@ -158,9 +159,9 @@ namespace Common
 		[Serializable]
 		public class DosingResultListParameter
 		{
-			public DosingResultSearchSortKind SortKind { get; set; } = DosingResultSearchSortKind.ExecYmdHmDesc;
+			public DosingResultSearchSortKind SortKind { get; set; } = DosingResultSearchSortKind.ResultAt;
 			public bool IsSortFacilityGrouping { get; set; } = true;
-			public DosingResultSearchSortResidentKind SortResidentKind { get; set; } = DosingResultSearchSortResidentKind.FacilityUserId;
+			public DosingResultSearchSortResidentKind SortResidentKind { get; set; } = DosingResultSearchSortResidentKind.NameThenRoom;
 		}
 
 		/// <summary>
@@ -337,8 +338,8 @@ namespace Common
 					Id = Guid.NewGuid(),
 					Kind = kind,
 					BaseUrl = baseUrl,
-					ClientIdDp = rawClientId.CryptLocalMachine(),
-					ClientNameDp = rawClientName.CryptLocalMachine(),
+					ClientIdDp = DpapiHelper.CryptLocalMachine(rawClientId),
+					ClientNameDp = DpapiHelper.CryptLocalMachine(rawClientName),
 					LastConnectAt = lastConnectAt,
 				};
 			}
@@ -360,7 +361,7 @@ namespace Common
 			{
 				// Decrypting with the LocalMachine naming implies the stored value is tied to the
 				// machine it was written on.
-				return ClientIdDp.DecryptLocalMachine();
+				return DpapiHelper.DecryptLocalMachine(ClientIdDp);
 			}
 
 			/// <summary>
@@ -369,7 +370,7 @@ namespace Common
 			/// <returns></returns>
 			public string DecryptClientName()
 			{
-				return ClientNameDp.DecryptLocalMachine();
+				return DpapiHelper.DecryptLocalMachine(ClientNameDp);
 			}
 		}
 

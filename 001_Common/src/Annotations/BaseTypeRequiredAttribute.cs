@@ -1,5 +1,6 @@
 using System;
 using Common.Annotations;
+using JetBrains.Annotations;
 
 namespace Common.Annotations
 {

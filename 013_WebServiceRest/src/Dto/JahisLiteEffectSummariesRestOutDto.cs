@@ -82,18 +82,18 @@ namespace WebService.Rest.Dto
 						// and either date is DateTime.MinValue in that case.
 						return JahisLiteAllocationHelper.CalcTodayState(
 							AllocationCondition.ExpireAllocation,
-							AllocationCondition.FromExpireAllocationKind,
+							(JahisLiteExpireAllocation.ExpireAllocationKindEnum)AllocationCondition.FromExpireAllocationKind,
 							AllocationCondition.FromExpireDate,
-							AllocationCondition.ToExpireAllocationKind,
+							(JahisLiteExpireAllocation.ExpireAllocationKindEnum)AllocationCondition.ToExpireAllocationKind,
 							AllocationCondition.ToExpireDate
 						);
 					}
 					catch (NullReferenceException)
 					{
 						// Any NullReferenceException ends up here, including one raised inside
-						// CalcTodayState, so a summary without a condition is reported as In
+						// CalcTodayState, so a summary without a condition is reported as Alived
 						// rather than failing the whole list.
-						return JahisLiteAllocationTodayState.In;
+						return JahisLiteAllocationTodayState.Alived;
 					}
 				}
 			}

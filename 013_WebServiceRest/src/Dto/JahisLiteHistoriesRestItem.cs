@@ -49,7 +49,7 @@ namespace WebService.Rest.Dto
 		/// 適用区分
 		/// </summary>
 		[JsonProperty("allocationKind")]
-		public JahisLiteAllocationKind AllocationKind { get; set; } = JahisLiteAllocationKind.Common;
+		public JahisLiteAllocationKind AllocationKind { get; set; } = JahisLiteAllocationKind.Lump;
 
 		/// <summary>
 		/// 有効期限区分

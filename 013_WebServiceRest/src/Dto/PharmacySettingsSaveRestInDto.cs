@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using Velnelin.Fukuyakkun.DataModels;
 using Newtonsoft.Json;
+using WebMethodDto = Velnelin.Fukuyakkun.DataModels.WebMethodDto;
 
 namespace WebService.Rest.Dto
 {

@@ -1,7 +1,6 @@
 using Velnelin.Fukuyakkun;
 using Newtonsoft.Json;
 using System;
-using Velnelin.Fukuyakkun.DataModels.Plan;
 
 namespace WebService.Rest.Dto
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Velnelin.Fukuyakkun.DataModels.Dosing;
 
 namespace WebService.Rest.Dto
 {

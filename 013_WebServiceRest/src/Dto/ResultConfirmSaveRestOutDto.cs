@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Velnelin.Fukuyakkun.DataModels;
-using Velnelin.Fukuyakkun.DataModels.Dosing;
 
 namespace WebService.Rest.Dto
 {

@@ -1,7 +1,5 @@
 using System;
 using Velnelin.Fukuyakkun.DataModels;
-using Velnelin.Fukuyakkun.DataModels.Fields;
-using Velnelin.Fukuyakkun.V1.Shared.Extensions;
 
 namespace WebService.Rest.Dto
 {

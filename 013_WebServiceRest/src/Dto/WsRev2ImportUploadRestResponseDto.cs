@@ -1,4 +1,3 @@
-using Velnelin.Fukuyakkun.DataModels.Fields;
 
 namespace WebService.Rest.Dto
 {

@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using Velnelin.Fukuyakkun.DataModels.Fields;
 
 namespace WebService.Rest.Dto
 {

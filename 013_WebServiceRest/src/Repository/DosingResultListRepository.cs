@@ -5,8 +5,6 @@ using System.Linq;
 using System.Net.Http.Headers;
 using System.Threading;
 using System.Threading.Tasks;
-using Velnelin.PrescribeCommon.Common;
-using Velnelin.PrescribeCommon.Utils;
 using WebService.Rest.Config;
 using WebService.Rest.Dto;
 

@@ -18,7 +18,6 @@ using System.Threading.Tasks;
 
 */
 
-using Common.Extensions.System.Net.Velnelin;
 using PrescribeCommon;
 using WebService.Rest.Dto;
 

@@ -1,4 +1,3 @@
-using Common.Extensions.System.Net.Velnelin;
 using System;
 using System.Threading;
 using System.Threading.Tasks;

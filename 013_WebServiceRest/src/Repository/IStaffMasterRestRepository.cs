@@ -5,7 +5,6 @@
 
 */
 
-using Common.Extensions.System.Net.Velnelin;
 using System;
 using System.Threading;
 using System.Threading.Tasks;

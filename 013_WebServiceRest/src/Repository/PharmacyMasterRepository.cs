@@ -32,7 +32,7 @@ namespace WebService.Rest.Repository
             // outside any single facility.
             return await this.GetJsonAsync<PharmacyMasterGetListResponseDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/masters/pharmacies",
-                cx: cx);
+                cancellationToken: cx);
         }
 
         public async Task<BffRestResult<PharmacySettingsLoadRestOutDto>>
@@ -44,7 +44,7 @@ namespace WebService.Rest.Repository
             // means changing it in SavePharmacySettingsAsync too.
             return await this.GetJsonAsync<PharmacySettingsLoadRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/masters/pharmacies/{pharmacyId}",
-                cx: cx);
+                cancellationToken: cx);
         }
 
         public async Task<BffRestResult<PharmacySettingsSaveRestOutDto>>
@@ -70,7 +70,7 @@ namespace WebService.Rest.Repository
             // interchangeable.
             return await this.GetJsonAsync<PackingMachineSettingsReFleshRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/masters/pharmacies/{pharmacyId}/machines/settings/trigger/reFlesh",
-                cx: cx);
+                cancellationToken: cx);
         }
 
         public async Task<BffRestResult<PackagingMachineCreateRestOutDto>>
@@ -122,7 +122,7 @@ namespace WebService.Rest.Repository
             // facility in its route.
             return await this.GetJsonAsync<PharmacyAllowFacilitySettingsLoadRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/masters/pharmacies/{pharmacyId}/facilityAllocations/trigger/load",
-                cx: cx);
+                cancellationToken: cx);
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace WebService.Rest.Repository
         {
             return await this.GetJsonAsync<TakingPointMasterSettingsInitializeRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/{facilityId}/masters/takingPoints/trigger/initialize",
-                cx: cx);
+                cancellationToken: cx);
         }
 
         public async Task<BffRestResult<TakingPointMasterSettingsLoadRestOutDto>>
@@ -174,7 +174,7 @@ namespace WebService.Rest.Repository
 
             return await this.GetJsonAsync<TakingPointMasterSettingsLoadRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/{facilityId}/masters/takingPoints/trigger/load",
-                cx: cx, qs: qs);
+                cancellationToken: cx, queries: qs);
         }
 
         public async Task<BffRestResult<TakingPointMasterSettingsSaveRestOutDto>>
@@ -208,7 +208,7 @@ namespace WebService.Rest.Repository
         {
             return await this.GetJsonAsync<TakingPointCreateInitializeRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/{facilityId}/masters/takingPoints/trigger/createInitialize",
-                cx: cx);
+                cancellationToken: cx);
         }
 
         public async Task<BffRestResult<TakingPointMasterCreateRestOutDto>>
@@ -247,7 +247,7 @@ namespace WebService.Rest.Repository
         {
             return await this.GetJsonAsync<TakingPointMasterExportRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/{facilityId}/masters/takeTimings/trigger/export",
-                cx: cx);
+                cancellationToken: cx);
         }
 
         public async Task<BffRestResult<ApprovedResidentSettingsLoadRev2RestOutDto>>
@@ -265,7 +265,7 @@ namespace WebService.Rest.Repository
 
             return await this.GetJsonAsync<ApprovedResidentSettingsLoadRev2RestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/{facilityId}/masters/approvedPharmacyResidents/settings/trigger/loadRev2",
-                cx: cx, qs: qs);
+                cancellationToken: cx, queries: qs);
         }
 
         public async Task<BffRestResult<ApprovedResidentSettingsSaveRev2RestOutDto>>
@@ -299,7 +299,7 @@ namespace WebService.Rest.Repository
 
             return await this.GetJsonAsync<TakingPointCodeSettingsAllocationRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/{facilityId}/masters/takingPointCodes/settings/trigger/reFlesh",
-                cx: cx, qs: qs);
+                cancellationToken: cx, queries: qs);
         }
 
         public async Task<BffRestResult<TakingPointCodeSettingsAllocateRestOutDto>>

@@ -26,7 +26,7 @@ namespace WebService.Rest.Repository
             // staff id to the route.
             return await this.GetJsonAsync<StaffMastersLoadRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/{facilityId}/masters/staffs/trigger/load",
-                cx: cx);
+                cancellationToken: cx);
         }
 
         public async Task<BffRestResult<StaffMasterSettingsInitializeRestOutDto>>
@@ -38,7 +38,7 @@ namespace WebService.Rest.Repository
             // exist yet.
             return await this.GetJsonAsync<StaffMasterSettingsInitializeRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/{facilityId}/masters/staffs/settings/trigger/initialize",
-                cx: cx);
+                cancellationToken: cx);
         }
 
         public async Task<BffRestResult<StaffMasterSettingsLoadRestOutDto>> StaffMastersSettingsLoadAsync(
@@ -48,7 +48,7 @@ namespace WebService.Rest.Repository
         {
             return await this.GetJsonAsync<StaffMasterSettingsLoadRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/{facilityId}/masters/staffs/{staffId}/settings/trigger/load",
-                cx: cx);
+                cancellationToken: cx);
         }
 
         public async Task<BffRestResult<StaffMasterSettingsCreateRestOutDto>> StaffMastersSettingsCreateAsync(
@@ -245,7 +245,7 @@ namespace WebService.Rest.Repository
             // "staffs/accounts/roles".
             return await this.GetJsonAsync<StaffMasterAccountRolesRestOutDto>(
                 $"Dosing/Front/PcApps/api/v1/pc/facilities/{facilityId}/masters/staffs/accounts/roles",
-                cx: cx);
+                cancellationToken: cx);
         }
     }
 }
