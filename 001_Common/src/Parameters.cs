@@ -14,7 +14,7 @@ namespace Common
 	/// Process-wide settings holder reached through GetInstance; Load and Save serialize file
 	/// access with a single-count semaphore so one read or write runs at a time.
 	/// </summary>
-	public class Parameters
+	public partial class Parameters
 	{
 		/// <summary>
 		/// JAHIS Liteインポートの要求パラメータ
@@ -379,7 +379,7 @@ namespace Common
 		/// keep the initializer values shown here.
 		/// </summary>
 		[Serializable]
-		public class Param
+		public partial class Param
 		{
 			#region const
 

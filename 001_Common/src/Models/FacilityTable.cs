@@ -5,7 +5,7 @@ namespace Common.Models
     /// <summary>
     /// 施設
     /// </summary>
-    public class FacilityTable
+    public partial class FacilityTable
     {
         /// <summary>地区コード</summary>
         public int AreaCode { get; set; }

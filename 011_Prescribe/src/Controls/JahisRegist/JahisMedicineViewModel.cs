@@ -21,11 +21,11 @@ namespace Prescribe.Controls.JahisRegist
         public string MedicineCode { get; set; }
 
         /// <summary>
-        /// Falls back to None when RpViewModel or its edit view model is null, so this property
+        /// Falls back to Invalid when RpViewModel or its edit view model is null, so this property
         /// never throws on a missing parent.
         /// </summary>
         public ObjectEditState EditState
-            => RpViewModel?.ObjectEditState ?? ObjectEditState.None;
+            => RpViewModel?.ObjectEditState ?? ObjectEditState.Invalid;
 
         /// <summary>
         /// 詳細項目編集可能かどうか

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Prescribe.Config;
-using Prescribe.Annotations;
+using JetBrains.Annotations;
 using Velnelin.Fukuyakkun.DataModels;
 using PrescribeCommon;
-using PrescribeCommon.DataModels;
 using PrescribeCommon.Jahis;
 using PrescribeCommon.Jahis.Models;
 
@@ -43,11 +42,11 @@ namespace Prescribe.Controls.JahisRegist
         public string PrescriptionFacility { get; set; } = String.Empty;
         
         /// <summary>
-        /// Null-safe fallback to None. The CanEdit properties below still dereference
+        /// Null-safe fallback to Invalid. The CanEdit properties below still dereference
         /// JahisEditViewModel directly, so they need it set.
         /// </summary>
         public ObjectEditState ObjectEditState 
-            => JahisEditViewModel?.EditState ?? ObjectEditState.None;
+            => JahisEditViewModel?.EditState ?? ObjectEditState.Invalid;
 
 
         /// <summary>
@@ -227,11 +226,11 @@ namespace Prescribe.Controls.JahisRegist
                     {
                         switch (jahisEditViewModel.DosingTimeKindType)
                         {
-                            case DosingTimeSettingKind.Time:
+                            case DosingTimeSettingKind.TimeSet:
                                 // 服用時間が設定されていない場合、予定日から初期値を算出する
                                 viewModel.FromDate = PlanDateHelper.CalcDefaultFromDateWithTimeSet(jahisEditViewModel.PlanDate, r.JahisDoctorsPrescription.JahisDispense.DispenseDate);
                                 break;
-                            case DosingTimeSettingKind.Interval:
+                            case DosingTimeSettingKind.IntervalSet:
                                 // 服用時間間隔が設定されている場合、日付取得した日付をそのまま設定する
                                 viewModel.FromDate = PlanDateHelper.CalcDefaultFromDateWithIntervalSet(r.JahisDoctorsPrescription.JahisDispense.DispenseDate);
                                 break;

@@ -3,6 +3,7 @@ using Velnelin.Fukuyakkun.DataModels.Master;
 using PrescribeCommon.Jahis.Lite.Models;
 using PrescribeCommon.Jahis.Models;
 using PrescribeCommon.MedicineDataMart.Models;
+using Prescribe.Properties;
 using Prescribe.JahisLite.View.History;
 using System;
 using System.Collections.Generic;
@@ -11,6 +12,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WebService.Rest.Dto;
@@ -67,7 +69,7 @@ namespace Prescribe.DataMart.EffectSummary.Controls
             // this call stays first.
             InitializeComponent();
 
-            grid.SetRowHeight(30);
+            Common.DataGridViewHelper.SetRowHeight(grid, 30);
 
             // 実画像の設定入れないと画像なしのセルがわからなくなるのでこれ
             ((DataGridViewImageColumn)grid.Columns["isSameMedicineDataGridViewCheckBoxColumn"]).DefaultCellStyle.NullValue = null;
@@ -287,7 +289,7 @@ namespace Prescribe.DataMart.EffectSummary.Controls
         private void Grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // Clicks on the header row report row index -1. Only real cells go on.
-            if (!grid.HasCell(e.ColumnIndex, e.RowIndex))
+            if (!Common.DataGridViewHelper.HasCell(grid, e.ColumnIndex, e.RowIndex))
             {
                 return;
             }
@@ -325,7 +327,7 @@ namespace Prescribe.DataMart.EffectSummary.Controls
 
         private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (!grid.HasCell(e.ColumnIndex, e.RowIndex))
+            if (!Common.DataGridViewHelper.HasCell(grid, e.ColumnIndex, e.RowIndex))
             {
                 return;
             }
@@ -494,16 +496,16 @@ namespace Prescribe.DataMart.EffectSummary.Controls
                     switch (_allocationFilter)
                     {
                         case AllocationFilter.Alive:
-                            temp = temp.Where(x => x.TodayState == JahisLiteAllocationTodayState.Running || x.TodayState == JahisLiteAllocationTodayState.Prepare);
+                            temp = temp.Where(x => x.TodayState == JahisLiteAllocationTodayState.Alived || x.TodayState == JahisLiteAllocationTodayState.BeforeFrom);
                             break;
-                        // Dead is the complement of Alive: any state other than Running or
-                        // Prepare, including states added later.
+                        // Dead is the complement of Alive: any state other than Alived or
+                        // BeforeFrom, including states added later.
                         case AllocationFilter.Dead:
                             temp = temp.Where
                             (
-                                x => x.TodayState != JahisLiteAllocationTodayState.Running
+                                x => x.TodayState != JahisLiteAllocationTodayState.Alived
                                      &&
-                                     x.TodayState != JahisLiteAllocationTodayState.Prepare
+                                     x.TodayState != JahisLiteAllocationTodayState.BeforeFrom
                             );
                             break;
                     }
@@ -651,7 +653,7 @@ namespace Prescribe.DataMart.EffectSummary.Controls
                 {
                     View?.VisibleProgress();
 
-                    BffRestResult<JahisLiteEffectSummariesRestOutDto> result = await Repository.EffectSummariesAsync(facilityId, JahisMedicineCodeType.YJ, yjCode);
+                    BffRestResult<JahisLiteEffectSummariesRestOutDto> result = await Repository.EffectSummariesAsync(facilityId, JahisMedicineCodeType.Yj, yjCode, CancellationToken.None);
 
                     // A non-successful status returns silently with the cleared state; the count
                     // label then shows zero results.
@@ -760,12 +762,12 @@ namespace Prescribe.DataMart.EffectSummary.Controls
                         ExpireAllocation = m.AllocationCondition.ExpireAllocation,
                         From = new JahisLiteExpireAllocation
                         (
-                            m.AllocationCondition.FromExpireAllocationKind,
+                            (JahisLiteExpireAllocation.ExpireAllocationKindEnum)m.AllocationCondition.FromExpireAllocationKind,
                             m.AllocationCondition.FromExpireDate
                         ),
                         To = new JahisLiteExpireAllocation
                         (
-                            m.AllocationCondition.ToExpireAllocationKind,
+                            (JahisLiteExpireAllocation.ExpireAllocationKindEnum)m.AllocationCondition.ToExpireAllocationKind,
                             m.AllocationCondition.ToExpireDate
                         )
                     }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
@@ -11,7 +12,7 @@ using Prescribe.DataMart;
 using Prescribe.JahisLite.Helper;
 using Prescribe.JahisLite.View.Register;
 using Prescribe.JahisLite.View.Register.SubView;
-using Prescribe.JahisLite.View.Register.SubView.ExpireAllocationEditor;
+using static Prescribe.JahisLite.View.Register.SubView.ExpireAllocationEditor;
 using Prescribe.Properties;
 using PrescribeCommon;
 using PrescribeCommon.Jahis;
@@ -322,7 +323,7 @@ namespace Prescribe.JahisLite.View.History
 
         private async Task ReFleshAsync()
         {
-            var r = await _repository.BookHistoriesLoadAsync(_facilityId, _model.CalledResidentRowNo);
+            var r = await _repository.BookHistoriesLoadAsync(_facilityId, _model.CalledResidentRowNo, CancellationToken.None);
             // A failed status returns before ClearBook, so the previous list, detail pane and
             // permissions stay on screen; the repository behaviour built in the constructor is
             // what reports the HTTP failure to the user.
@@ -350,23 +351,22 @@ namespace Prescribe.JahisLite.View.History
         }
 
         /// <summary>
-        /// Untaken is always included. With the "valid only" button the mask is Untaken | Present;
-        /// otherwise it is Untaken | Other | Unexist. Future is in neither mask, so a Future row is
-        /// shown only if its value shares bits with one of these flags.
+        /// BeforeFrom is always included. With the "alive or before start" button the mask is
+        /// BeforeFrom | Alived; otherwise it is All, so every row is shown.
         /// </summary>
         public JahisLiteAllocationTodayState HistoryFilterFlags
         {
             get
             {
-                var flags = JahisLiteAllocationTodayState.Untaken;
+                var flags = JahisLiteAllocationTodayState.BeforeFrom;
                 if (historyFilterIsAliveOrBeforeFromRadioButton.Checked)
                 {
-                    flags |= JahisLiteAllocationTodayState.Present;
+                    flags |= JahisLiteAllocationTodayState.Alived;
                 }
                 else
                 {
                     // ひとまず、とりあえず、「なしの場合は全て」
-                    flags |= JahisLiteAllocationTodayState.Other | JahisLiteAllocationTodayState.Unexist;
+                    flags |= JahisLiteAllocationTodayState.All;
                 }
                 return flags;
             }
@@ -374,17 +374,17 @@ namespace Prescribe.JahisLite.View.History
 
         private static History Convert(JahisLiteHistoriesRestItem x)
         {
-            // An Invalidated end of the period becomes null, which the grid shows as "-" for From
+            // An Infinity end of the period becomes null, which the grid shows as "-" for From
             // and as unlimited for To, whatever ExpireDate holds.
             DateTime? ExpireDate(JahisLiteExpireAllocation a) =>
-                a.ExpireAllocationKind == JahisLiteExpireAllocation.ExpireAllocationKindEnum.Invalidated
+                a.ExpireAllocationKind == JahisLiteExpireAllocation.ExpireAllocationKindEnum.Infinity
                     ? default(DateTime?) : a.ExpireDate;
 
             return new History
             {
                 JahisInfoRowNo = x.JahisInfoRowNo,
                 JahisLiteAllocationRowNo = x.RowNo,
-                RegisterType = RegisterType.JahisLite,
+                RegisterType = RegisterType.LiteQrRead,
                 AllocationKind = x.AllocationKind,
                 RegisteredDateTime = x.RegisteredDateTime,
                 TodayState = x.TodayState,
@@ -409,7 +409,7 @@ namespace Prescribe.JahisLite.View.History
 
                 // Replies are not matched to the row that asked for them, so a slower reply for an
                 // earlier row can overwrite the detail pane after a later one.
-                var r = await _repository.BookLoadAsync(_facilityId, _model.CalledResidentRowNo, current.JahisInfoRowNo);
+                var r = await _repository.BookLoadAsync(_facilityId, _model.CalledResidentRowNo, current.JahisInfoRowNo, CancellationToken.None);
                 if (!r.IsSuccessfulStatusCode)
                 {
                     return;
@@ -514,7 +514,7 @@ namespace Prescribe.JahisLite.View.History
                 return;
             }
 
-            if (!dgv.HasCell(e.ColumnIndex, e.RowIndex))
+            if (!DataGridViewHelper.HasCell(dgv, e.ColumnIndex, e.RowIndex))
             {
                 return;
             }
@@ -529,14 +529,14 @@ namespace Prescribe.JahisLite.View.History
 
                 // Row colouring is hooked to this one column's formatting event, so it runs once
                 // per row as that cell is painted; removing or hiding the column would stop the
-                // grey marking of rows that are neither Present nor Future.
-                if (history.TodayState == JahisLiteAllocationTodayState.Present || history.TodayState == JahisLiteAllocationTodayState.Future)
+                // grey marking of rows that are neither Alived nor BeforeFrom.
+                if (history.TodayState == JahisLiteAllocationTodayState.Alived || history.TodayState == JahisLiteAllocationTodayState.BeforeFrom)
                 {
-                    dgv.Rows[e.RowIndex].SetRowColor(DataGridViewHelper.DefaultCellColor);
+                    DataGridViewHelper.SetRowColor(dgv.Rows[e.RowIndex], DataGridViewHelper.DefaultCellColor);
                 }
                 else
                 {
-                    dgv.Rows[e.RowIndex].SetRowColor(DataGridViewHelper.GrayCellColor);
+                    DataGridViewHelper.SetRowColor(dgv.Rows[e.RowIndex], DataGridViewHelper.GrayCellColor);
                 }
             }
             else if (columnName == nameof(FromDate))
@@ -575,7 +575,7 @@ namespace Prescribe.JahisLite.View.History
             {
                 VisibleToProgressLock();
 
-                var r = await _repository.ReportAsync(_facilityId, _model.CalledResidentRowNo, current.JahisInfoRowNo);
+                var r = await _repository.ReportAsync(_facilityId, _model.CalledResidentRowNo, current.JahisInfoRowNo, CancellationToken.None);
                 if (!r.IsSuccessfulStatusCode)
                 {
                     return;
@@ -652,7 +652,7 @@ namespace Prescribe.JahisLite.View.History
 
             // Only the AllocateButton column starts an edit; clicks on the check box column just
             // toggle Select through the binding.
-            if (dgv.ColumnName(e) != nameof(AllocateButton))
+            if (Dgv.ColumnName(dgv, e) != nameof(AllocateButton))
             {
                 return;
             }
@@ -682,19 +682,18 @@ namespace Prescribe.JahisLite.View.History
                 ToKind = history.Condition.To.ExpireAllocationKind,
                 AllocationRowNo = history.JahisLiteAllocationRowNo,
             };
-            // Future dates and invalidation are both disallowed here, and the editor starts at
-            // yesterday, which keeps an edited period from starting later than today from this
-            // screen.
+            // Old allocations are not released from this screen; the release date is left at
+            // yesterday, the editor's default.
             var conditionAllocationViewModel = new ExpireAllocationEditorViewModel(
                 default, string.Empty,
-                editAllocationViewModel: viewModel,
-                isAllowFuture: false,
-                initialDate: DateTime.Today.AddDays(-1));
+                condition: viewModel,
+                isOldDeallocate: false,
+                deallocateExpireToDate: DateTime.Today.AddDays(-1));
             using (var dialog = new ExpireAllocationSettingsForm(
                 conditionAllocationViewModel,
-                isCallByRegisterForm: false,
-                isAllowFuture: false,
-                isAllowInvalidate: false))
+                visibleOldDeallocation: false,
+                visibleQuantity: false,
+                isNew: false))
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {
@@ -719,7 +718,7 @@ namespace Prescribe.JahisLite.View.History
                         conditionAllocationViewModel.ToDate),
                 },
             };
-            var r = await _repository.SaveAllocationAsync(_facilityId, _model.CalledResidentRowNo, param);
+            var r = await _repository.SaveAllocationAsync(_facilityId, _model.CalledResidentRowNo, param, CancellationToken.None);
             if (!r.IsSuccessfulStatusCode)
             {
                 return;
@@ -792,7 +791,7 @@ namespace Prescribe.JahisLite.View.History
                     JahisInfoRowNo = h.JahisInfoRowNo,
                     AllocationRowNo = h.JahisLiteAllocationRowNo,
                 };
-                await _repository.RemoveAsync(_facilityId, _model.CalledResidentRowNo, param);
+                await _repository.RemoveAsync(_facilityId, _model.CalledResidentRowNo, param, CancellationToken.None);
             }
         }
 

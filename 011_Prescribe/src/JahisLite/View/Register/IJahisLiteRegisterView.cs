@@ -1,5 +1,3 @@
-using Prescribe.JahisLite.Interface;
-
 namespace Prescribe.JahisLite.View.Register
 {
     /// <summary>
@@ -41,10 +39,10 @@ namespace Prescribe.JahisLite.View.Register
         bool RemoveAuthentication();
 
         /// <summary>検索ダイアログを表示する</summary>
-        (bool, string, string, decimal, string) SearchDrug(string yjCode, string medicationName, decimal quantity, string quantityUnit);
+        (bool result, string medicineCode, string medicine, decimal dosage, string dosageUnit) SearchDrug(string yjCode, string medicationName, decimal quantity, string quantityUnit);
 
         /// <summary>通り名入力を表示する</summary>
-        (bool, string, int, string) ShowEditUsageDialog(string usage, int quantity, string quantityUnit);
+        (bool result, string usage, int dispensingQuantity, string dispensingUnit) ShowEditUsageDialog(string usage, int quantity, string quantityUnit);
 
         /// <summary>用法DataGridViewの選択データを取得する</summary>
         JahisLiteRegisterForm.JahisLiteRegisterUsageItemViewModel CurrentUsageItem();

@@ -1,7 +1,6 @@
 using Common;
 using Prescribe.JahisLite.View.Register.SubView;
-using Prescribe.JahisLite.View.Register.SubView.ExpireAllocationEditor;
-using PrescribeCommon.DataModels;
+using static Prescribe.JahisLite.View.Register.SubView.ExpireAllocationEditor;
 using PrescribeCommon.Jahis.Lite.Models;
 using System;
 using System.Collections.Generic;
@@ -33,12 +32,12 @@ namespace Prescribe.JahisLite.View.Register
                 return;
             }
 
-            var columnName = dataGridView.ColumnName(e);
+            var columnName = Dgv.ColumnName(dataGridView, e);
             if (columnName == nameof(this.SettingButtonColumn))
             {
-                // The allocation period can be edited only in normal call mode; in any other mode
+                // The allocation period can be edited only in register call mode; in any other mode
                 // the click is ignored.
-                if (this._viewModel.CurrentCallMode != CallMode.Normal)
+                if (this._viewModel.CurrentCallMode != CallMode.Register)
                 {
                     return;
                 }

@@ -5,16 +5,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PrescribeCommon.Jahis.Models;
-using Common.Util;
 using Prescribe.JahisLite.Helper;
-using Prescribe.JahisLite.View.MedicineList;
 using Common;
 using WebService.Rest.Dto;
 using PrescribeCommon.Jahis.Lite.Helper;
 using PrescribeCommon.Jahis.Lite.Models;
 using static PrescribeCommon.Jahis.Lite.Models.JahisLiteExpireAllocation;
-using Prescribe.Lib.Common;
-using Velnelin.Common.Tools.Win.Ex;
 
 
 namespace Prescribe.JahisLite.View.Register
@@ -789,12 +785,12 @@ namespace Prescribe.JahisLite.View.Register
             {
                 // Each returned History shares the same Condition instance as the source item
                 // rather than copying it. Every item, and its Condition, must be non-null. All
-                // items are marked as JahisQr regardless of how they were registered.
+                // items are marked as LiteQrRead regardless of how they were registered.
                 return list.Select(x => new History
                 {
                     JahisInfoRowNo = x.JahisInfoRowNo,
                     JahisLiteAllocationRowNo = x.RowNo,
-                    RegisterType = RegisterType.JahisQr,
+                    RegisterType = RegisterType.LiteQrRead,
                     RegisteredDateTime = x.RegisteredDateTime,
                     FromDate = GetExpireDateOrNull(x.Condition.From),
                     ToDate = GetExpireDateOrNull(x.Condition.To),
@@ -804,9 +800,9 @@ namespace Prescribe.JahisLite.View.Register
             }
             internal static DateTime? GetExpireDateOrNull(JahisLiteExpireAllocation a)
             {
-                // A kind of None means no limit on that side, so the stored date is ignored and
+                // A kind of Infinity means no limit on that side, so the stored date is ignored and
                 // null is returned. Every other kind yields the stored date.
-                if (a.ExpireAllocationKind == ExpireAllocationKindEnum.None)
+                if (a.ExpireAllocationKind == ExpireAllocationKindEnum.Infinity)
                     return null;
 
                 return a.ExpireDate;
@@ -1286,11 +1282,11 @@ namespace Prescribe.JahisLite.View.Register
             /// <summary>
             /// 訪問診療の服薬情報(JAHIS FORMAT!)に保存する情報登録区分
             /// </summary>
-            public override RegisterType CurrentRegisterType => RegisterType.JahisQr;
+            public override RegisterType CurrentRegisterType => RegisterType.LiteQrRead;
             /// <summary>
             /// 次に指定されるモード
             /// </summary>
-            public override RegisterType NextSwitchedMode => RegisterType.ManualInput;
+            public override RegisterType NextSwitchedMode => RegisterType.LiteManual;
             /// <summary>
             /// 医薬品情報一覧の手入力を許容するか否か。※ QR読取モードは参照のみの許容なので常に偽となる
             /// </summary>
@@ -1305,9 +1301,9 @@ namespace Prescribe.JahisLite.View.Register
             {
                 var i = new JahisInfo
                 {
-                    RegisterType = RegisterType.JahisQr,
+                    RegisterType = RegisterType.LiteQrRead,
                     ResidentRowNo = residentRowNo,
-                    EditState = ObjectEditState.None
+                    EditState = ObjectEditState.Invalid
                 };
                 i.LiteAllocation.ResidentRowNo = residentRowNo;
                 // The default condition is applied with a quantity of 0, because no medication is
@@ -1340,11 +1336,11 @@ namespace Prescribe.JahisLite.View.Register
             /// <summary>
             /// 訪問診療の服薬情報(JAHIS FORMAT!)に保存する情報登録区分
             /// </summary>
-            public override RegisterType CurrentRegisterType => RegisterType.ManualInput;
+            public override RegisterType CurrentRegisterType => RegisterType.LiteManual;
             /// <summary>
             /// 次に指定されるモード
             /// </summary>
-            public override RegisterType NextSwitchedMode => RegisterType.JahisQr;
+            public override RegisterType NextSwitchedMode => RegisterType.LiteQrRead;
             /// <summary>
             /// 利用者操作により各項目に手入力を許容するか否か
             /// </summary>
@@ -1363,7 +1359,7 @@ namespace Prescribe.JahisLite.View.Register
                 // have rows to type into.
                 var i = new JahisInfo
                 {
-                    RegisterType = RegisterType.ManualInput,
+                    RegisterType = RegisterType.LiteManual,
                     ResidentRowNo = residentRowNo,
                     EditState = ObjectEditState.Add
                 };

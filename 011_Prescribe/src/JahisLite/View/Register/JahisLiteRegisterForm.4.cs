@@ -1,5 +1,5 @@
 using Common;
-using Common.Parameters;
+using static Common.Parameters;
 using JetBrains.Annotations;
 using Velnelin.Common.Tools;
 using Velnelin.Fukuyakkun.DataModels;
@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WebService.Rest.Dto;
@@ -193,8 +194,8 @@ namespace Prescribe.JahisLite.View.Register
                 {
                     return CurrentRegisterType switch
                     {
-                        RegisterType.WithQr => View.CurrentUsageItem()?.DispenseFacility ?? string.Empty,
-                        RegisterType.ManualInput => EditState switch
+                        RegisterType.LiteQrRead => View.CurrentUsageItem()?.DispenseFacility ?? string.Empty,
+                        RegisterType.LiteManual => EditState switch
                         {
                          ObjectEditState.Add => ManualInputDispenseFacility,
                          _=> View.CurrentUsageItem()?.DispenseFacility ?? string.Empty
@@ -243,12 +244,12 @@ namespace Prescribe.JahisLite.View.Register
                 {
                     switch (CurrentRegisterType)
                     {
-                        case RegisterType.WithQr:
+                        case RegisterType.LiteQrRead:
                             var dispenseDate = View.CurrentUsageItem()?.DispenseDate ?? DateTime.MinValue;
                             // MinValue marks a row with no dispense date and is shown as blank
                             // rather than as the year 1.
                             return dispenseDate == DateTime.MinValue ? string.Empty : dispenseDate.ToLongDateString();
-                        case RegisterType.ManualInput:
+                        case RegisterType.LiteManual:
                             // In manual input mode the typed date is always shown, since
                             // ClearJahis sets it to today and it is never MinValue after clearing.
                             return _manualInputDispenseDate.ToLongDateString();
@@ -326,8 +327,8 @@ namespace Prescribe.JahisLite.View.Register
                 {
                     switch (EditState)
                     {
-                        // Unknown is treated as new before the other checks run.
-                        case ObjectEditState.Unknown:
+                        // Invalid is treated as new before the other checks run.
+                        case ObjectEditState.Invalid:
                             return Resource.WordOfNew;
                     }
                     // The checks pair row number with edit state: a new record has RowNo 0 and is
@@ -422,7 +423,7 @@ namespace Prescribe.JahisLite.View.Register
                     }
                     return CurrentCallMode switch
                     {
-                        CallMode.None => Properties.Settings.Default.JahisRegisteredSectionHeaderBackgroundColor,
+                        CallMode.Register => Properties.Settings.Default.JahisRegisteredSectionHeaderBackgroundColor,
                         CallMode.EditAllocationConditionOnly => Color.DarkGreen,
                         _ => Color.DarkGray
                     };
@@ -582,7 +583,7 @@ namespace Prescribe.JahisLite.View.Register
                 {
                     switch (value)
                     {
-                        case RegisterType.WithQr:
+                        case RegisterType.LiteQrRead:
                             // A new strategy object is created on every set, even for the same
                             // type, and only EditState is carried over, so anything else held by
                             // the old strategy is dropped here.
@@ -591,14 +592,14 @@ namespace Prescribe.JahisLite.View.Register
                                 EditState = _registerModeStrategy.EditState
                             };
                             break;
-                        case RegisterType.ManualInput:
+                        case RegisterType.LiteManual:
                             _registerModeStrategy = new ManualInputModeStrategy()
                             {
                                 EditState = _registerModeStrategy.EditState
                             };
                             break;
                         default:
-                            // Only WithQr and ManualInput are accepted; any other value, including
+                            // Only LiteQrRead and LiteManual are accepted; any other value, including
                             // one cast from the initial setting parameter, throws here.
                             throw new ArgumentOutOfRangeException(nameof(value), value, null);
                     }
@@ -637,7 +638,7 @@ namespace Prescribe.JahisLite.View.Register
             /// <summary>
             /// 画面上を初期化します。
             /// </summary>
-            void ClearJahis(RegisterType registerType = RegisterType.WithQr)
+            void ClearJahis(RegisterType registerType = RegisterType.LiteQrRead)
             {
                 // The strategy must be replaced before SetFromParameter and CreateJahisInfoEmpty
                 // run, because both the empty record and the edit state come from the current
@@ -703,7 +704,7 @@ namespace Prescribe.JahisLite.View.Register
                 }
 
                 // 氏名差異、警告指定
-                if (!ResidentViewModel.FullName.CompareFullName(JahisFullName))
+                if (!JahisHelper.CompareFullName(ResidentViewModel.FullName, JahisFullName))
                 {
                     View.NotifyWarning("入居者情報と薬剤情報の氏名が相違しています。"
                                        + Environment.NewLine
@@ -779,7 +780,7 @@ namespace Prescribe.JahisLite.View.Register
                 JahisFullName = ji.FullName;
                 // A MinValue birthday means none was recorded and is shown blank.
                 JahisBirthday = ji.Birthday == DateTime.MinValue ? string.Empty : ji.Birthday.ToLongDateString();
-                UsageList = ds(ji.JahisDispense).ToList();
+                UsageList = ToUsageItemViewModels(ji.JahisDispense).ToList();
             }
 
             /// <summary>
@@ -803,7 +804,7 @@ namespace Prescribe.JahisLite.View.Register
             {
                 // Only a new manually entered record is rebuilt from the input fields; every other
                 // case keeps the stored rows and copies only the allocation conditions.
-                if (CurrentRegisterType == RegisterType.ManualInput && EditState.IsAdd())
+                if (CurrentRegisterType == RegisterType.LiteManual && EditState.IsAdd())
                 {
                     return GetFromModelForManuaInputAdd();
                 }
@@ -814,7 +815,7 @@ namespace Prescribe.JahisLite.View.Register
             JahisInfo GetFromModelForManuaInputAdd()
             {
                 // 直接適用してしまうとデータ前回時があるので、元を汚さないために複製する。
-                var jahisInfo = CurrentJahisInfo.DeepCopy();
+                var jahisInfo = DeepCopyHelper.DeepCopy(CurrentJahisInfo);
                 var nowDate = DateTime.Now;
 
                 var lumpAllocation = LumpAllocation;
@@ -845,7 +846,7 @@ namespace Prescribe.JahisLite.View.Register
                     jahisInfo.FullName = JahisFullName;
                 }
 
-                if (CurrentRegisterType == RegisterType.ManualInput && EditState.IsAdd())
+                if (CurrentRegisterType == RegisterType.LiteManual && EditState.IsAdd())
                 {
                     JahisDoctorsPrescription? jdp;
                     try
@@ -935,7 +936,7 @@ namespace Prescribe.JahisLite.View.Register
             JahisInfo GetFromModelConditionCopy()
             {
                 // 直接適用してしまうとデータ前回時があるので、元を汚さないために複製する。
-                var jahisInfo = CurrentJahisInfo.DeepCopy();
+                var jahisInfo = DeepCopyHelper.DeepCopy(CurrentJahisInfo);
 
                 var lumpAllocation = LumpAllocation;
                 {
@@ -1068,7 +1069,7 @@ namespace Prescribe.JahisLite.View.Register
                         IsOldDeallocate = IsOldDeallocate,
                         OldDeallocateExpiredToDate = OldDeallocateExpireToDate,
                     };
-                    var result = await Repository.SaveAsync(CurrentFacilityId, jahisInfo.ResidentRowNo, inDto);
+                    var result = await Repository.SaveAsync(CurrentFacilityId, jahisInfo.ResidentRowNo, inDto, CancellationToken.None);
                     // The update event fires as soon as the service call returns, before the
                     // result is read, so the parent view is notified even if handling the result
                     // fails afterwards.

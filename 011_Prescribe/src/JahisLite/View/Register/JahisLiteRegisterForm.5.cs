@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
+using Prescribe.Properties;
 using Velnelin.Common.Tools;
 using Prescribe.Jahis;
 using PrescribeCommon;
@@ -110,18 +111,18 @@ namespace Prescribe.JahisLite.View.Register
                     return false;
                 }
 
-                // The state is set to Deleted before validation so the validator checks the record
+                // The state is set to Remove before validation so the validator checks the record
                 // as a deletion.
-                jahisInfo.EditState = ObjectEditState.Deleted;
+                jahisInfo.EditState = ObjectEditState.Remove;
                 try
                 {
                     var r = new JahisLiteValidater().Validate(jahisInfo);
                     // The update event is raised whether or not validation passes, so the view
                     // refreshes even when the deletion is refused.
                     View.OnUpdateEvent();
-                    if (!r.result)
+                    if (!r.valid)
                     {
-                        View.NotifyError(@"更新前の確認処理でエラーが発生しました。" + Environment.NewLine + @"・" + r.errorText);
+                        View.NotifyError(@"更新前の確認処理でエラーが発生しました。" + Environment.NewLine + @"・" + r.message);
                         return false;
                     }
 
@@ -138,11 +139,11 @@ namespace Prescribe.JahisLite.View.Register
                     {
                         return false;
                     }
-                    // Both the view-model state and the loaded record are marked Deleted only
+                    // Both the view-model state and the loaded record are marked Remove only
                     // after the server confirms, which keeps the screen from showing a deletion
                     // that did not happen.
-                    EditState = ObjectEditState.Deleted;
-                    CurrentJahisInfo.EditState = ObjectEditState.Deleted;
+                    EditState = ObjectEditState.Remove;
+                    CurrentJahisInfo.EditState = ObjectEditState.Remove;
                     return true;
                 }
                 catch (Exception exception)
@@ -281,10 +282,10 @@ namespace Prescribe.JahisLite.View.Register
                     return (result: false, histories: null);
                 }
 
-                // Only manually allocated entries are kept; entries of other allocation kinds
+                // Only lump allocations are kept; entries of other allocation kinds
                 // never appear in this history list.
                 var histories = historyResult.Result.Histories
-                    .Where(x => x.AllocationKind == JahisLiteAllocationKind.Manual)
+                    .Where(x => x.AllocationKind == JahisLiteAllocationKind.Lump)
                     .ToArray();
                 return (result: true, histories);
             }
@@ -331,14 +332,14 @@ namespace Prescribe.JahisLite.View.Register
                         case ParseJahisLiteResultType.Undefined:
                             View.NotifyError(Resource.JahisParserResultIsUndefinedMessage);
                             break;
-                        case ParseJahisLiteResultType.Success:
+                        case ParseJahisLiteResultType.NothingJahisInfo:
                             // A freshly parsed QR is treated as a new record, and the raw text is
                             // kept with it.
                             jahisInfo.EditState = ObjectEditState.Add;
                             jahisInfo.QrRawData = jahisQrText;
                             jahisInfo.RegisterType = CurrentRegisterType;
 
-                            jahisInfo.LiteAllocation.AllocationKind = JahisLiteAllocationKind.Manual;
+                            jahisInfo.LiteAllocation.AllocationKind = JahisLiteAllocationKind.Lump;
                             
                             //  既定値変更
                             var maxDosage = JahisHelper.MaxDosageQuantity(jahisInfo); // Qr量一覧の内、最も多い投与量を取得
@@ -359,10 +360,10 @@ namespace Prescribe.JahisLite.View.Register
                             var cautionMessage = string.Format(Resource.JahisParserRegisteredMessage, registerDateText);
                             View.NotifyWarning(cautionMessage);
                             break;
-                        case ParseJahisLiteResultType.ParseError:
+                        case ParseJahisLiteResultType.ParserFailed:
                             View.NotifyError(Resource.JahisParserErrorMessage ?? "");
                             break;
-                        case ParseJahisLiteResultType.SystemError:
+                        case ParseJahisLiteResultType.Error:
                             View.NotifyError(Resource.JahisParseSystemErrorMessage ?? "");
                             break;
                         case ParseJahisLiteResultType.OtherResident:
@@ -414,9 +415,9 @@ namespace Prescribe.JahisLite.View.Register
 
                     var jahisInfo = JsonNetHelper.FromJson<JahisInfo>(registeredResult.Result.DataJson);
                     JahisConverter.MapToObjectReferences(jahisInfo);
-                    // A record loaded from storage is marked Complete, which disables switching
+                    // A record loaded from storage is marked Exist, which disables switching
                     // the register mode.
-                    jahisInfo.EditState = ObjectEditState.Complete;;
+                    jahisInfo.EditState = ObjectEditState.Exist;;
                     
                     SetJahisInternal(jahisInfo);
                 }
@@ -456,7 +457,7 @@ namespace Prescribe.JahisLite.View.Register
             /// </summary>
             public bool CanExecuteSwitchRegisterType =>
                 _callModeStrategy.Mode == CallMode.Register &&
-                (CurrentJahisInfo.EditState == ObjectEditState.Add || CurrentJahisInfo.EditState == ObjectEditState.None);
+                (CurrentJahisInfo.EditState == ObjectEditState.Add || CurrentJahisInfo.EditState == ObjectEditState.Invalid);
 
 
             /// <summary>
@@ -537,7 +538,7 @@ namespace Prescribe.JahisLite.View.Register
             /// Dispense details can be edited only for a new manual-input record with a resident
             /// selected.
             /// </summary>
-            public bool CanExecuteEditDispense => CurrentRegisterType == RegisterType.ManualInput && EditState.IsAdd() && HasResident;
+            public bool CanExecuteEditDispense => CurrentRegisterType == RegisterType.LiteManual && EditState.IsAdd() && HasResident;
 
             public void ExecuteEditDispense(string dispenseFacility, DateTime dispenseDate)
             {
@@ -649,7 +650,7 @@ namespace Prescribe.JahisLite.View.Register
                     dialogResult.medicine, 
                     dialogResult.dosage, 
                     dialogResult.dosageUnit, 
-                    JahisMedicineCodeType.Label, 
+                    JahisMedicineCodeType.Yj, 
                     dialogResult.medicineCode)
                 {
                     UsageItemViewModel = usageItem

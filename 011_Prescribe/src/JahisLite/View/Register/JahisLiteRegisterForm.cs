@@ -1,16 +1,14 @@
 using Common;
 using Velnelin.Jahis.Parser.Std;
 using Velnelin.Jahis.Parser.Std.Records;
-using Velnelin.Jahis.Parser.Std.Records.Model;
 using PrescribeCommon.Jahis;
-using PrescribeCommon.Jahis.Helpers;
 using PrescribeCommon.Jahis.Lite;
 using PrescribeCommon.Jahis.Lite.Models;
 using PrescribeCommon.Jahis.Models;
 using Prescribe.Config;
-using Prescribe.JahisLite.Models;
+using Prescribe.Properties;
 using Prescribe.JahisLite.View.Register.SubView;
-using Prescribe.JahisLite.View.Register.SubView.ExpireAllocationEditor;
+using static Prescribe.JahisLite.View.Register.SubView.ExpireAllocationEditor;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -222,6 +220,8 @@ namespace Prescribe.JahisLite.View.Register
             // 登録情報指定
             _viewModel.SetEditCallMode(facilityId, residentRowNo, jahisInfoRowNo);
 
+            _facilityId = facilityId;
+
             InitializeComponent();
 
             InitializeSize();
@@ -265,7 +265,7 @@ namespace Prescribe.JahisLite.View.Register
 
                 // 期限フィルタ
                 historyFilterIsAllRadioButton.Tag = JahisLiteAllocationTodayState.All;
-                historyFilterIsAliveOrBeforeFromRadioButton.Tag = JahisLiteAllocationTodayState.AliveAfterToOrBeforeFrom;
+                historyFilterIsAliveOrBeforeFromRadioButton.Tag = JahisLiteAllocationTodayState.Alived | JahisLiteAllocationTodayState.BeforeFrom;
 
                 // ViewModelの初期化
                 _viewModel.Initialize(
@@ -373,6 +373,15 @@ namespace Prescribe.JahisLite.View.Register
 
         public void CloseForm() => Close();
 
+        /// <summary>
+        /// 履歴一覧をフィルター適用後のリストで再バインドする
+        /// </summary>
+        public void RebindHistory()
+        {
+            historyBindingSource.DataSource = _viewModel.FilterHistories;
+            historyBindingSource.ResetBindings(false);
+        }
+
         private async void SelectResidentButton_Click(object sender, EventArgs e)
         {
             try
@@ -411,7 +420,7 @@ namespace Prescribe.JahisLite.View.Register
         private void LumpAllocationSettingButton_Click(object sender, EventArgs e)
         {
             // 保存ボタン押下と他と合わせて保存を実行
-            InternalSettingsAndSave(_viewModel.EditState == ObjectEditState.New);
+            InternalSettingsAndSave(_viewModel.EditState == ObjectEditState.Add);
         }
 
         /// <summary>
@@ -837,7 +846,7 @@ namespace Prescribe.JahisLite.View.Register
             if (!(sender is DataGridView grid)) return;
             // Header cells (index -1) and out-of-range indexes are skipped before any row or
             // column is accessed.
-            if (!grid.HasCell(e.ColumnIndex, e.RowIndex)) return;
+            if (!DataGridViewHelper.HasCell(grid, e.ColumnIndex, e.RowIndex)) return;
 
             var columnName = grid.Columns[e.ColumnIndex].Name;
 
@@ -849,11 +858,11 @@ namespace Prescribe.JahisLite.View.Register
                 if (!(grid.Rows[e.RowIndex].DataBoundItem is History history)) return;
 
                 // 当日時点の状態に合わせて色分け
-                var grayRow = (history.TodayState == JahisLiteAllocationTodayState.Alive ||
+                var grayRow = (history.TodayState == JahisLiteAllocationTodayState.Alived ||
                                history.TodayState == JahisLiteAllocationTodayState.BeforeFrom) ?
                               DataGridViewHelper.DefaultCellColor :
                               DataGridViewHelper.GrayCellColor;
-                grid.Rows[e.RowIndex].SetRowColor(grayRow);
+                DataGridViewHelper.SetRowColor(grid.Rows[e.RowIndex], grayRow);
             }
             else if (columnName == nameof(FromDate))
             {

@@ -1,5 +1,4 @@
 using Common;
-using Prescribe.JahisLite.ControlExtension;
 using System;
 using System.Reflection;
 
@@ -187,7 +186,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
             this.saveButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Green;
             this.saveButton.BackgroundImage = (System.Drawing.Image)(resources.GetObject("saveButton.BackgroundImage"));
             this.saveButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.saveButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.saveButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.saveButton.DefaultBackgroundImage = (System.Drawing.Bitmap)(resources.GetObject("saveButton.DefaultBackgroundImage"));
             this.saveButton.DisabledBackgroundImage = (System.Drawing.Bitmap)(resources.GetObject("saveButton.DisabledBackgroundImage"));
             this.saveButton.FlatAppearance.BorderSize = 0;
@@ -208,10 +207,10 @@ namespace Prescribe.JahisLite.View.Register.SubView
             // closeButton
             // 
             this.closeButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("closeButton.ActiveBackgroundImage")));
-            this.closeButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.closeButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Gray;
             this.closeButton.BackgroundImage = (System.Drawing.Image)(resources.GetObject("closeButton.BackgroundImage"));
             this.closeButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.closeButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.closeButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.closeButton.DefaultBackgroundImage = (System.Drawing.Bitmap)(resources.GetObject("closeButton.DefaultBackgroundImage"));
             this.closeButton.DisabledBackgroundImage = (System.Drawing.Bitmap)(resources.GetObject("closeButton.DisabledBackgroundImage"));
             this.closeButton.FlatAppearance.BorderSize = 0;

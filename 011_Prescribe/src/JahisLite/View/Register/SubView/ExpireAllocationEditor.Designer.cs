@@ -333,10 +333,10 @@ namespace Prescribe.JahisLite.View.Register.SubView
             // calcToDateButton
             // 
             this.calcToDateButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("calcToDateButton.ActiveBackgroundImage")));
-            this.calcToDateButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.ACTIVE;
+            this.calcToDateButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
             this.calcToDateButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("calcToDateButton.BackgroundImage")));
             this.calcToDateButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.calcToDateButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+            this.calcToDateButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.calcToDateButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("calcToDateButton.DefaultBackgroundImage")));
             this.calcToDateButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("calcToDateButton.DisabledBackgroundImage")));
             this.calcToDateButton.FlatAppearance.BorderSize = 0;

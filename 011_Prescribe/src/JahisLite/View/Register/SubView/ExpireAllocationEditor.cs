@@ -289,7 +289,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
             #endregion
 
 
-            // Only Infinity and Date are accepted; None or any other value throws. A date the
+            // Only Infinity and Date are accepted; Unknown or any other value throws. A date the
             // picker rejects, such as one outside its MinDate or MaxDate range, falls back to
             // today.
             void ExpireBinding(RadioButton kindInfinity, RadioButton kindDate, DateTimePicker datePicker,
@@ -297,7 +297,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
             {
                 switch (expireAllocation)
                 {
-                    case JahisLiteExpireAllocation.ExpireAllocationKindEnum.None:
+                    case JahisLiteExpireAllocation.ExpireAllocationKindEnum.Unknown:
                         throw new ArgumentOutOfRangeException("bad allocation kind");
                     case JahisLiteExpireAllocation.ExpireAllocationKindEnum.Infinity:
                         kindInfinity.Checked = true;

@@ -78,7 +78,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
             // 
             this.SaveButton.ActiveBackgroundImage = ((Bitmap)(resources.GetObject("SaveButton.ActiveBackgroundImage")));
             this.SaveButton.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            this.SaveButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Main;
+            this.SaveButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
             this.SaveButton.BackgroundImage = ((Image)(resources.GetObject("SaveButton.BackgroundImage")));
             this.SaveButton.BackgroundImageLayout = ImageLayout.Stretch;
             this.SaveButton.CustomIcon = Common.ucCommandButton.IconType.None;
@@ -103,7 +103,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
             // 
             this.CloseButton.ActiveBackgroundImage = ((Bitmap)(resources.GetObject("CloseButton.ActiveBackgroundImage")));
             this.CloseButton.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Sub;
+            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Gray;
             this.CloseButton.BackgroundImage = ((Image)(resources.GetObject("CloseButton.BackgroundImage")));
             this.CloseButton.BackgroundImageLayout = ImageLayout.Stretch;
             this.CloseButton.CustomIcon = Common.ucCommandButton.IconType.None;

@@ -107,7 +107,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
             {
                 progress.VisibleToProcessing();
 
-                _loadedJahisInfo.EditState = PrescribeCommon.Jahis.ObjectEditState.Updated;
+                _loadedJahisInfo.EditState = PrescribeCommon.Jahis.ObjectEditState.Exist;
                 _loadedJahisInfo.LiteAllocation.Condition.ExpireAllocation = _model.IsAllocation;
                 _loadedJahisInfo.LiteAllocation.Condition.From.ExpireAllocationKind = _model.FromKind;
                 _loadedJahisInfo.LiteAllocation.Condition.From.ExpireDate = _model.FromDate.Date;
@@ -180,7 +180,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
             this.saveButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("saveButton.ActiveBackgroundImage")));
             this.saveButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.saveButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Main;
+            this.saveButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
             this.saveButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("saveButton.BackgroundImage")));
             this.saveButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.saveButton.CustomIcon = Common.ucCommandButton.IconType.None;
@@ -204,7 +204,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
             // closeButton
             // 
             this.closeButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("closeButton.ActiveBackgroundImage")));
-            this.closeButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Sub;
+            this.closeButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Gray;
             this.closeButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("closeButton.BackgroundImage")));
             this.closeButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.closeButton.CustomIcon = Common.ucCommandButton.IconType.None;

@@ -338,7 +338,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
             // closeButton
             // 
             this.closeButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("closeButton.ActiveBackgroundImage")));
-            this.closeButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.closeButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Gray;
             this.closeButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("closeButton.BackgroundImage")));
             this.closeButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.closeButton.CustomIcon = Common.ucCommandButton.IconType.None;

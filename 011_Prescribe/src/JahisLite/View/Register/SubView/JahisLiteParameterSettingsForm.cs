@@ -58,11 +58,11 @@ namespace Prescribe.JahisLite.View.Register.SubView
             // it as QR.
             switch ((PrescribeCommon.Jahis.RegisterType)jahisLiteParam.InitialRegisterType)
             {
-                case PrescribeCommon.Jahis.RegisterType.QrRead:
+                case PrescribeCommon.Jahis.RegisterType.LiteQrRead:
                     this.registerModeIsQrReadRadioButton.Checked = true;
                     break;
 
-                case PrescribeCommon.Jahis.RegisterType.ManualInput:
+                case PrescribeCommon.Jahis.RegisterType.LiteManual:
                     this.registerModeIsManualInputRadioButton.Checked = true;
                     break;
 
@@ -139,17 +139,17 @@ namespace Prescribe.JahisLite.View.Register.SubView
 
             if (this.registerModeIsQrReadRadioButton.Checked == true)
             {
-                jahisLiteParam.InitialRegisterType = (int)PrescribeCommon.Jahis.RegisterType.QrRead;
+                jahisLiteParam.InitialRegisterType = (int)PrescribeCommon.Jahis.RegisterType.LiteQrRead;
             }
             else if (this.registerModeIsManualInputRadioButton.Checked == true)
             {
-                jahisLiteParam.InitialRegisterType = (int)PrescribeCommon.Jahis.RegisterType.ManualInput;
+                jahisLiteParam.InitialRegisterType = (int)PrescribeCommon.Jahis.RegisterType.LiteManual;
             }
             else
             {
                 // This is reached only when neither button is checked, for example when the stored
                 // value matched no case in ToControl. In that case QR is saved.
-                jahisLiteParam.InitialRegisterType = (int)PrescribeCommon.Jahis.RegisterType.QrRead;
+                jahisLiteParam.InitialRegisterType = (int)PrescribeCommon.Jahis.RegisterType.LiteQrRead;
             }
 
             if (this.conditionStateIsEnabledRadioButton.Checked == true)

@@ -130,7 +130,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
             // CloseButton
             // 
             this.CloseButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.ActiveBackgroundImage")));
-            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.WhiteWithBlueBorder;
+            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Gray;
             this.CloseButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CloseButton.BackgroundImage")));
             this.CloseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.CloseButton.CustomIcon = Common.ucCommandButton.IconType.None;
