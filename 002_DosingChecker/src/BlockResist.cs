@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Velnelin.Common.Tools.LogOutput;
+using static Velnelin.Common.Tools.LogOutput;
 using DosingChecker.Config;
 using DosingChecker.Properties;
 using WebService.Rest.Config;
@@ -510,7 +510,7 @@ namespace DosingChecker
                     switch (ReadMode)
                     {
                         case Common.BlockRegistMode.Auto:
-                            ShowMessage(LogKind.Info, FromQrCompletedAtAutoInfo);
+                            ShowMessage(LogKind.Guidance, FromQrCompletedAtAutoInfo);
                             planDateIntervalComboBox.Enabled = true;
                             SetStatus(0, _statusOnColor); //開始日読取　完了
                             break;
@@ -519,7 +519,7 @@ namespace DosingChecker
                             quantityUpDownButton.Enabled = true; //数量入力を有効にする
                             planDateIntervalComboBox.Enabled = true;
                             button_Resist.Enabled = true;
-                            ShowMessage(LogKind.Info, FromQrCompletedAtQuantityInfo);
+                            ShowMessage(LogKind.Guidance, FromQrCompletedAtQuantityInfo);
                             SetStatus(0, _statusOnColor); //開始日読取　完了
                             break;
 
@@ -609,7 +609,7 @@ namespace DosingChecker
                     IntervalDay = intervalDay
                 };
 
-                var result = await _repository.PlanRegisterBlockAutoAsync(_facilityId, input);
+                var result = await _repository.PlanRegisterBlockAutoAsync(_facilityId, input, CancellationToken.None);
 
                 var content = result.Result;
                 SetRegisterResult(
@@ -650,7 +650,7 @@ namespace DosingChecker
                     IntervalDay = intervalDay
                 };
 
-                var result = await _repository.PlanRegisterBlockSemiAutoAsync(_facilityId, input);
+                var result = await _repository.PlanRegisterBlockSemiAutoAsync(_facilityId, input, CancellationToken.None);
 
                 var content = result.Result;
                 SetRegisterResult(
@@ -773,7 +773,7 @@ namespace DosingChecker
 
                 // ConfigureAwait(true) resumes on the UI thread, so the controls can be updated
                 // after the await.
-                var outputResult = await _repository.PlanRegisterBlockManualAsync(_facilityId, input).ConfigureAwait(true);
+                var outputResult = await _repository.PlanRegisterBlockManualAsync(_facilityId, input, CancellationToken.None).ConfigureAwait(true);
                 SetStatus(1, _statusOnColor); //開始日読取　完了
                 var output = outputResult.Result;
                 // If the HTTP status succeeds but output is null, this line throws. The exception
@@ -882,7 +882,7 @@ namespace DosingChecker
                 return;
             }
 
-            ShowMessage(LogKind.Info, target + "の服薬予定を登録しました。");
+            ShowMessage(LogKind.Guidance, target + "の服薬予定を登録しました。");
         }
 
         #region Public method
@@ -1302,11 +1302,11 @@ namespace DosingChecker
         {
             string appendMessage = "\r\n\r\n※ 本ダイアログ表示中は、新たにQRコードを読取ることはできません。";
 
-            // Info messages are only logged. Warnings and errors open a dialog when the setting is
+            // Guidance messages are only logged. Warnings and errors open a dialog when the setting is
             // on, and are only logged when it is off. Any other kind is dropped.
             switch (kind)
             {
-                case LogKind.Info:
+                case LogKind.Guidance:
                     log.Write(kind, ThisName + " " + message, true);
                     break;
 
@@ -1497,8 +1497,8 @@ namespace DosingChecker
             this.headerTitleLabel = new System.Windows.Forms.Label();
             this.detailLabel = new System.Windows.Forms.Label();
             this.buttonPanel = new System.Windows.Forms.Panel();
-            this.button_Resist = new DosingChecker.Common.ucCommandButton();
-            this.button_Cancel = new DosingChecker.Common.ucCommandButton();
+            this.button_Resist = new Common.ucCommandButton();
+            this.button_Cancel = new Common.ucCommandButton();
             this.status1Label = new System.Windows.Forms.Label();
             this.status2Label = new System.Windows.Forms.Label();
             this.status3Label = new System.Windows.Forms.Label();
@@ -1507,7 +1507,7 @@ namespace DosingChecker
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.SettingsButton = new DosingChecker.Common.ucCommandButton();
+            this.SettingsButton = new Common.ucCommandButton();
             this.inputPanel.SuspendLayout();
             this.modeFloatLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.quantityUpDownButton)).BeginInit();
@@ -1820,10 +1820,10 @@ namespace DosingChecker
             // button_Resist
             // 
             this.button_Resist.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Resist.ActiveBackgroundImage")));
-            this.button_Resist.BackgroundCustomImage = DosingChecker.Common.ucCommandButton.BackgroundColorType.Normal;
+            this.button_Resist.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Gray;
             this.button_Resist.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_Resist.BackgroundImage")));
             this.button_Resist.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button_Resist.CustomIcon = DosingChecker.Common.ucCommandButton.IconType.あなたが選択したカテゴリには管理用アイコンがありません;
+            this.button_Resist.CustomIcon = Common.ucCommandButton.IconType.None;
             this.button_Resist.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Resist.DefaultBackgroundImage")));
             this.button_Resist.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Resist.DisabledBackgroundImage")));
             this.button_Resist.FlatAppearance.BorderSize = 0;
@@ -1844,10 +1844,10 @@ namespace DosingChecker
             // button_Cancel
             // 
             this.button_Cancel.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Cancel.ActiveBackgroundImage")));
-            this.button_Cancel.BackgroundCustomImage = DosingChecker.Common.ucCommandButton.BackgroundColorType.White;
+            this.button_Cancel.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.button_Cancel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_Cancel.BackgroundImage")));
             this.button_Cancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button_Cancel.CustomIcon = DosingChecker.Common.ucCommandButton.IconType.あなたが選択したカテゴリには管理用アイコンがありません;
+            this.button_Cancel.CustomIcon = Common.ucCommandButton.IconType.None;
             this.button_Cancel.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Cancel.DefaultBackgroundImage")));
             this.button_Cancel.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Cancel.DisabledBackgroundImage")));
             this.button_Cancel.FlatAppearance.BorderSize = 0;
@@ -1964,10 +1964,10 @@ namespace DosingChecker
             // SettingsButton
             // 
             this.SettingsButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SettingsButton.ActiveBackgroundImage")));
-            this.SettingsButton.BackgroundCustomImage = DosingChecker.Common.ucCommandButton.BackgroundColorType.White;
+            this.SettingsButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.SettingsButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("SettingsButton.BackgroundImage")));
             this.SettingsButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.SettingsButton.CustomIcon = DosingChecker.Common.ucCommandButton.IconType.あなたが選択したカテゴリには管理用アイコンがありません;
+            this.SettingsButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.SettingsButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SettingsButton.DefaultBackgroundImage")));
             this.SettingsButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SettingsButton.DisabledBackgroundImage")));
             this.SettingsButton.FlatAppearance.BorderSize = 0;

@@ -218,7 +218,7 @@ namespace DosingChecker
                     if (dialog.ShowDialog() != DialogResult.OK)
                     {
                         string message = "接続先が定義されていない為、アプリケーションを終了します。";
-                        LogOutput.GetInstance().Write(LogOutput.LogKind.ERROR, "[起動処理] " + message, forceToFile: true);
+                        LogOutput.GetInstance().Write(LogOutput.LogKind.Error, "[起動処理] " + message);
                         MessageBox.Show(message, "服薬支援システム 起動エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
@@ -241,7 +241,7 @@ namespace DosingChecker
                     if (dialog.ShowDialog() != DialogResult.OK)
                     {
                         string message = "企業認証画面でキャンセル処理が行われたため、アプリケーションを終了します。";
-                        LogOutput.GetInstance().Write(LogOutput.LogKind.WARN, "[起動処理] " + message, forceToFile: true);
+                        LogOutput.GetInstance().Write(LogOutput.LogKind.Warning, "[起動処理] " + message);
                         return false;
                     }
                 }
@@ -260,7 +260,7 @@ namespace DosingChecker
                 if (login.ShowDialog() != DialogResult.OK)
                 {
                     string message = "ログイン画面でキャンセル処理が行われたため、アプリケーションを終了します。";
-                    LogOutput.GetInstance().Write(LogOutput.LogKind.WARN, "[起動処理] " + message, forceToFile: true);
+                    LogOutput.GetInstance().Write(LogOutput.LogKind.Warning, "[起動処理] " + message);
 
                     return false;
                 }

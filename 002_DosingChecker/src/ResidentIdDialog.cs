@@ -122,7 +122,7 @@ namespace DosingChecker
         {
             // イベント設定
             base.Init(
-                _lockAction: () =>
+                lockAction: () =>
                 {
                     grid.Enabled = false;
                     // While the form is locked, the button handlers are detached so that a click
@@ -130,7 +130,7 @@ namespace DosingChecker
                     saveButton.Click -= SaveButton_Click;
                     cancelButton.Click -= CancelButton_Click;
                 },
-                _unlockAction: () =>
+                unlockAction: () =>
                 {
                     grid.Enabled = true;
 
@@ -183,7 +183,7 @@ namespace DosingChecker
         /// </summary>
         private async Task LoadDataAsync()
         {
-            var response = await _repository.PatientCodeSettingsInitializeAsync(_facilityId, _residentRowNo);
+            var response = await _repository.PatientCodeSettingsInitializeAsync(_facilityId, _residentRowNo, CancellationToken.None);
 
             // When the HTTP status fails, the form stays open with an empty grid. The notify
             // behavior passed to the repository is what reports the status.
@@ -336,7 +336,7 @@ namespace DosingChecker
                 };
 
                 // 保存
-                var response = await _repository.PatientCodeSettingsSaveAsync(_facilityId, requestDto);
+                var response = await _repository.PatientCodeSettingsSaveAsync(_facilityId, requestDto, CancellationToken.None);
 
                 if (!response.IsSuccessfulStatusCode)
                 {
@@ -551,7 +551,7 @@ namespace DosingChecker
             cancelButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Gray;
             cancelButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("cancelButton.BackgroundImage");
             cancelButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            cancelButton.CustomIcon = Common.ucCommandButton.IconType.Cancel;
+            cancelButton.CustomIcon = Common.ucCommandButton.IconType.Close;
             cancelButton.DefaultBackgroundImage = (System.Drawing.Bitmap)resources.GetObject("cancelButton.DefaultBackgroundImage");
             cancelButton.DisabledBackgroundImage = (System.Drawing.Bitmap)resources.GetObject("cancelButton.DisabledBackgroundImage");
             cancelButton.FlatAppearance.BorderSize = 0;
@@ -578,7 +578,7 @@ namespace DosingChecker
             saveButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
             saveButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("saveButton.BackgroundImage");
             saveButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            saveButton.CustomIcon = Common.ucCommandButton.IconType.Save;
+            saveButton.CustomIcon = Common.ucCommandButton.IconType.Output;
             saveButton.DefaultBackgroundImage = (System.Drawing.Bitmap)resources.GetObject("saveButton.DefaultBackgroundImage");
             saveButton.DisabledBackgroundImage = (System.Drawing.Bitmap)resources.GetObject("saveButton.DisabledBackgroundImage");
             saveButton.FlatAppearance.BorderSize = 0;

@@ -15,7 +15,6 @@ using System.Net;
 using System.Net.Security;
 using System.Threading.Tasks;
 using Velnelin.Fukuyakkun.DataModels;
-using FukuyakkunV1;
 
 namespace DosingChecker.Contents
 {
@@ -244,7 +243,7 @@ namespace DosingChecker.Contents
         /// <param name="msg">ログメッセージ。</param>
         protected void LogWarning(string msg)
         {
-            LogWrite(LogOutput.LogKind.Alert, msg);
+            LogWrite(LogOutput.LogKind.Warning, msg);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
-using Common.Const;
+using static Common.Const;
 using Common.Models;
 using DosingChecker.Config;
 using DosingChecker.Controls;
@@ -372,15 +372,15 @@ namespace DosingChecker.Contents
             // recognised falls back to All.
             if (condition.SelectResultIndex == DosingResultSearchConditionNewControl.DosingResultKindSearchFilter.Type.NotResult.Id)
             {
-                param.CheckResultStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchResultStatusFilterKind.UnresolvedErrorNotResult;
+                param.CheckResultStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchResultStatusFilterKind.NotResult;
             }
             else if(condition.SelectResultIndex == DosingResultSearchConditionNewControl.DosingResultKindSearchFilter.Type.Ok.Id)
             {
-                param.CheckResultStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchResultStatusFilterKind.SucecssResult;
+                param.CheckResultStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchResultStatusFilterKind.ResultIsOk;
             }
             else if (condition.SelectResultIndex == DosingResultSearchConditionNewControl.DosingResultKindSearchFilter.Type.Ng.Id)
             {
-                param.CheckResultStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchResultStatusFilterKind.ErrorResult;
+                param.CheckResultStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchResultStatusFilterKind.ResultIsNg;
             }
             else
             {
@@ -390,15 +390,15 @@ namespace DosingChecker.Contents
             // Maps the status selection the same way; unrecognised values fall back to All.
             if (condition.SelectStatusIndex == StatusKind.Type.NonConfirm.Id)
             {
-                param.ConfirmStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchConfirmStatusFilterKind.UnconfirmStatus;
+                param.ConfirmStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchConfirmStatusFilterKind.NotConfirm;
             }
             else if (condition.SelectStatusIndex == StatusKind.Type.Confirm.Id)
             {
-                param.ConfirmStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchConfirmStatusFilterKind.ConfirmStatus;
+                param.ConfirmStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchConfirmStatusFilterKind.Confirmed;
             }
             else if (condition.SelectStatusIndex == StatusKind.Type.Approval.Id)
             {
-                param.ConfirmStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchConfirmStatusFilterKind.ApprovalStatus;
+                param.ConfirmStatus = Velnelin.Fukuyakkun.V1.Shared.ResultSearch.DosingResultSearchConfirmStatusFilterKind.Approved;
             }
             else
             {

@@ -555,10 +555,10 @@ namespace DosingChecker.Contents
             // 
             this.button_Approval.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Approval.ActiveBackgroundImage")));
             this.button_Approval.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_Approval.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Thick_Orange;
+            this.button_Approval.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.button_Approval.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_Approval.BackgroundImage")));
             this.button_Approval.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button_Approval.CustomIcon = Common.ucCommandButton.IconType.Composition;
+            this.button_Approval.CustomIcon = Common.ucCommandButton.IconType.Check;
             this.button_Approval.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Approval.DefaultBackgroundImage")));
             this.button_Approval.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Approval.DisabledBackgroundImage")));
             this.button_Approval.FlatAppearance.BorderSize = 0;
@@ -583,7 +583,7 @@ namespace DosingChecker.Contents
             // 
             this.button_Confirm.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Confirm.ActiveBackgroundImage")));
             this.button_Confirm.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_Confirm.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Thick_Purple;
+            this.button_Confirm.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
             this.button_Confirm.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_Confirm.BackgroundImage")));
             this.button_Confirm.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.button_Confirm.CustomIcon = Common.ucCommandButton.IconType.Check;
@@ -611,10 +611,10 @@ namespace DosingChecker.Contents
             // 
             this.button_ConfirmReset.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_ConfirmReset.ActiveBackgroundImage")));
             this.button_ConfirmReset.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_ConfirmReset.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Thick_Red;
+            this.button_ConfirmReset.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Red;
             this.button_ConfirmReset.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_ConfirmReset.BackgroundImage")));
             this.button_ConfirmReset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button_ConfirmReset.CustomIcon = Common.ucCommandButton.IconType.CrossMark;
+            this.button_ConfirmReset.CustomIcon = Common.ucCommandButton.IconType.Close;
             this.button_ConfirmReset.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_ConfirmReset.DefaultBackgroundImage")));
             this.button_ConfirmReset.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_ConfirmReset.DisabledBackgroundImage")));
             this.button_ConfirmReset.FlatAppearance.BorderSize = 0;
@@ -640,10 +640,10 @@ namespace DosingChecker.Contents
             // 
             this.button_CsvOutput.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_CsvOutput.ActiveBackgroundImage")));
             this.button_CsvOutput.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_CsvOutput.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Thick_White;
+            this.button_CsvOutput.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.button_CsvOutput.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_CsvOutput.BackgroundImage")));
             this.button_CsvOutput.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button_CsvOutput.CustomIcon = Common.ucCommandButton.IconType.FileSave;
+            this.button_CsvOutput.CustomIcon = Common.ucCommandButton.IconType.Output;
             this.button_CsvOutput.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_CsvOutput.DefaultBackgroundImage")));
             this.button_CsvOutput.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_CsvOutput.DisabledBackgroundImage")));
             this.button_CsvOutput.FlatAppearance.BorderSize = 0;
@@ -669,10 +669,10 @@ namespace DosingChecker.Contents
             // 
             this.button_addBlockReason.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_addBlockReason.ActiveBackgroundImage")));
             this.button_addBlockReason.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_addBlockReason.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Thick_White;
+            this.button_addBlockReason.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.button_addBlockReason.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_addBlockReason.BackgroundImage")));
             this.button_addBlockReason.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button_addBlockReason.CustomIcon = Common.ucCommandButton.IconType.Paste;
+            this.button_addBlockReason.CustomIcon = Common.ucCommandButton.IconType.Copy;
             this.button_addBlockReason.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_addBlockReason.DefaultBackgroundImage")));
             this.button_addBlockReason.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_addBlockReason.DisabledBackgroundImage")));
             this.button_addBlockReason.FlatAppearance.BorderSize = 0;
@@ -801,10 +801,10 @@ namespace DosingChecker.Contents
             // button_Clear
             // 
             this.button_Clear.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Clear.ActiveBackgroundImage")));
-            this.button_Clear.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Thick_White;
+            this.button_Clear.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.button_Clear.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_Clear.BackgroundImage")));
             this.button_Clear.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button_Clear.CustomIcon = Common.ucCommandButton.IconType.Paste;
+            this.button_Clear.CustomIcon = Common.ucCommandButton.IconType.Copy;
             this.button_Clear.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Clear.DefaultBackgroundImage")));
             this.button_Clear.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Clear.DisabledBackgroundImage")));
             this.button_Clear.FlatAppearance.BorderSize = 0;
@@ -825,10 +825,10 @@ namespace DosingChecker.Contents
             // button_Select
             // 
             this.button_Select.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Select.ActiveBackgroundImage")));
-            this.button_Select.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Thick_Purple;
+            this.button_Select.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
             this.button_Select.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_Select.BackgroundImage")));
             this.button_Select.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button_Select.CustomIcon = Common.ucCommandButton.IconType.Magnifier;
+            this.button_Select.CustomIcon = Common.ucCommandButton.IconType.Search;
             this.button_Select.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Select.DefaultBackgroundImage")));
             this.button_Select.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("button_Select.DisabledBackgroundImage")));
             this.button_Select.FlatAppearance.BorderSize = 0;
@@ -878,10 +878,10 @@ namespace DosingChecker.Contents
             // SettingsButton
             // 
             this.SettingsButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SettingsButton.ActiveBackgroundImage")));
-            this.SettingsButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Thick_White;
+            this.SettingsButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.SettingsButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("SettingsButton.BackgroundImage")));
             this.SettingsButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.SettingsButton.CustomIcon = Common.ucCommandButton.IconType.Paste;
+            this.SettingsButton.CustomIcon = Common.ucCommandButton.IconType.Copy;
             this.SettingsButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SettingsButton.DefaultBackgroundImage")));
             this.SettingsButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SettingsButton.DisabledBackgroundImage")));
             this.SettingsButton.FlatAppearance.BorderSize = 0;
@@ -903,10 +903,10 @@ namespace DosingChecker.Contents
             // DiagnosticsButton
             // 
             this.DiagnosticsButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("DiagnosticsButton.ActiveBackgroundImage")));
-            this.DiagnosticsButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Thick_White;
+            this.DiagnosticsButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.DiagnosticsButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("DiagnosticsButton.BackgroundImage")));
             this.DiagnosticsButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.DiagnosticsButton.CustomIcon = Common.ucCommandButton.IconType.Paste;
+            this.DiagnosticsButton.CustomIcon = Common.ucCommandButton.IconType.Copy;
             this.DiagnosticsButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("DiagnosticsButton.DefaultBackgroundImage")));
             this.DiagnosticsButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("DiagnosticsButton.DisabledBackgroundImage")));
             this.DiagnosticsButton.FlatAppearance.BorderSize = 0;
@@ -928,10 +928,10 @@ namespace DosingChecker.Contents
             // ShowStopErrorButton
             // 
             this.ShowStopErrorButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ShowStopErrorButton.ActiveBackgroundImage")));
-            this.ShowStopErrorButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Thick_White;
+            this.ShowStopErrorButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.ShowStopErrorButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ShowStopErrorButton.BackgroundImage")));
             this.ShowStopErrorButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.ShowStopErrorButton.CustomIcon = Common.ucCommandButton.IconType.Paste;
+            this.ShowStopErrorButton.CustomIcon = Common.ucCommandButton.IconType.Copy;
             this.ShowStopErrorButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ShowStopErrorButton.DefaultBackgroundImage")));
             this.ShowStopErrorButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ShowStopErrorButton.DisabledBackgroundImage")));
             this.ShowStopErrorButton.FlatAppearance.BorderSize = 0;

@@ -9,7 +9,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
-using DosingChecker.Annotations;
+using JetBrains.Annotations;
 using DosingChecker.Config;
 using DosingChecker.Share;
 using DosingChecker.SubView;
@@ -51,7 +51,7 @@ namespace DosingChecker.Contents
         private TakingPointRegisteredDialog.TimingItem[] _timingCaches;
         private bool _manyCodeSupportCaches;
 
-        public ScreenMode ScreenKind => ScreenMode.DosingTimeSetting;
+        public ScreenMode ScreenKind => ScreenMode.TakingPointMaster;
 
         #region バインド側クラス
         /// <summary>
@@ -2247,7 +2247,7 @@ namespace DosingChecker.Contents
             // PharmacySelectButton
             // 
             PharmacySelectButton.ActiveBackgroundImage = (Bitmap)resources.GetObject("PharmacySelectButton.ActiveBackgroundImage");
-            PharmacySelectButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.White;
+            PharmacySelectButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.None;
             PharmacySelectButton.BackgroundImage = (Image)resources.GetObject("PharmacySelectButton.BackgroundImage");
             PharmacySelectButton.BackgroundImageLayout = ImageLayout.Stretch;
             PharmacySelectButton.CustomIcon = ucCommandButton.IconType.None;
@@ -2382,7 +2382,7 @@ namespace DosingChecker.Contents
             // 
             CsvImportButton.ActiveBackgroundImage = (Bitmap)resources.GetObject("CsvImportButton.ActiveBackgroundImage");
             CsvImportButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            CsvImportButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.White;
+            CsvImportButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.None;
             CsvImportButton.BackgroundImage = (Image)resources.GetObject("CsvImportButton.BackgroundImage");
             CsvImportButton.BackgroundImageLayout = ImageLayout.Stretch;
             CsvImportButton.CustomIcon = ucCommandButton.IconType.None;
@@ -2409,7 +2409,7 @@ namespace DosingChecker.Contents
             // 
             CsvExportButton.ActiveBackgroundImage = (Bitmap)resources.GetObject("CsvExportButton.ActiveBackgroundImage");
             CsvExportButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            CsvExportButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.White;
+            CsvExportButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.None;
             CsvExportButton.BackgroundImage = (Image)resources.GetObject("CsvExportButton.BackgroundImage");
             CsvExportButton.BackgroundImageLayout = ImageLayout.Stretch;
             CsvExportButton.CustomIcon = ucCommandButton.IconType.None;
@@ -2435,7 +2435,7 @@ namespace DosingChecker.Contents
             // 
             ProofitLinkButton.ActiveBackgroundImage = (Bitmap)resources.GetObject("ProofitLinkButton.ActiveBackgroundImage");
             ProofitLinkButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            ProofitLinkButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.White;
+            ProofitLinkButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.None;
             ProofitLinkButton.BackgroundImage = (Image)resources.GetObject("ProofitLinkButton.BackgroundImage");
             ProofitLinkButton.BackgroundImageLayout = ImageLayout.Stretch;
             ProofitLinkButton.CustomIcon = ucCommandButton.IconType.None;
@@ -2500,7 +2500,7 @@ namespace DosingChecker.Contents
             // TimingMasterButton
             // 
             TimingMasterButton.ActiveBackgroundImage = (Bitmap)resources.GetObject("TimingMasterButton.ActiveBackgroundImage");
-            TimingMasterButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.White;
+            TimingMasterButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.None;
             TimingMasterButton.BackgroundImage = (Image)resources.GetObject("TimingMasterButton.BackgroundImage");
             TimingMasterButton.BackgroundImageLayout = ImageLayout.Stretch;
             TimingMasterButton.CustomIcon = ucCommandButton.IconType.None;

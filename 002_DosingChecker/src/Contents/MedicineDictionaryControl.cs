@@ -17,7 +17,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DosingCheckerMain;
 using WebService.Rest.Dto;
 using WebService.Rest.Repository;
 using static Prescribe.DataMart.Controls.DictionaryResultList;
@@ -40,7 +39,7 @@ namespace DosingChecker.Contents
         /// <summary>
         /// 画面の表示モード
         /// </summary>
-        public new ScreenMode ScreenKind => ScreenMode.医薬品辞書;
+        public new ScreenMode ScreenKind => ScreenMode.MedicineDictionary;
 
         /// <summary>
         /// Parameterless constructor leaves _repository null, so searches cannot run from an
@@ -146,7 +145,7 @@ namespace DosingChecker.Contents
                 dataMartTabPage.Visible = true;
                 // The usage tab page stays; only its content is shown, and only when the facility
                 // option is Availability.
-                effectSummaryForLiteControl.Visible = this._jahisOption == JahisOptionKind.Availability;
+                effectSummaryForLiteControl.Visible = this._jahisOption == JahisOptionKind.Lite;
 
                 // Log, View and Repository must be set on the usage control before any selection
                 // reaches it, since the designer leaves them null.
@@ -199,7 +198,7 @@ namespace DosingChecker.Contents
                         }
 
                         // 服用者情報のセット
-                        if (this._jahisOption == JahisOptionKind.Availability)
+                        if (this._jahisOption == JahisOptionKind.Lite)
                         {
                             // Patient usage is loaded right away only when its tab is in front;
                             // otherwise it is pooled through DoPool and loaded later by
@@ -255,7 +254,7 @@ namespace DosingChecker.Contents
 
                         this.dictionaryDetailViewer1.SetData(detail);
 
-                        if (this._jahisOption == JahisOptionKind.Availability)
+                        if (this._jahisOption == JahisOptionKind.Lite)
                         {
                             if (this.tab.SelectedTab == this.effectStandardTabPage)
                             {
@@ -406,7 +405,7 @@ namespace DosingChecker.Contents
             try
             {
                 // 薬情報一覧を取得し、セットします。
-                var list = (await DrugSearchFromRepository(DataMartDrugSearchType.GENERIC, genericLinkCode))
+                var list = (await DrugSearchFromRepository(DataMartDrugSearchType.GenericCode, genericLinkCode))
                     .Where(x => x.YjCode != ignoreYjCode)
                     .ToArray();
 
@@ -433,7 +432,7 @@ namespace DosingChecker.Contents
                 this.Lock();
                 this.VisibleToProcessing();
 
-                await this.Search(DataMartDrugSearchType.INPUT, this.searchKeywordTextBox.Text);
+                await this.Search(DataMartDrugSearchType.Keyword, this.searchKeywordTextBox.Text);
 
                 this.searchKeywordTextBox.Focus();
             }
@@ -460,7 +459,7 @@ namespace DosingChecker.Contents
                     this.Lock();
                     this.VisibleToProcessing();
 
-                    await this.Search(DataMartDrugSearchType.INPUT, this.searchKeywordTextBox.Text);
+                    await this.Search(DataMartDrugSearchType.Keyword, this.searchKeywordTextBox.Text);
                 }
             }
             finally
@@ -480,7 +479,7 @@ namespace DosingChecker.Contents
                 this.VisibleToProcessing();
                 this.Lock();
 
-                await this.Search(DataMartDrugSearchType.IDENTIFY, this.identifyingCodeTextBox.Text);
+                await this.Search(DataMartDrugSearchType.Code, this.identifyingCodeTextBox.Text);
 
                 this.identifyingCodeTextBox.Focus();
             }
@@ -506,7 +505,7 @@ namespace DosingChecker.Contents
                     this.VisibleToProcessing();
                     this.Lock();
 
-                    await this.Search(DataMartDrugSearchType.IDENTIFY, this.identifyingCodeTextBox.Text);
+                    await this.Search(DataMartDrugSearchType.Code, this.identifyingCodeTextBox.Text);
                 }
             }
             finally
@@ -524,7 +523,7 @@ namespace DosingChecker.Contents
         /// <returns>検索結果</returns>
         private async Task<IEnumerable<DrugListViewModel>> DrugSearchFromRepository(DataMartDrugSearchType type, string keyword)
         {
-            var result = await this._repository.DataMartDrugSearchAsync(type, keyword);
+            var result = await this._repository.DataMartDrugSearchAsync(type, keyword, System.Threading.CancellationToken.None);
 
             // A failed HTTP status returns an empty sequence with no dialog here; callers treat it
             // like zero hits.
@@ -535,7 +534,7 @@ namespace DosingChecker.Contents
 
             // A successful HTTP call with a non-success result kind shows the server's message as
             // a warning and also yields zero hits.
-            if (result.Result.ResultKind != DataMartDrugSearchResponseKind.SUCCESS)
+            if (result.Result.ResultKind != DataMartDrugSearchResponseKind.Success)
             {
                 this.ShowWarningDialog(result.Result.Message);
                 return Array.Empty<DrugListViewModel>();
@@ -551,7 +550,7 @@ namespace DosingChecker.Contents
         /// <param name="yjCode">薬剤識別コード</param>
         private async Task<DrugInfoViewModel> DrugInfoFromRepository(string yjCode)
         {
-            var result = await this._repository.DataMartDrugInfoAsync(DataMartDrugInfoType.DRUGINFO, yjCode);
+            var result = await this._repository.DataMartDrugInfoAsync(DataMartDrugInfoType.Yj, yjCode, System.Threading.CancellationToken.None);
 
             if (!result.IsSuccessfulStatusCode)
             {
@@ -559,7 +558,7 @@ namespace DosingChecker.Contents
             }
 
             // Same rule as the search: the server's message is shown and null is returned.
-            if (result.Result.ResultKind != DrugInfoResponseKind.SUCCESS)
+            if (result.Result.ResultKind != DrugInfoResponseKind.Found)
             {
                 this.ShowWarningDialog(result.Result.Message);
                 return null;
@@ -677,7 +676,7 @@ namespace DosingChecker.Contents
         private async void Tab_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Nothing to refresh unless the facility option is Availability.
-            if (this._jahisOption != JahisOptionKind.Availability)
+            if (this._jahisOption != JahisOptionKind.Lite)
             {
                 return;
             }

@@ -2,18 +2,8 @@ namespace DosingChecker.Contents
 {
     using Common;
     using Config;
-    using DataAccess;
-    using DataAccess.Dto;
-    using DataAccess.Entity;
-    using DosingChecker.Model;
     using DosingChecker.SubView.LabelSheet;
-    using Velnelin.Common.Dto.Auth.SystemModels;
-    using Velnelin.Common.Dto.Fukuyakkun;
-    using Velnelin.Common.Dto.Fukuyakkun.V12.FukuyakkunWebApi;
-    using Velnelin.Common.Dto.Fukuyakkun.V12.FukuyakkunWebApi.Domain;
     using Velnelin.Fukuyakkun.DataModels;
-    using Velnelin.Fukuyakkun.DataModels.Models;
-    using Velnelin.Fukuyakkun.V1.Shared.Auth;
     using Prescribe;
     using System;
     using System.Collections.Generic;
@@ -27,7 +17,7 @@ namespace DosingChecker.Contents
     using WebService.Rest.Dto.Shared;
     using WebService.Rest.Repository;
 
-    public partial class PlanControl : BaseContentControl, Velnelin.Fukuyakkun.V1.Shared.IContentControl
+    public partial class PlanControl : BaseContentControl, IContentControl
     {
         /// <returns>実行の成否</returns>
         private async Task<bool> DataUpdateAsync(ResidentBindModel resident, bool isReFlesh)
@@ -91,7 +81,7 @@ namespace DosingChecker.Contents
             };
             // This call is made even when all three lists are empty, as the existing comment
             // requires.
-            var result = await _repository.PlanByResidentSaveAsync(CurrentFacilityId, resident.ResidentId, param);
+            var result = await _repository.PlanByResidentSaveAsync(CurrentFacilityId, resident.ResidentId, param, System.Threading.CancellationToken.None);
             // The server's user message is shown whenever the result reports failure, but a bad
             // HTTP status alone returns false without a dialog.
             if (!result.Result.IsSuccess)
@@ -517,7 +507,7 @@ namespace DosingChecker.Contents
                             MachineCode = x.Value,
                         }).ToArray(),
                     };
-                    var result = await _repository.PlanByResidentPrintPatientCodesAsync(CurrentFacilityId, _currentResident.Resident.ResidentId, param);
+                    var result = await _repository.PlanByResidentPrintPatientCodesAsync(CurrentFacilityId, _currentResident.Resident.ResidentId, param, System.Threading.CancellationToken.None);
                     // 取得した利用者コードが見つからない場合は、入居者コードを使用するのでnullになる
                     var restRet = result.Result.Items;
                     return planList.Select(p =>
@@ -555,7 +545,7 @@ namespace DosingChecker.Contents
                             MachineCode = x.Value,
                         }).ToArray(),
                     };
-                    var result = await _repository.PlanByResidentPrintPatientCodesAsync(CurrentFacilityId, _currentResident.Resident.ResidentId, param);
+                    var result = await _repository.PlanByResidentPrintPatientCodesAsync(CurrentFacilityId, _currentResident.Resident.ResidentId, param, System.Threading.CancellationToken.None);
                     // 取得した利用者コードが見つからない場合は、入居者コードを使用するのでnullになる
                     var restRet = result.Result.Items;
 

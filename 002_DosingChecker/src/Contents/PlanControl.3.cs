@@ -1,15 +1,12 @@
 using System.Runtime.InteropServices;
 using Common;
-using DosingChecker.Setting;
 using DosingChecker.SubView;
 using DosingChecker.SubView.Proofit;
-using Velnelin.Common.Models;
 using Velnelin.Common.Tools;
 using Velnelin.Fukuyakkun.DataModels;
 using PrescribeCommon;
 using WebService.Rest.Config;
 using WebService.Rest.Dto.Shared;
-using WebService.Rest.Handler.PlanByResident;
 
 namespace DosingChecker.Contents
 {
@@ -20,10 +17,9 @@ namespace DosingChecker.Contents
     using System.Windows.Forms;
     using DosingChecker.Config;
     using JetBrains.Annotations;
-    using WebService.Rest.Dto.PlanByResidentInitializeRestOutDto;
+    using static WebService.Rest.Dto.PlanByResidentInitializeRestOutDto;
     using Prescribe.JahisLite.View.History;
     using Prescribe.JahisLite.View.Register;
-    using WebService.Rest.Dto.PotionsInitializeRestOut;
     
 
     public partial class PlanControl : BaseContentControl, IContentControl
@@ -240,7 +236,7 @@ namespace DosingChecker.Contents
                     this.VisibleToProcessing();
 
                     // Reloads with the last date range used, so the view keeps its period.
-                    await ReFleshPlanGridAsync(resident, _lastSelectDataFrom, _lastSelectDataTo);
+                    await ReFleshPlanGridAsync(resident, _lastSelectDataFrom, _lastSelectDataTo, true);
                 }
                 finally
                 {
@@ -507,7 +503,7 @@ namespace DosingChecker.Contents
             // QR codes are never handled twice.
             RemoveQrCodeReceiveEvent();
 
-            EventDelegate.ReceiveQrCodeEvent += EventDelegateOnReceiveQrCodeEvent;
+            EventDelegate.ReceiveQrCodeEvent += EntryPlanQrCodeRead;
         }
 
         private void RemoveQrCodeReceiveEvent()
@@ -517,7 +513,7 @@ namespace DosingChecker.Contents
             // attached does nothing.
             for (int i = 0; i < 5; i++)
             {
-                EventDelegate.ReceiveQrCodeEvent -= EventDelegateOnReceiveQrCodeEvent;
+                EventDelegate.ReceiveQrCodeEvent -= EntryPlanQrCodeRead;
             }
         }
         
@@ -584,7 +580,7 @@ namespace DosingChecker.Contents
                 try
                 {
                     // 編集掛かりのデータ保存
-                    await DataUpdateIfConfirmedAsync(_currentResident?.Resident, compulsion: false);
+                    await DataUpdateIfConfirmedAsync(_currentResident?.Resident, isReFlesh: false);
                 }
                 finally
                 {
@@ -603,7 +599,7 @@ namespace DosingChecker.Contents
                 this.ClearPlanAllCell(resident.ResidentId);
 
                 UpdateLatestSelectDate();
-                await ReFleshPlanGridAsync(resident, _lastSelectDataFrom, _lastSelectDataTo);
+                await ReFleshPlanGridAsync(resident, _lastSelectDataFrom, _lastSelectDataTo, true);
 
                 return;
 
@@ -657,10 +653,9 @@ namespace DosingChecker.Contents
         /// <param name="residents">入居者情報のリスト</param>
         private void ReloadResidentList([NotNull]ResidentRestItem[] residents, [NotNull]Hospitalization[] hospitalizations)
         {
-            // Each model gets its index in the received order plus one, before sorting; the first
-            // resident from the service gets 1.
+            // Each model carries the resident's row number from the service.
             var resArray = residents
-                .Select((x, idx) => new ResidentBindModel(x, idx + 1))
+                .Select(x => new ResidentBindModel(x))
                                 .OrderBy(x => x.Room)
                                 .ThenBy(x => x.LastNamePhonetic)
                                 .ThenBy(x => x.FirstNamePhonetic)
@@ -788,10 +783,10 @@ namespace DosingChecker.Contents
                 var resident = _currentResident?.Resident;
 
                 // 編集掛かりのデータ保存
-                await DataUpdateIfConfirmedAsync(resident, compulsion: true);
+                await DataUpdateIfConfirmedAsync(resident, isReFlesh: true);
 
                 UpdateLatestSelectDate();
-                await ReFleshPlanGridAsync(resident, _lastSelectDataFrom, _lastSelectDataTo);
+                await ReFleshPlanGridAsync(resident, _lastSelectDataFrom, _lastSelectDataTo, false);
             }
             catch (Exception error)
             {
@@ -823,7 +818,7 @@ namespace DosingChecker.Contents
         {
             if (isEnabled)
             {
-                HospitalizationButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Yellow;
+                HospitalizationButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
                 HospitalizationButton.Text = "退院設定";
             }
             else

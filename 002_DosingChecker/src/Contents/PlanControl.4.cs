@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
 using DosingChecker.Properties;
-using DosingCheckerMain;
+using static DosingChecker.DosingCheckerMain;
 using WebService.Rest.Dto.Shared;
 
 namespace DosingChecker.Contents
@@ -113,6 +113,21 @@ namespace DosingChecker.Contents
         /// </summary>
         public class ResidentBindModel
         {
+            public ResidentBindModel(WebService.Rest.Dto.Shared.ResidentRestItem resident)
+            {
+                // The phonetic name comes as one string; the part before the first space is the
+                // family name.
+                var phonetic = (resident.NamePhonetic ?? string.Empty).Trim().Split(new[] { ' ', '　' }, 2, StringSplitOptions.RemoveEmptyEntries);
+                RowNo = resident.ResidentRowNo;
+                ResidentId = resident.ResidentId;
+                LocalId = resident.LocalId;
+                Room = resident.Room;
+                FullName = resident.Name;
+                LastNamePhonetic = phonetic.Length > 0 ? phonetic[0] : string.Empty;
+                FirstNamePhonetic = phonetic.Length > 1 ? phonetic[1] : string.Empty;
+                SetHospitalization(false, null, null);
+            }
+
             /// <summary>
             /// 入居者RowID
             /// </summary>

@@ -1,25 +1,10 @@
-using BrightIdeasSoftware;
 using Common;
-using Common.Tools;
-using DosingChecker.Common;
-using DosingChecker.Contents.Models;
-using DosingChecker.Contents.Models.AutoBatch.Json;
-using Entity_BKR_DosingCollation;
-using Entity_BKR_PatientData;
-using Entity_MST;
-using LogicClass;
-using LogicClass.LoadLocalData;
-using LogicClass.Logs;
-using Velnelin.Fukuyakkun.V1.Shared.AppSettings.Dto;
 using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static DosingChecker.Contents.Models.PlanModels;
-using Common.Dto.PlanDeleteSingle;
-using WebService.Rest.Repository.Common;
 using WebService.Rest.Repository;
 using WebService.Rest.Dto;
 
@@ -83,11 +68,11 @@ namespace DosingChecker.Contents
         {
             if (this.Parent != null)
             {
-                // When called off the UI thread, this only returns focus to the QR text box and
-                // ends; the scanned text is not registered on that call.
+                // The QR reader reports from its own thread; the text is handled again on the UI
+                // thread.
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new MethodInvoker(() => { this.ToolStripTextBox_QrCodeRead.Focus(); }));
+                    this.Invoke(new MethodInvoker(() => { this.EntryPlanQrCodeRead(qrText); }));
                     return;
                 }
                 else if (HasIgnoreNotPlanOption())
@@ -103,7 +88,7 @@ namespace DosingChecker.Contents
                 // request.
                 var t_requiest = new PlanRegisterSingleQrRestInDto() { Qr = qrText, QrScanJst = DateTimeOffset.Now, };
 
-                var f_result = await this._repository.PlanRegisterSingleQrAsync(this.CurrentFacilityId, t_requiest);
+                var f_result = await this._repository.PlanRegisterSingleQrAsync(this.CurrentFacilityId, t_requiest, System.Threading.CancellationToken.None);
 
                 var f_result_dto = f_result.Result;
 
@@ -144,9 +129,10 @@ namespace DosingChecker.Contents
                 //QRコードで読んだデータを表示する
                 if (f_result_dto.VisibleChange)
                 {
-                    // Resident rows carry a Pair whose Key is the resident id. SingleOrDefault
-                    // throws if two rows share an id, and the outer catch logs that as an error.
-                    var f_row = this.dataGridView_Plan.Rows.Cast<DataGridViewRow>().SingleOrDefault(x => x.Tag is Pair<Guid?, Guid> && ((Pair<Guid?, Guid>)x.Tag).Key == f_result_dto.ResidentId);
+                    // Plan rows carry their take timing in Tag; the row of the registered take timing
+                    // is shown. SingleOrDefault throws if two rows share a take timing, and the outer
+                    // catch logs that as an error.
+                    var f_row = this.dataGridView_Plan.Rows.Cast<DataGridViewRow>().SingleOrDefault(x => x.Tag is WebService.Rest.Dto.Shared.PlanTakeTimingRestItem t && t.RowNo == f_result_dto.TakeTimingRowNo);
                     if (f_row != null)
                     {
                         f_row.Visible = true;
@@ -168,6 +154,10 @@ namespace DosingChecker.Contents
             }
         }
 
+#if PLANCONTROL_REFLESH_REPEAT
+        // ReFleshPlanGridAsync stands twice: the one built is in PlanControl.cs. This repeat is
+        // written against plan result members (ResultTimingTransitions, PlanTagModel, Pair) that
+        // PlanByResidentRestResponseDto does not have, so it stays out of the build.
         /// <summary>
         /// 現在の服薬予定一覧表示情報・自動一包化プロパティ情報を再表示します。
         /// </summary>
@@ -274,5 +264,6 @@ namespace DosingChecker.Contents
                 }
             }
         }
+#endif
     }
 }

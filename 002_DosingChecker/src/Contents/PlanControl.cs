@@ -23,7 +23,7 @@ namespace DosingChecker.Contents
     public partial class PlanControl : BaseContentControl, IContentControl
     {
         private const string NumberColumnName = "NUMBER_COLUMN";
-        public ScreenMode ScreenKind => ScreenMode.Main;
+        public ScreenMode ScreenKind => ScreenMode.PlanByResident;
 
         private bool _gridEditPermission = false;
         private readonly WebService.Rest.Repository.IPlanRepository _repository;
@@ -215,9 +215,9 @@ namespace DosingChecker.Contents
                 // 残薬チェック予約専用・QR履歴画面をアクティブになったら、この画面に戻ってきた時にqrCodeReceiveDialogを作り直すためイベント削除を行う
                 EventDelegate.FormActivedEvent += (mode) =>
                 {
-                    // Leaving for any screen other than Main removes the QR receive event, so it
+                    // Leaving for any screen other than PlanByResident removes the QR receive event, so it
                     // is built again on return.
-                    if (mode != ScreenMode.Main) RemoveQrCodeReceiveEvent();
+                    if (mode != ScreenMode.PlanByResident) RemoveQrCodeReceiveEvent();
                 };
 
                 // 住人一覧操作の初期化
@@ -380,7 +380,7 @@ namespace DosingChecker.Contents
                 dataGridView_Plan.ReadOnly = true;
                 dataGridView_Potions.ReadOnly = false;
 
-                var loadResult = await _repository.PlanByResidentInitializeAsync(CurrentFacilityId, GetCurrentGroupFilter());
+                var loadResult = await _repository.PlanByResidentInitializeAsync(CurrentFacilityId, GetCurrentGroupFilter(), System.Threading.CancellationToken.None);
 
                 // A missing result gives no permissions: every button and edit right falls back to
                 // false.
@@ -409,9 +409,10 @@ namespace DosingChecker.Contents
 
                 RemovePlanDateColumns(dataGridView_Plan);
 
-                ReFleshPlanGrid(
+                AddHighPriorityTakeTimingRows(
                     dataGridView_Plan,
-                    DosingTimeSettingKind.Plan);
+                    DosingTimeSettingKind.TimeSet,
+                    loadResult.Result?.TakeTimings);
 
                 // 頓服一覧の取得に失敗しても後続は正常動作させる
                 try
@@ -471,10 +472,10 @@ namespace DosingChecker.Contents
                 return;
             }
 
-            var potions = await _repository.PlanByResidentPotionsAsync(CurrentFacilityId);
+            var potions = await _repository.PlanByResidentPotionsAsync(CurrentFacilityId, System.Threading.CancellationToken.None);
 
             // Only as-needed entries that have a high-priority dosing kind are listed.
-            foreach (var potion in potions.Result.Potions.Where(x => x.TimeSettingKind == DosingTimeSettingKind.Potion).Where(x => x.HasHighPriorityDosingKind))
+            foreach (var potion in potions.Result.Potions.Where(x => x.TimeSettingKind == DosingTimeSettingKind.IntervalSet).Where(x => x.HasHighPriorityDosingKind))
             {
                 CreateGridRowAndAddLast(grid, potion);
             }
@@ -499,7 +500,7 @@ namespace DosingChecker.Contents
 
             switch (settingsKind)
             {
-                case WebService.Rest.Dto.PlanByResidentRestResponseDto.PlanAutoBatchSettingsKind.Succeeded:
+                case WebService.Rest.Dto.PlanByResidentRestResponseDto.PlanAutoBatchSettingsKind.Success:
                     // ToDictionary throws if two settings share a TakeTimingId, so the server must
                     // send at most one setting per take timing.
                     var settingsByTakeTiming = settings.ToDictionary((x) => x.TakeTimingId);
@@ -536,7 +537,7 @@ namespace DosingChecker.Contents
                     return;
                 // When auto import is disabled no Tag is set, so the cells keep whatever
                 // ClearAutoBatchSettings left.
-                case WebService.Rest.Dto.PlanByResidentRestResponseDto.PlanAutoBatchSettingsKind.Disabled:
+                case WebService.Rest.Dto.PlanByResidentRestResponseDto.PlanAutoBatchSettingsKind.Ignore:
                     break;
                 default:
                     SetAll("不明");

@@ -187,7 +187,7 @@ namespace DosingChecker.Contents
             this.FdsSyncButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.FdsSyncButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("FdsSyncButton.BackgroundImage")));
             this.FdsSyncButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.FdsSyncButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.FdsSyncButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.FdsSyncButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("FdsSyncButton.DefaultBackgroundImage")));
             this.FdsSyncButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("FdsSyncButton.DisabledBackgroundImage")));
             this.FdsSyncButton.FlatAppearance.BorderSize = 0;
@@ -211,10 +211,10 @@ namespace DosingChecker.Contents
             // 
             this.FdsFirstSyncButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("FdsFirstSyncButton.ActiveBackgroundImage")));
             this.FdsFirstSyncButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.FdsFirstSyncButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Brown;
+            this.FdsFirstSyncButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.FdsFirstSyncButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("FdsFirstSyncButton.BackgroundImage")));
             this.FdsFirstSyncButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.FdsFirstSyncButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.FdsFirstSyncButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.FdsFirstSyncButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("FdsFirstSyncButton.DefaultBackgroundImage")));
             this.FdsFirstSyncButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("FdsFirstSyncButton.DisabledBackgroundImage")));
             this.FdsFirstSyncButton.FlatAppearance.BorderSize = 0;
@@ -238,10 +238,10 @@ namespace DosingChecker.Contents
             // 
             this.LanrilorAllocationButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("LanrilorAllocationButton.ActiveBackgroundImage")));
             this.LanrilorAllocationButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.LanrilorAllocationButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Brown;
+            this.LanrilorAllocationButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.LanrilorAllocationButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("LanrilorAllocationButton.BackgroundImage")));
             this.LanrilorAllocationButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.LanrilorAllocationButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.LanrilorAllocationButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.LanrilorAllocationButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("LanrilorAllocationButton.DefaultBackgroundImage")));
             this.LanrilorAllocationButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("LanrilorAllocationButton.DisabledBackgroundImage")));
             this.LanrilorAllocationButton.FlatAppearance.BorderSize = 0;
@@ -544,10 +544,10 @@ namespace DosingChecker.Contents
             // 
             this.EditButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("EditButton.ActiveBackgroundImage")));
             this.EditButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.EditButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.LightBrown;
+            this.EditButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.EditButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("EditButton.BackgroundImage")));
             this.EditButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.EditButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.EditButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.EditButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("EditButton.DefaultBackgroundImage")));
             this.EditButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("EditButton.DisabledBackgroundImage")));
             this.EditButton.FlatAppearance.BorderSize = 0;
@@ -570,10 +570,10 @@ namespace DosingChecker.Contents
             // 
             this.CreateButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CreateButton.ActiveBackgroundImage")));
             this.CreateButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.CreateButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Brown;
+            this.CreateButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.CreateButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CreateButton.BackgroundImage")));
             this.CreateButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.CreateButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.CreateButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.CreateButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CreateButton.DefaultBackgroundImage")));
             this.CreateButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CreateButton.DisabledBackgroundImage")));
             this.CreateButton.FlatAppearance.BorderSize = 0;
@@ -598,7 +598,7 @@ namespace DosingChecker.Contents
             this.GroupMasterEditButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.GroupMasterEditButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("GroupMasterEditButton.BackgroundImage")));
             this.GroupMasterEditButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.GroupMasterEditButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.GroupMasterEditButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.GroupMasterEditButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("GroupMasterEditButton.DefaultBackgroundImage")));
             this.GroupMasterEditButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("GroupMasterEditButton.DisabledBackgroundImage")));
             this.GroupMasterEditButton.FlatAppearance.BorderSize = 0;
@@ -623,7 +623,7 @@ namespace DosingChecker.Contents
             this.CsvImportButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.CsvImportButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CsvImportButton.BackgroundImage")));
             this.CsvImportButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.CsvImportButton.CustomIcon = Common.ucCommandButton.IconType.upload2;
+            this.CsvImportButton.CustomIcon = Common.ucCommandButton.IconType.Input;
             this.CsvImportButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CsvImportButton.DefaultBackgroundImage")));
             this.CsvImportButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CsvImportButton.DisabledBackgroundImage")));
             this.CsvImportButton.FlatAppearance.BorderSize = 0;
@@ -652,7 +652,7 @@ namespace DosingChecker.Contents
             this.QrPrintButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.QrPrintButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("QrPrintButton.BackgroundImage")));
             this.QrPrintButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.QrPrintButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.QrPrintButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.QrPrintButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("QrPrintButton.DefaultBackgroundImage")));
             this.QrPrintButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("QrPrintButton.DisabledBackgroundImage")));
             this.QrPrintButton.FlatAppearance.BorderSize = 0;
@@ -717,7 +717,7 @@ namespace DosingChecker.Contents
             this.GroupSelectButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.GroupSelectButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("GroupSelectButton.BackgroundImage")));
             this.GroupSelectButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.GroupSelectButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.GroupSelectButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.GroupSelectButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("GroupSelectButton.DefaultBackgroundImage")));
             this.GroupSelectButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("GroupSelectButton.DisabledBackgroundImage")));
             this.GroupSelectButton.FlatAppearance.BorderSize = 0;
@@ -752,7 +752,7 @@ namespace DosingChecker.Contents
             this.ColumnVisibleButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.ColumnVisibleButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ColumnVisibleButton.BackgroundImage")));
             this.ColumnVisibleButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.ColumnVisibleButton.CustomIcon = Common.ucCommandButton.IconType.none;
+            this.ColumnVisibleButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.ColumnVisibleButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ColumnVisibleButton.DefaultBackgroundImage")));
             this.ColumnVisibleButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ColumnVisibleButton.DisabledBackgroundImage")));
             this.ColumnVisibleButton.FlatAppearance.BorderSize = 0;

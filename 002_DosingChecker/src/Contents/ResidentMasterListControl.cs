@@ -1,4 +1,4 @@
-using DosingChecker.Common;
+using Common;
 using DosingChecker.Config;
 using DosingChecker.Fds;
 using DosingChecker.Share;
@@ -97,7 +97,7 @@ namespace DosingChecker.Contents
         /// <summary>
         /// 画面種類を返却
         /// </summary>
-        public ScreenMode ScreenKind => ScreenMode.ResidentMasterListControl;
+        public ScreenMode ScreenKind => ScreenMode.ResidentMaster;
 
         /// <summary>現在選択している表示モデル</summary>
         public GridBindModel CurrentBindingItem => gridBindingSource.Current as GridBindModel; //NOTE:dataGridViewよりBindingsourceの方が信用できる
@@ -865,7 +865,7 @@ namespace DosingChecker.Contents
             {
                 // Single throws if no approved facility, or more than one, matches the area and
                 // facility codes. The outer catch only logs this and shows no dialog.
-                var loginAreaFacility = DosingChecker.Common.LoginInfo.GetInstance().LoginArea.ApprovedFacilities.Single(x => x.AreaCode == CurrentFacility.AreaCode && x.FacilityCode == CurrentFacility.FacilityCode);
+                var loginAreaFacility = Common.LoginInfo.GetInstance().LoginArea.ApprovedFacilities.Single(x => x.AreaCode == CurrentFacility.AreaCode && x.FacilityCode == CurrentFacility.FacilityCode);
                 DosingChecker.Fds.FdsResidentSyncFacade fdsResidentSyncFacade = new FdsResidentSyncFacade(loginAreaFacility.FdsUrl);
 
                 try
@@ -896,7 +896,7 @@ namespace DosingChecker.Contents
         {
             try
             {
-                var loginAreaFacility=DosingChecker.Common.LoginInfo.GetInstance().LoginArea.ApprovedFacilities.Single(x => x.AreaCode == CurrentFacility.AreaCode && x.FacilityCode == CurrentFacility.FacilityCode);
+                var loginAreaFacility=Common.LoginInfo.GetInstance().LoginArea.ApprovedFacilities.Single(x => x.AreaCode == CurrentFacility.AreaCode && x.FacilityCode == CurrentFacility.FacilityCode);
                 DosingChecker.Fds.FdsResidentSyncFacade fdsResidentSyncFacade = new FdsResidentSyncFacade(loginAreaFacility.FdsUrl);
 
                 try

@@ -158,7 +158,7 @@ namespace DosingChecker.Contents
             // 
             this.FdsSyncButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("FdsSyncButton.ActiveBackgroundImage")));
             this.FdsSyncButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.FdsSyncButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.FdsSyncButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.FdsSyncButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("FdsSyncButton.BackgroundImage")));
             this.FdsSyncButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.FdsSyncButton.CustomIcon = Common.ucCommandButton.IconType.None;
@@ -252,7 +252,7 @@ namespace DosingChecker.Contents
             // 
             this.NextScreenTransitionPrintButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("NextScreenTransitionPrintButton.ActiveBackgroundImage")));
             this.NextScreenTransitionPrintButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.NextScreenTransitionPrintButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.NextScreenTransitionPrintButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.NextScreenTransitionPrintButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("NextScreenTransitionPrintButton.BackgroundImage")));
             this.NextScreenTransitionPrintButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.NextScreenTransitionPrintButton.CustomIcon = Common.ucCommandButton.IconType.None;
@@ -330,10 +330,10 @@ namespace DosingChecker.Contents
             // 
             this.CsvImportButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CsvImportButton.ActiveBackgroundImage")));
             this.CsvImportButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.CsvImportButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.CsvImportButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.CsvImportButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CsvImportButton.BackgroundImage")));
             this.CsvImportButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.CsvImportButton.CustomIcon = Common.ucCommandButton.IconType.Csv;
+            this.CsvImportButton.CustomIcon = Common.ucCommandButton.IconType.Output;
             this.CsvImportButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CsvImportButton.DefaultBackgroundImage")));
             this.CsvImportButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CsvImportButton.DisabledBackgroundImage")));
             this.CsvImportButton.FlatAppearance.BorderSize = 0;
@@ -359,7 +359,7 @@ namespace DosingChecker.Contents
             // 
             this.QrPrintButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("QrPrintButton.ActiveBackgroundImage")));
             this.QrPrintButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.QrPrintButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.QrPrintButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.QrPrintButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("QrPrintButton.BackgroundImage")));
             this.QrPrintButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.QrPrintButton.CustomIcon = Common.ucCommandButton.IconType.None;
@@ -616,7 +616,7 @@ namespace DosingChecker.Contents
             // ColumnVisibleButton
             // 
             this.ColumnVisibleButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ColumnVisibleButton.ActiveBackgroundImage")));
-            this.ColumnVisibleButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.ColumnVisibleButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.ColumnVisibleButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ColumnVisibleButton.BackgroundImage")));
             this.ColumnVisibleButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ColumnVisibleButton.CustomIcon = Common.ucCommandButton.IconType.None;

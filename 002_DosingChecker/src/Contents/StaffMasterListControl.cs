@@ -1,5 +1,4 @@
 using Common.Models;
-using DosingCheckerMain;
 using Velnelin.Common.Tools;
 using Velnelin.Fukuyakkun.DataModels;
 using Velnelin.Fukuyakkun.V1.Shared.Enums;
@@ -58,7 +57,7 @@ namespace DosingChecker.Contents
         /// <summary>
         /// コンテンツの画面モードを取得する
         /// </summary>
-        public ScreenMode ScreenKind => ScreenMode.StaffManager;
+        public ScreenMode ScreenKind => ScreenMode.StaffMaster;
 
         /// <summary>
         /// 現在の施設が管理している施設設定取得

@@ -29,7 +29,7 @@ public class SummaryControl : BaseContentControl, IFacilitySelector, IContentCon
     private System.Windows.Forms.SaveFileDialog saveFileDialog;
     private Common.ucCommandButton ClipBoardButton;
 
-    public ScreenMode ScreenKind => ScreenMode.SummaryControl;
+    public ScreenMode ScreenKind => ScreenMode.Summary;
 
     private readonly IDictionary<TreeNode, SummaryKind> _summaryDictionary = new Dictionary<TreeNode, SummaryKind>();
     private readonly IDictionary<SummaryKind, ISummaryControl> _summaryControlCache = new Dictionary<SummaryKind, ISummaryControl>();

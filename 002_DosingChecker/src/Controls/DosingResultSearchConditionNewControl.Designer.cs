@@ -78,10 +78,10 @@ namespace DosingChecker.Controls
             // ShowSortConditionSettingsButton
             // 
             this.ShowSortConditionSettingsButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ShowSortConditionSettingsButton.ActiveBackgroundImage")));
-            this.ShowSortConditionSettingsButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Kind3;
+            this.ShowSortConditionSettingsButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.ShowSortConditionSettingsButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ShowSortConditionSettingsButton.BackgroundImage")));
             this.ShowSortConditionSettingsButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.ShowSortConditionSettingsButton.CustomIcon = Common.ucCommandButton.IconType.Blank;
+            this.ShowSortConditionSettingsButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.ShowSortConditionSettingsButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ShowSortConditionSettingsButton.DefaultBackgroundImage")));
             this.ShowSortConditionSettingsButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ShowSortConditionSettingsButton.DisabledBackgroundImage")));
             this.ShowSortConditionSettingsButton.FlatAppearance.BorderSize = 0;
@@ -158,10 +158,10 @@ namespace DosingChecker.Controls
             // DosingTimeKindSelectButton
             // 
             this.DosingTimeKindSelectButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("DosingTimeKindSelectButton.ActiveBackgroundImage")));
-            this.DosingTimeKindSelectButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Kind3;
+            this.DosingTimeKindSelectButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.DosingTimeKindSelectButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("DosingTimeKindSelectButton.BackgroundImage")));
             this.DosingTimeKindSelectButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.DosingTimeKindSelectButton.CustomIcon = Common.ucCommandButton.IconType.Blank;
+            this.DosingTimeKindSelectButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.DosingTimeKindSelectButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("DosingTimeKindSelectButton.DefaultBackgroundImage")));
             this.DosingTimeKindSelectButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("DosingTimeKindSelectButton.DisabledBackgroundImage")));
             this.DosingTimeKindSelectButton.FlatAppearance.BorderSize = 0;
@@ -316,10 +316,10 @@ namespace DosingChecker.Controls
             // ResidentSelectButton
             // 
             this.ResidentSelectButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ResidentSelectButton.ActiveBackgroundImage")));
-            this.ResidentSelectButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Kind3;
+            this.ResidentSelectButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.ResidentSelectButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ResidentSelectButton.BackgroundImage")));
             this.ResidentSelectButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.ResidentSelectButton.CustomIcon = Common.ucCommandButton.IconType.Blank;
+            this.ResidentSelectButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.ResidentSelectButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ResidentSelectButton.DefaultBackgroundImage")));
             this.ResidentSelectButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ResidentSelectButton.DisabledBackgroundImage")));
             this.ResidentSelectButton.FlatAppearance.BorderSize = 0;
@@ -341,10 +341,10 @@ namespace DosingChecker.Controls
             // StaffSelectButton
             // 
             this.StaffSelectButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("StaffSelectButton.ActiveBackgroundImage")));
-            this.StaffSelectButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Kind3;
+            this.StaffSelectButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.StaffSelectButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("StaffSelectButton.BackgroundImage")));
             this.StaffSelectButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.StaffSelectButton.CustomIcon = Common.ucCommandButton.IconType.Blank;
+            this.StaffSelectButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.StaffSelectButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("StaffSelectButton.DefaultBackgroundImage")));
             this.StaffSelectButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("StaffSelectButton.DisabledBackgroundImage")));
             this.StaffSelectButton.FlatAppearance.BorderSize = 0;
@@ -390,10 +390,10 @@ namespace DosingChecker.Controls
             // GroupSelectButton
             // 
             this.GroupSelectButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("GroupSelectButton.ActiveBackgroundImage")));
-            this.GroupSelectButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Kind3;
+            this.GroupSelectButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
             this.GroupSelectButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("GroupSelectButton.BackgroundImage")));
             this.GroupSelectButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.GroupSelectButton.CustomIcon = Common.ucCommandButton.IconType.Blank;
+            this.GroupSelectButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.GroupSelectButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("GroupSelectButton.DefaultBackgroundImage")));
             this.GroupSelectButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("GroupSelectButton.DisabledBackgroundImage")));
             this.GroupSelectButton.FlatAppearance.BorderSize = 0;

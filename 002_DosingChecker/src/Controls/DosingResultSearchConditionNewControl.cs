@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
-using Common.Const;
+using static Common.Const;
 using Common.Models;
 using DosingChecker.Config;
 using DosingChecker.SubView;
@@ -487,7 +487,7 @@ namespace DosingChecker.Controls
                 facilityCode = facilityCode > 0 ? facilityCode : 0,
             };
 
-            var response = await _repository.TakingPointSearchListAsync(param.areaCode, param.facilityCode);
+            var response = await _repository.TakingPointSearchListAsync(param.areaCode, param.facilityCode, System.Threading.CancellationToken.None);
             // A failed response is already reported through the repository's status-code
             // behaviour, so the handler just returns and keeps the current selection.
             if (response.IsSuccessfulStatusCode == false)
@@ -506,7 +506,7 @@ namespace DosingChecker.Controls
                 areaCode = x.AreaCode,
                 facilityKind = x.FacilityCode,
                 visibleFlag = x.IsVisible,
-                timeKind = x.IsTimeSet ? DosingTimeSettingKind.ToTime : DosingTimeSettingKind.Anytime
+                timeKind = x.IsTimeSet ? DosingTimeSettingKind.TimeSet : DosingTimeSettingKind.IntervalSet
             }).ToArray();
             // With no taking points the dialog is not opened and the existing selection stays as
             // it is.

@@ -17,8 +17,8 @@ namespace DosingChecker.Controls
         private LogKind _currentKind;
 
         /// <summary>
-        /// Shows only the most severe message since the last clear: with _currentKind at ERROR,
-        /// NORMAL and INFORMATION are dropped until a double-click resets it. This relies on the
+        /// Shows only the most severe message since the last clear: with _currentKind at Error,
+        /// Log and Guidance are dropped until a double-click resets it. This relies on the
         /// enum values rising with severity.
         /// </summary>
         public void LogOutputEvent(DateTime dt, LogKind kind, string msg)
@@ -29,11 +29,6 @@ namespace DosingChecker.Controls
                 {
                     // Re-enters on the UI thread, since log events can come from any thread.
                     base.Invoke(new LogWriteEventDelegate(LogOutputEvent), dt, kind, msg);
-                    return;
-                }
-
-                if (LogKind.NONE == kind)
-                {
                     return;
                 }
 
@@ -50,17 +45,17 @@ namespace DosingChecker.Controls
                 // still changes.
                 switch (kind)
                 {
-                    case LogKind.NORMAL:
+                    case LogKind.Log:
                         this.Font = Settings.Default.MessageBarNormalFont;
                         this.ForeColor = Color.Black;
                         this.BackColor = Color.White;
                         break;
-                    case LogKind.INFORMATION:
+                    case LogKind.Guidance:
                         this.Font = Settings.Default.MessageBarNormalFont;
                         this.ForeColor = Color.White;
                         this.BackColor = Color.Blue;
                         break;
-                    case LogKind.ERROR:
+                    case LogKind.Error:
                         this.Font = Settings.Default.MessageBarErrorFont;
                         this.ForeColor = Color.White;
                         this.BackColor = Color.Red;
@@ -91,14 +86,14 @@ namespace DosingChecker.Controls
                 this.Text = string.Empty;
                 this.BackColor = Color.White;
 
-                // Resetting the level lets the next message of any kind show again; the foreground
-                // colour is left as it was.
-                _currentKind = LogKind.NONE;
+                // Resetting to the lowest level lets the next message of any kind show again; the
+                // foreground colour is left as it was.
+                _currentKind = LogKind.Log;
             }
             catch (Exception ex)
             {
                 LogOutput.GetInstance().WriteException(ex, MethodBase.GetCurrentMethod(), false);
-                LogOutput.GetInstance().Write(LogKind.ERROR, "ガイダンスエリアダブルクリックイベント時に異常が発生しました。", true);
+                LogOutput.GetInstance().Write(LogKind.Error, "ガイダンスエリアダブルクリックイベント時に異常が発生しました。", true);
             }
         }
     }

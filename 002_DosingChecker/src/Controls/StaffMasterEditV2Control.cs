@@ -1,8 +1,5 @@
 #nullable disable
 using Common;
-using ExternalCommon;
-using Velnelin.Fukuyakkun.DataModels.VelnelinDb;
-using Velnelin.Fukuyakkun.DataModels.VelnelinDb.DaoEntities;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,10 +7,10 @@ using System.Windows.Forms;
 namespace DosingChecker.Controls
 {
     /// <summary>
-    /// Layout-only editor for one staff record. No handler is attached to any button or to the
-    /// name-edit switch here, so clicking them does nothing until a containing form subscribes.
+    /// Layout of the editor for one staff record; the handlers of its buttons and of the
+    /// name-edit switch are attached in StaffMasterEditControl.cs.
     /// </summary>
-    public class StaffMasterEditV2Control : UserControl
+    public partial class StaffMasterEditControl : UserControl
     {
         private IContainer components;
         private TableLayoutPanel tableLayoutPanel1;
@@ -48,7 +45,7 @@ namespace DosingChecker.Controls
         private ucCommandButton ucCommandButton2;
         private Label label3;
 
-        public StaffMasterEditV2Control()
+        public StaffMasterEditControl()
         {
             InitializeComponent();
         }
@@ -72,7 +69,7 @@ namespace DosingChecker.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(StaffMasterEditV2Control));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(StaffMasterEditControl));
             this.tableLayoutPanel1 = new TableLayoutPanel();
             this.basePanel = new Panel();
             this.label1 = new Label();
@@ -565,7 +562,7 @@ namespace DosingChecker.Controls
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(239, 246, 253);
             this.Controls.Add(this.tableLayoutPanel1);
-            this.Name = "StaffMasterEditV2Control";
+            this.Name = "StaffMasterEditControl";
             this.Size = new Size(746, 407);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.basePanel.ResumeLayout(false);

@@ -14,7 +14,7 @@ using WebService.Rest.Config;
 using WebService.Rest.Dto;
 using WebService.Rest.Repository;
 
-using DosingChecker.Common;
+using Common;
 
 namespace DosingChecker.Lanrilor
 {
@@ -294,9 +294,9 @@ namespace DosingChecker.Lanrilor
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.DataGridView dataGridView1;
 		private System.Windows.Forms.BindingSource bindingSource;
-		private DosingChecker.Common.ucCommandButton ReFleshButton;
-		private DosingChecker.Common.ucCommandButton CloseButton;
-		private DosingChecker.Common.ucCommandButton SelectButton;
+		private Common.ucCommandButton ReFleshButton;
+		private Common.ucCommandButton CloseButton;
+		private Common.ucCommandButton SelectButton;
 		private System.Windows.Forms.DataGridViewTextBoxColumn uploadItemIdDataGridViewTextBoxColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn uploadIdDataGridViewTextBoxColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn fkTenantIdDataGridViewTextBoxColumn;
@@ -333,7 +333,7 @@ namespace DosingChecker.Lanrilor
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.ReFleshButton = new DosingChecker.Common.ucCommandButton();
+			this.ReFleshButton = new Common.ucCommandButton();
 			this.dataGridView1 = new System.Windows.Forms.DataGridView();
 			this.uploadItemIdDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.uploadIdDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -353,8 +353,8 @@ namespace DosingChecker.Lanrilor
 			this.wsKKikanCodeDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.wsEncryptDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
-			this.CloseButton = new DosingChecker.Common.ucCommandButton();
-			this.SelectButton = new DosingChecker.Common.ucCommandButton();
+			this.CloseButton = new Common.ucCommandButton();
+			this.SelectButton = new Common.ucCommandButton();
 			this.groupBox1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
@@ -378,10 +378,10 @@ namespace DosingChecker.Lanrilor
 			// 
 			this.ReFleshButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ReFleshButton.ActiveBackgroundImage")));
 			this.ReFleshButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.ReFleshButton.BackgroundCustomImage = DosingChecker.Common.ucCommandButton.BackgroundColorType.Blue;
+			this.ReFleshButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
 			this.ReFleshButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ReFleshButton.BackgroundImage")));
 			this.ReFleshButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.ReFleshButton.CustomIcon = DosingChecker.Common.ucCommandButton.IconType.None;
+			this.ReFleshButton.CustomIcon = Common.ucCommandButton.IconType.None;
 			this.ReFleshButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ReFleshButton.DefaultBackgroundImage")));
 			this.ReFleshButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ReFleshButton.DisabledBackgroundImage")));
 			this.ReFleshButton.FlatAppearance.BorderSize = 0;
@@ -637,10 +637,10 @@ namespace DosingChecker.Lanrilor
 			// 
 			this.CloseButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.ActiveBackgroundImage")));
 			this.CloseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.CloseButton.BackgroundCustomImage = DosingChecker.Common.ucCommandButton.BackgroundColorType.Orange;
+			this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Orange;
 			this.CloseButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CloseButton.BackgroundImage")));
 			this.CloseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.CloseButton.CustomIcon = DosingChecker.Common.ucCommandButton.IconType.None;
+			this.CloseButton.CustomIcon = Common.ucCommandButton.IconType.None;
 			this.CloseButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.DefaultBackgroundImage")));
 			this.CloseButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.DisabledBackgroundImage")));
 			this.CloseButton.FlatAppearance.BorderSize = 0;
@@ -662,10 +662,10 @@ namespace DosingChecker.Lanrilor
 			// 
 			this.SelectButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SelectButton.ActiveBackgroundImage")));
 			this.SelectButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.SelectButton.BackgroundCustomImage = DosingChecker.Common.ucCommandButton.BackgroundColorType.Blue;
+			this.SelectButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
 			this.SelectButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("SelectButton.BackgroundImage")));
 			this.SelectButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.SelectButton.CustomIcon = DosingChecker.Common.ucCommandButton.IconType.None;
+			this.SelectButton.CustomIcon = Common.ucCommandButton.IconType.None;
 			this.SelectButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SelectButton.DefaultBackgroundImage")));
 			this.SelectButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SelectButton.DisabledBackgroundImage")));
 			this.SelectButton.FlatAppearance.BorderSize = 0;

@@ -81,7 +81,7 @@ namespace DosingChecker.SubView
             {
                 BffRestResult<GroupMastersCreateRestOutDto> bffResult = await _repository.CreateMasterAsync(
                     _facilityId,
-                    inputTrimGroupName);
+                    inputTrimGroupName, System.Threading.CancellationToken.None);
                 // A non-success HTTP status just returns and leaves the dialog open; any notice is
                 // left to the status-code behavior.
                 if (!bffResult.IsSuccessfulStatusCode)
@@ -108,7 +108,7 @@ namespace DosingChecker.SubView
             BffRestResult<GroupMastersUpdateRestOutDto> updateBffResult = await _repository.UpdateMasterAsync(
                 _facilityId, 
                 _editGroupRowNo.GetValueOrDefault(), 
-                inputTrimGroupName);
+                inputTrimGroupName, System.Threading.CancellationToken.None);
 
             if (!updateBffResult.IsSuccessfulStatusCode)
             { return; }

@@ -54,7 +54,7 @@ namespace DosingChecker.SubView
             // CancelButton
             // 
             this.CancelButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CancelButton.ActiveBackgroundImage")));
-            this.CancelButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.CancelButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.CancelButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CancelButton.BackgroundImage")));
             this.CancelButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.CancelButton.CustomIcon = Common.ucCommandButton.IconType.None;

@@ -142,7 +142,7 @@ namespace DosingChecker.SubView
 
                 BffRestResult<HospitalizationSettingsRestOutDto> bffResult = await _repository.HospitalizationSettingsLoadAsync(
                         _facilityId, 
-                        _residentId);
+                        _residentId, System.Threading.CancellationToken.None);
                 // Without a successful status there is no stay state to decide a mode from, so the
                 // dialog closes.
                 if (!bffResult.IsSuccessfulStatusCode)
@@ -318,7 +318,7 @@ namespace DosingChecker.SubView
             var bffResult = await _repository.HospitalizationSettingsAdmissionAsync(
                         _facilityId,
                         _residentId,
-                        dto);
+                        dto, System.Threading.CancellationToken.None);
 
             return bffResult.IsSuccessfulStatusCode;
         }
@@ -337,7 +337,7 @@ namespace DosingChecker.SubView
             var bffResult = await _repository.HospitalizationSettingsModifiedAsync(
                         _facilityId,
                         _residentId,
-                        dto);
+                        dto, System.Threading.CancellationToken.None);
 
             return bffResult.IsSuccessfulStatusCode;
         }

@@ -390,7 +390,7 @@ namespace DosingChecker.SubView
       // SelectStaffButton
       // 
       SelectStaffButton.ActiveBackgroundImage = (Bitmap)resources.GetObject("SelectStaffButton.ActiveBackgroundImage");
-      SelectStaffButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+      SelectStaffButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
       SelectStaffButton.BackgroundImage = (Image)resources.GetObject("SelectStaffButton.BackgroundImage");
       SelectStaffButton.BackgroundImageLayout = ImageLayout.Stretch;
       SelectStaffButton.CustomIcon = Common.ucCommandButton.IconType.None;
@@ -492,7 +492,7 @@ namespace DosingChecker.SubView
       // CloseButton
       // 
       CloseButton.ActiveBackgroundImage = (Bitmap)resources.GetObject("CloseButton.ActiveBackgroundImage");
-      CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+      CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
       CloseButton.BackgroundImage = (Image)resources.GetObject("CloseButton.BackgroundImage");
       CloseButton.BackgroundImageLayout = ImageLayout.Stretch;
       CloseButton.CustomIcon = Common.ucCommandButton.IconType.None;

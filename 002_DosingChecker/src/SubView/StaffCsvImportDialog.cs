@@ -339,10 +339,10 @@ namespace DosingChecker.SubView
             // ImportButton
             // 
             this.ImportButton.ActiveBackgroundImage = (Bitmap)resources.GetObject("ImportButton.ActiveBackgroundImage");
-            this.ImportButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Primary;
+            this.ImportButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Blue;
             this.ImportButton.BackgroundImage = (Image)resources.GetObject("ImportButton.BackgroundImage");
             this.ImportButton.BackgroundImageLayout = ImageLayout.Stretch;
-            this.ImportButton.CustomIcon = ucCommandButton.IconType.Import;
+            this.ImportButton.CustomIcon = ucCommandButton.IconType.Input;
             this.ImportButton.DefaultBackgroundImage = (Bitmap)resources.GetObject("ImportButton.DefaultBackgroundImage");
             this.ImportButton.DisabledBackgroundImage = (Bitmap)resources.GetObject("ImportButton.DisabledBackgroundImage");
             this.ImportButton.FlatAppearance.BorderSize = 0;
@@ -366,7 +366,7 @@ namespace DosingChecker.SubView
             // FilePathButton
             // 
             this.FilePathButton.ActiveBackgroundImage = (Bitmap)resources.GetObject("FilePathButton.ActiveBackgroundImage");
-            this.FilePathButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Primary;
+            this.FilePathButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Blue;
             this.FilePathButton.BackgroundImage = (Image)resources.GetObject("FilePathButton.BackgroundImage");
             this.FilePathButton.BackgroundImageLayout = ImageLayout.Stretch;
             this.FilePathButton.CustomIcon = ucCommandButton.IconType.None;
@@ -390,10 +390,10 @@ namespace DosingChecker.SubView
             // CancelButton
             // 
             this.CancelButton.ActiveBackgroundImage = (Bitmap)resources.GetObject("CancelButton.ActiveBackgroundImage");
-            this.CancelButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Secondary;
+            this.CancelButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Gray;
             this.CancelButton.BackgroundImage = (Image)resources.GetObject("CancelButton.BackgroundImage");
             this.CancelButton.BackgroundImageLayout = ImageLayout.Stretch;
-            this.CancelButton.CustomIcon = ucCommandButton.IconType.Cancel;
+            this.CancelButton.CustomIcon = ucCommandButton.IconType.Close;
             this.CancelButton.DefaultBackgroundImage = (Bitmap)resources.GetObject("CancelButton.DefaultBackgroundImage");
             this.CancelButton.DisabledBackgroundImage = (Bitmap)resources.GetObject("CancelButton.DisabledBackgroundImage");
             this.CancelButton.FlatAppearance.BorderSize = 0;

@@ -54,10 +54,10 @@ namespace DosingChecker.SubView
             // CloseButton
             // 
             this.CloseButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.ActiveBackgroundImage")));
-            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.MintBlue;
+            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
             this.CloseButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CloseButton.BackgroundImage")));
             this.CloseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.CloseButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+            this.CloseButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.CloseButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.DefaultBackgroundImage")));
             this.CloseButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.DisabledBackgroundImage")));
             this.CloseButton.FlatAppearance.BorderSize = 0;

@@ -100,10 +100,10 @@ namespace DosingChecker.SubView
 			// SelectRoleButton
 			// 
 			this.SelectRoleButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SelectRoleButton.ActiveBackgroundImage")));
-			this.SelectRoleButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.MintBlue;
+			this.SelectRoleButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
 			this.SelectRoleButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("SelectRoleButton.BackgroundImage")));
 			this.SelectRoleButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.SelectRoleButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+			this.SelectRoleButton.CustomIcon = Common.ucCommandButton.IconType.None;
 			this.SelectRoleButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SelectRoleButton.DefaultBackgroundImage")));
 			this.SelectRoleButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SelectRoleButton.DisabledBackgroundImage")));
 			this.SelectRoleButton.FlatAppearance.BorderSize = 0;
@@ -145,10 +145,10 @@ namespace DosingChecker.SubView
 			// RegisterAccountButton
 			// 
 			this.RegisterAccountButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("RegisterAccountButton.ActiveBackgroundImage")));
-			this.RegisterAccountButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.BlueModern;
+			this.RegisterAccountButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
 			this.RegisterAccountButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("RegisterAccountButton.BackgroundImage")));
 			this.RegisterAccountButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.RegisterAccountButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+			this.RegisterAccountButton.CustomIcon = Common.ucCommandButton.IconType.None;
 			this.RegisterAccountButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("RegisterAccountButton.DefaultBackgroundImage")));
 			this.RegisterAccountButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("RegisterAccountButton.DisabledBackgroundImage")));
 			this.RegisterAccountButton.FlatAppearance.BorderSize = 0;

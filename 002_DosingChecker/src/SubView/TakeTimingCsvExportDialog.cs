@@ -115,7 +115,7 @@ namespace DosingChecker.SubView
 
                 this.VisibleToProgressLock();
 
-                var exportResponse = await _repository.ExportCsvAsync(_facilityId);
+                var exportResponse = await _repository.ExportCsvAsync(_facilityId, System.Threading.CancellationToken.None);
                 if (!exportResponse.IsSuccessfulStatusCode)
                 {
                     // A failed status returns without a message here; the message box behaviour
@@ -158,7 +158,7 @@ namespace DosingChecker.SubView
             yield return "薬局コード,服用時点コード,服用時点名称,時間種別,分包機ID,開始時間,終了時間,時間間隔,表示順,表示非表示,線色";
             foreach (var d in sources)
             {
-                var isTimeSet = d.TimeSettingKind == DosingTimeSettingKind.DosingTimeSetting;
+                var isTimeSet = d.TimeSettingKind == DosingTimeSettingKind.TimeSet;
 
                 // Column order must match the header row above; the name is the only field given a
                 // comma substitute, so codes and colour are written unquoted and must not contain

@@ -231,7 +231,7 @@ namespace DosingChecker.SubView
             // 
             this.HelpButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("HelpButton.ActiveBackgroundImage")));
             this.HelpButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.HelpButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.HelpButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.HelpButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("HelpButton.BackgroundImage")));
             this.HelpButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.HelpButton.CustomIcon = Common.ucCommandButton.IconType.None;
@@ -256,7 +256,7 @@ namespace DosingChecker.SubView
             // 
             this.CloseButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.ActiveBackgroundImage")));
             this.CloseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.CloseButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CloseButton.BackgroundImage")));
             this.CloseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.CloseButton.CustomIcon = Common.ucCommandButton.IconType.None;

@@ -107,9 +107,9 @@ namespace DosingChecker.SubView
                 .MedicationQrParseAsync(
                     facilityId: _config.FacilityId,
                     qr: qr,
-                    onceParse: false,
-                    onceScan: false,
-                    cancellationToken: CancellationToken.None)
+                    patientCodeOnly: false,
+                    ignorePlanDate: false,
+                    cx: CancellationToken.None)
                 .ConfigureAwait(true);
 
             if (ret.IsSuccessfulStatusCode == false)
@@ -121,7 +121,7 @@ namespace DosingChecker.SubView
 
             if (dto.IsSuccess == false)
             {
-                QrScannerErrorDialogHelper.ShowParseFormatMessage(qr, dto.FailedReason, owner: this);
+                QrScannerErrorDialogHelper.ShowParseFormatMessage(qr, dto.FailedReason, window: this);
                 return (false, default(MedicationQrParseRestOutDto));
             }
 

@@ -67,7 +67,7 @@ namespace DosingChecker.SubView
             // 
             this.HelpButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("HelpButton.ActiveBackgroundImage")));
             this.HelpButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.HelpButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.HelpButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.HelpButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("HelpButton.BackgroundImage")));
             this.HelpButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.HelpButton.CustomIcon = Common.ucCommandButton.IconType.None;

@@ -430,7 +430,7 @@ namespace DosingChecker.SubView
                     Color = color,
                     SortOrder = order,
                     Visible = true,
-                    Kind = isTimeSet ? DosingTimeSettingKind.Timing : DosingTimeSettingKind.Interval,
+                    Kind = isTimeSet ? DosingTimeSettingKind.TimeSet : DosingTimeSettingKind.IntervalSet,
                     TimingId = timingId,
                     Codes = codes.Select(x => new TakeTimingMasterCreateCodeRestItem
                     {

@@ -138,41 +138,41 @@ namespace DosingChecker.Summaries
 
 			switch ( schema.FieldKind )
 			{
-				case SummaryFieldKind.AttributeValue:
+				case SummaryFieldKind.Attribute:
 					width = 100;
 					break;
 
-				case SummaryFieldKind.ClientName:
+				case SummaryFieldKind.FacilityName:
 					asMode = DataGridViewAutoSizeColumnMode.AllCells;
 					alignment = DataGridViewContentAlignment.MiddleLeft;
 					break;
 
-				case SummaryFieldKind.Date:
+				case SummaryFieldKind.YearMonth:
 					asMode = DataGridViewAutoSizeColumnMode.AllCells;
 					alignment = DataGridViewContentAlignment.MiddleLeft;
 					// The format only applies when the cell value is a DateTime. Strings are shown
 					// unchanged.
 					format = "yyyy/MM";
 					break;
-				case SummaryFieldKind.OrderDate:
+				case SummaryFieldKind.DateOnly:
 					asMode = DataGridViewAutoSizeColumnMode.AllCells;
 					alignment = DataGridViewContentAlignment.MiddleLeft;
 					format = "D";
 					break;
-				case SummaryFieldKind.OrderKind:
+				case SummaryFieldKind.DateTime:
 					asMode = DataGridViewAutoSizeColumnMode.AllCells;
 					alignment = DataGridViewContentAlignment.MiddleLeft;
 					break;
 
-				case SummaryFieldKind.OrderNick:
+				case SummaryFieldKind.RowNo:
 					asMode = DataGridViewAutoSizeColumnMode.AllCells;
 					alignment = DataGridViewContentAlignment.MiddleLeft;
 					break;
 
-				case SummaryFieldKind.Quantity:
+				case SummaryFieldKind.IntValue:
 					format = "N0";
 					break;
-				case SummaryFieldKind.EstimatedUnitPrice:
+				case SummaryFieldKind.PercentValue:
 					break;
 			}
 
@@ -272,7 +272,7 @@ namespace DosingChecker.Summaries
 				var column = ((DataGridView)sender).Columns[e.ColumnIndex];
 				var schema = ((SummaryFieldSchema)column.Tag);
 
-				if ( schema.FieldKind == SummaryFieldKind.EstimatedUnitPrice )
+				if ( schema.FieldKind == SummaryFieldKind.PercentValue )
 				{
 					// A non-numeric or null value throws here. The empty catch then leaves the
 					// grid's default formatting.

@@ -43,15 +43,17 @@ namespace WebService
             _param = Common.Parameters.GetInstance();
 
 
-            // Only 0 and 999 set a URL. Any other value, 777 excepted, leaves _webServiceUrl as
-            // the empty string, and 777 throws instead of falling back.
+            // 0 and 999 set a fixed URL, and 777 takes the server last chosen in the connect-server
+            // settings (it throws when none is stored). Any other value leaves _webServiceUrl as
+            // the empty string.
             switch (_param.param.webServiceDebug)
             {
                 case 0:
                     _webServiceUrl = "https://fkv1-staging.service.example/";
                     break;
                 case 777:
-                    throw new Exception("接続先URLが未定義です。");
+                    _webServiceUrl = _param.param.ClientCollection.GetLatest()?.BaseUrl ?? throw new Exception("接続先URLが未定義です。");
+                    break;
                 case 999:
                     _webServiceUrl = "https://fkv1.service.example/";
                     break;
@@ -70,7 +72,7 @@ namespace WebService
         /// <returns>BFF Base URL</returns>
         public string GetBffBaseUrl()
         {
-            // This is empty until Init has run with a setting of 0 or 999.
+            // This is empty until Init has run with a setting of 0, 999 or 777.
             return _webServiceUrl;
         }
 

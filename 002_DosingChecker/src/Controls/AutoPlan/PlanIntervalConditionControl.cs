@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using Common.PlanInterval;
+using WebService.Rest.Dto;
 
 namespace DosingChecker.Controls.AutoPlan
 {
@@ -100,11 +100,11 @@ namespace DosingChecker.Controls.AutoPlan
             {
                 if (this.modeEverydayRadioButton.Checked)
                 {
-                    return PlanIntervalConditionKind.Everyday;
+                    return PlanIntervalConditionKind.EveryDay;
                 }
                 if (this.modeIntervalRadioButton.Checked)
                 {
-                    return PlanIntervalConditionKind.Interval;
+                    return PlanIntervalConditionKind.IntervalDay;
                 }
                 if (this.modeDayOfWeekRadioButton.Checked)
                 {
@@ -112,10 +112,10 @@ namespace DosingChecker.Controls.AutoPlan
                 }
                 if (this.modeDayRadioButton.Checked)
                 {
-                    return PlanIntervalConditionKind.Day;
+                    return PlanIntervalConditionKind.Date;
                 }
                 // Reached when no mode button is checked.
-                return PlanIntervalConditionKind.Unknown;
+                return default;
             }
             set
             {
@@ -124,16 +124,16 @@ namespace DosingChecker.Controls.AutoPlan
                 // current selection unchanged.
                 switch (value)
                 {
-                    case PlanIntervalConditionKind.Everyday:
+                    case PlanIntervalConditionKind.EveryDay:
                         this.modeEverydayRadioButton.Checked = true;
                         break;
-                    case PlanIntervalConditionKind.Interval:
+                    case PlanIntervalConditionKind.IntervalDay:
                         this.modeIntervalRadioButton.Checked = true;
                         break;
                     case PlanIntervalConditionKind.DayOfWeek:
                         this.modeDayOfWeekRadioButton.Checked = true;
                         break;
-                    case PlanIntervalConditionKind.Day:
+                    case PlanIntervalConditionKind.Date:
                         this.modeDayRadioButton.Checked = true;
                         break;
                 }

@@ -77,10 +77,10 @@ namespace DosingChecker.Management.Controls
             // the server can return needs an entry here.
             _authDic = new Dictionary<NextMobileAuthMode, RadioButton>
             {
-                {NextMobileAuthMode.IdPassLoginMode, authIdSecretLoginRadiobutton },
-                {NextMobileAuthMode.StaffQrAuthMode, authStaffQrLoginRadiobutton },
-                {NextMobileAuthMode.AutoStaffQrAuthMode, authStaffQrAllocateRadiobutton },
-                {NextMobileAuthMode.AdHockReadMode, authAdHockRadiobutton },
+                {NextMobileAuthMode.IdSecretAuth, authIdSecretLoginRadiobutton },
+                {NextMobileAuthMode.StaffQrAuth, authStaffQrLoginRadiobutton },
+                {NextMobileAuthMode.StaffQrAllocate, authStaffQrAllocateRadiobutton },
+                {NextMobileAuthMode.AdHock, authAdHockRadiobutton },
             };
             _checkDic = new Dictionary<NextMobileCheckMode, RadioButton>
             {

@@ -34,7 +34,7 @@ namespace DosingChecker.Management.Controls
             _dialogSizeDic = new Dictionary<NextMobileDialogTextSize, RadioButton>
             {
                 { NextMobileDialogTextSize.Small, generalDialogTextSizeIsSmallRadioButton },
-                { NextMobileDialogTextSize.Medium, generalDialogTextSizeIsMediumRadioButton },
+                { NextMobileDialogTextSize.Standard, generalDialogTextSizeIsMediumRadioButton },
                 { NextMobileDialogTextSize.Large, generalDialogTextSizeIsLargeRadioButton }
             };
 
@@ -60,26 +60,26 @@ namespace DosingChecker.Management.Controls
 
             _dosingCheckOkSoundDic = new Dictionary<NextMobileOkSound, RadioButton>
             {
-                { NextMobileOkSound.Kind1, dosingCheckSoundOkIs1RadioButton },
-                { NextMobileOkSound.Kind2, dosingCheckSoundOkIs2RadioButton },
-                { NextMobileOkSound.Kind3, dosingCheckSoundOkIs3RadioButton },
-                { NextMobileOkSound.Kind4, dosingCheckSoundOkIs4RadioButton },
-                { NextMobileOkSound.Kind5, dosingCheckSoundOkIs5RadioButton },
+                { NextMobileOkSound.Sound1, dosingCheckSoundOkIs1RadioButton },
+                { NextMobileOkSound.Sound2, dosingCheckSoundOkIs2RadioButton },
+                { NextMobileOkSound.Sound3, dosingCheckSoundOkIs3RadioButton },
+                { NextMobileOkSound.Sound4, dosingCheckSoundOkIs4RadioButton },
+                { NextMobileOkSound.Sound5, dosingCheckSoundOkIs5RadioButton },
             };
 
             _dosingCheckNgSoundDic = new Dictionary<NextMobileNgSound, RadioButton>
             {
-                { NextMobileNgSound.Kind1, dosingCheckSoundNgIs1RadioButton },
-                { NextMobileNgSound.Kind2, dosingCheckSoundNgIs2RadioButton },
-                { NextMobileNgSound.Kind3, dosingCheckSoundNgIs3RadioButton },
-                { NextMobileNgSound.Kind4, dosingCheckSoundNgIs4RadioButton },
-                { NextMobileNgSound.Kind5, dosingCheckSoundNgIs5RadioButton }
+                { NextMobileNgSound.Sound1, dosingCheckSoundNgIs1RadioButton },
+                { NextMobileNgSound.Sound2, dosingCheckSoundNgIs2RadioButton },
+                { NextMobileNgSound.Sound3, dosingCheckSoundNgIs3RadioButton },
+                { NextMobileNgSound.Sound4, dosingCheckSoundNgIs4RadioButton },
+                { NextMobileNgSound.Sound5, dosingCheckSoundNgIs5RadioButton }
             };
 
             _staffReallocationKindDic = new Dictionary<NextMobileStaffReallocationKind, RadioButton>
             {
-                { NextMobileStaffReallocationKind.Deallocation , generalStaffReallocationKindIsDeallocationRadioButton },
-                { NextMobileStaffReallocationKind.Reallocation , generalStaffReallocationKindIsReallocationRadioButton }
+                { NextMobileStaffReallocationKind.Deallocate , generalStaffReallocationKindIsDeallocationRadioButton },
+                { NextMobileStaffReallocationKind.Reallocate , generalStaffReallocationKindIsReallocationRadioButton }
             };
         }
 

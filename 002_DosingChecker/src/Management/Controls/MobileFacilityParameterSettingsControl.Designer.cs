@@ -2095,7 +2095,7 @@ namespace DosingChecker.Management.Controls
             this.SaveButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Red;
             this.SaveButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("SaveButton.BackgroundImage")));
             this.SaveButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.SaveButton.CustomIcon = ucCommandButton.IconType.Tool;
+            this.SaveButton.CustomIcon = ucCommandButton.IconType.None;
             this.SaveButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SaveButton.DefaultBackgroundImage")));
             this.SaveButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SaveButton.DisabledBackgroundImage")));
             this.SaveButton.FlatAppearance.BorderSize = 0;
@@ -2117,10 +2117,10 @@ namespace DosingChecker.Management.Controls
             // 
             this.ReFleshButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ReFleshButton.ActiveBackgroundImage")));
             this.ReFleshButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.ReFleshButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Blue2;
+            this.ReFleshButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Blue;
             this.ReFleshButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ReFleshButton.BackgroundImage")));
             this.ReFleshButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.ReFleshButton.CustomIcon = ucCommandButton.IconType.Tool;
+            this.ReFleshButton.CustomIcon = ucCommandButton.IconType.None;
             this.ReFleshButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ReFleshButton.DefaultBackgroundImage")));
             this.ReFleshButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("ReFleshButton.DisabledBackgroundImage")));
             this.ReFleshButton.FlatAppearance.BorderSize = 0;

@@ -90,7 +90,7 @@ namespace DosingChecker.SubView.Account
                 base.VisibleToProgressLock();
 
                 // アカウントポリシー取得
-                BffRestResult<AccountPolicyRestOutDto> policyResult = await _settingsRepo.AccountPolicyAsync(_facilityId);
+                BffRestResult<AccountPolicyRestOutDto> policyResult = await _settingsRepo.AccountPolicyAsync(_facilityId, System.Threading.CancellationToken.None);
                 // The repository behavior has already shown the failure, so the dialog closes
                 // silently.
                 if (!policyResult.IsSuccessfulStatusCode)
@@ -151,14 +151,14 @@ namespace DosingChecker.SubView.Account
             {
                 base.VisibleToProgressLock();
 
-                BffRestResult<bool> _result =
+                BffRestResult<StaffMasterAccountChangeLoginIdRestOutDto> _result =
                     await this._staffRepo.StaffMasterAccountChangeLoginIdAsync(
                         _facilityId,
                         _staffId,
                         new StaffMasterAccountChangeLoginIdRestInDto()
                         {
                             AfterLoginId = _after
-                        });
+                        }, System.Threading.CancellationToken.None);
                 // On failure DialogResult is left unset, so the dialog stays open with the entry
                 // kept for correction.
                 if (!_result.IsSuccessfulStatusCode)

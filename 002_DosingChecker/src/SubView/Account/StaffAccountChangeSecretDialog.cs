@@ -88,7 +88,7 @@ namespace DosingChecker.SubView.Account
                 base.VisibleToProgressLock();
 
                 // アカウントポリシー取得
-                BffRestResult<AccountPolicyRestOutDto> policyResult = await _settingsRepo.AccountPolicyAsync(_facilityId);
+                BffRestResult<AccountPolicyRestOutDto> policyResult = await _settingsRepo.AccountPolicyAsync(_facilityId, System.Threading.CancellationToken.None);
                 // A failed policy fetch has already been reported by the repository behavior, so
                 // the dialog just closes without a second message.
                 if (!policyResult.IsSuccessfulStatusCode)
@@ -158,14 +158,14 @@ namespace DosingChecker.SubView.Account
             {
                 base.VisibleToProgressLock();
 
-                BffRestResult<bool> _result =
+                BffRestResult<StaffMasterAccountChangeSecretRestOutDto> _result =
                     await this._staffRepo.StaffMasterAccountChangeSecretAsync(
                         _facilityId,
                         _staffId,
                         new StaffMasterAccountChangeSecretRestInDto()
                         {
                             AfterSecret = _after
-                        });
+                        }, System.Threading.CancellationToken.None);
                 // On a non-success status the behavior has already shown the error; DialogResult
                 // stays unset, so the dialog remains open for another try.
                 if (!_result.IsSuccessfulStatusCode)

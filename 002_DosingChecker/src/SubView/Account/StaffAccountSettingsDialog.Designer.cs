@@ -96,7 +96,7 @@ namespace DosingChecker.SubView.Account
             this.SecretButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Green;
             this.SecretButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("SecretButton.BackgroundImage")));
             this.SecretButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.SecretButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+            this.SecretButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.SecretButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SecretButton.DefaultBackgroundImage")));
             this.SecretButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("SecretButton.DisabledBackgroundImage")));
             this.SecretButton.FlatAppearance.BorderSize = 0;
@@ -142,7 +142,7 @@ namespace DosingChecker.SubView.Account
             this.RoleButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Green;
             this.RoleButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("RoleButton.BackgroundImage")));
             this.RoleButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.RoleButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+            this.RoleButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.RoleButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("RoleButton.DefaultBackgroundImage")));
             this.RoleButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("RoleButton.DisabledBackgroundImage")));
             this.RoleButton.FlatAppearance.BorderSize = 0;
@@ -167,7 +167,7 @@ namespace DosingChecker.SubView.Account
             this.LoginIdButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Green;
             this.LoginIdButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("LoginIdButton.BackgroundImage")));
             this.LoginIdButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.LoginIdButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+            this.LoginIdButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.LoginIdButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("LoginIdButton.DefaultBackgroundImage")));
             this.LoginIdButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("LoginIdButton.DisabledBackgroundImage")));
             this.LoginIdButton.FlatAppearance.BorderSize = 0;
@@ -247,7 +247,7 @@ namespace DosingChecker.SubView.Account
             this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Green;
             this.CloseButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CloseButton.BackgroundImage")));
             this.CloseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.CloseButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+            this.CloseButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.CloseButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.DefaultBackgroundImage")));
             this.CloseButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.DisabledBackgroundImage")));
             this.CloseButton.FlatAppearance.BorderSize = 0;
@@ -320,7 +320,7 @@ namespace DosingChecker.SubView.Account
             this.AuthUnlockButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Red;
             this.AuthUnlockButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("AuthUnlockButton.BackgroundImage")));
             this.AuthUnlockButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.AuthUnlockButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+            this.AuthUnlockButton.CustomIcon = Common.ucCommandButton.IconType.None;
             this.AuthUnlockButton.DefaultBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("AuthUnlockButton.DefaultBackgroundImage")));
             this.AuthUnlockButton.DisabledBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("AuthUnlockButton.DisabledBackgroundImage")));
             this.AuthUnlockButton.FlatAppearance.BorderSize = 0;
@@ -368,20 +368,20 @@ namespace DosingChecker.SubView.Account
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Panel accountPanel;
         private System.Windows.Forms.Panel panel1;
-        private ucCommandButton CloseButton;
+        private Common.ucCommandButton CloseButton;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label loginIdLabel;
         private System.Windows.Forms.TextBox roleValueTextBox;
         private System.Windows.Forms.Label roleLabel;
         private System.Windows.Forms.Label loginIdValueLabel;
-        private ucCommandButton RoleButton;
-        private ucCommandButton LoginIdButton;
-        private ucCommandButton SecretButton;
+        private Common.ucCommandButton RoleButton;
+        private Common.ucCommandButton LoginIdButton;
+        private Common.ucCommandButton SecretButton;
         private System.Windows.Forms.Label secretValueDummyLabel;
         private System.Windows.Forms.Label secretLabel;
         private System.Windows.Forms.Panel authLockPanel;
         private System.Windows.Forms.Label authLockLabel;
-        private ucCommandButton AuthUnlockButton;
+        private Common.ucCommandButton AuthUnlockButton;
     }
 }

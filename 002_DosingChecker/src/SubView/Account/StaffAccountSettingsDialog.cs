@@ -98,7 +98,7 @@ namespace DosingChecker.SubView.Account
 
         private async Task RefreshAsync()
         {
-            var result = await _staffRepo.StaffMastersSettingsLoadAsync(_facilityId, _staffId);
+            var result = await _staffRepo.StaffMastersSettingsLoadAsync(_facilityId, _staffId, System.Threading.CancellationToken.None);
             // On an unsuccessful status the dialog closes without showing a message of its own
             // here.
             if (!result.IsSuccessfulStatusCode) { Close(); return; }
@@ -182,7 +182,7 @@ namespace DosingChecker.SubView.Account
             {
                 VisibleToProgressLock();
 
-                var result = await _staffRepo.StaffMasterAccountUnlockLoginAsync(_facilityId, _staffId, new StaffMasterAccountUnlockLoginRestInDto());
+                var result = await _staffRepo.StaffMasterAccountUnlockLoginAsync(_facilityId, _staffId, new StaffMasterAccountUnlockLoginRestInDto(), System.Threading.CancellationToken.None);
                 // The finally block still releases the progress lock on this early return.
                 if (!result.IsSuccessfulStatusCode) return;
 

@@ -104,7 +104,7 @@ namespace DosingChecker.SubView.PlanHistory
             // 
             this.CloseButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.ActiveBackgroundImage")));
             this.CloseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.CloseButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CloseButton.BackgroundImage")));
             this.CloseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.CloseButton.CustomIcon = Common.ucCommandButton.IconType.None;
@@ -158,7 +158,7 @@ namespace DosingChecker.SubView.PlanHistory
             // 
             this.CsvButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CsvButton.ActiveBackgroundImage")));
             this.CsvButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.CsvButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.CsvButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.CsvButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CsvButton.BackgroundImage")));
             this.CsvButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.CsvButton.CustomIcon = Common.ucCommandButton.IconType.None;

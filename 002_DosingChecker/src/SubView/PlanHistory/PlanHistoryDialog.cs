@@ -2,7 +2,7 @@ using Common;
 using System;
 using System.Windows;
 using System.Windows.Forms;
-using WebService.Rest.Dto.PlanByResidentInitializeRestOutDto;
+using static WebService.Rest.Dto.PlanByResidentInitializeRestOutDto;
 
 namespace DosingChecker.SubView.PlanHistory
 {

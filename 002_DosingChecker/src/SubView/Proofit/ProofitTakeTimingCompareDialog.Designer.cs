@@ -324,7 +324,7 @@ namespace DosingChecker.SubView.Proofit
             // 
             this.CloseButton.ActiveBackgroundImage = ((System.Drawing.Bitmap)(resources.GetObject("CloseButton.ActiveBackgroundImage")));
             this.CloseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.White;
+            this.CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.None;
             this.CloseButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("CloseButton.BackgroundImage")));
             this.CloseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.CloseButton.CustomIcon = Common.ucCommandButton.IconType.None;

@@ -71,14 +71,14 @@ namespace DosingChecker.SubView.Proofit
                 // request do nothing; the unlocked callback removes before adding so repeated
                 // unlocks never attach a handler twice and fire it twice per click.
                 base.Init(
-                    onProgressLocked: () =>
+                    lockAction: () =>
                     {
                         grid.Enabled = false;
                         ReFleshButton.Click -= ReFleshButton_Click;
                         SelectExecuteButton.Click -= SelectExecuteButton_Click;
                         CloseButton.Click -= CloseButton_Click;
                     },
-                    onProgressUnLocked: () =>
+                    unlockAction: () =>
                     {
                         grid.Enabled = true;
                         ReFleshButton.Click -= ReFleshButton_Click;
@@ -481,7 +481,7 @@ namespace DosingChecker.SubView.Proofit
             // SelectKindUnknownAsync.
             return sources.Select(x => new BindModel 
             {
-                CompareStatus = x.CompareStatus,
+                CompareStatus = (CompareDisplayKind)x.CompareStatus,
                 ReceiveDataId = x.ReceiveDataId,
                 No = x.No,
                 FkTakeTimingCode = x.FkTakeTimingCode,

@@ -84,12 +84,12 @@ namespace DosingChecker.SubView.Proofit
             try
             {
                 Init(
-                    unregisterEvents: () =>
+                    lockAction: () =>
                     {
                         RegisterButton.Click -= RegisterButton_Click;
                         CloseButton.Click -= CloseButton_Click;
                     },
-                    registerEvents: () =>
+                    unlockAction: () =>
                     {
                         // Removing before adding keeps each button at one handler.
                         // InitializeComponent already subscribes these handlers, so without the
@@ -282,10 +282,10 @@ namespace DosingChecker.SubView.Proofit
             // 
             CloseButton.ActiveBackgroundImage = resources.GetObject("CloseButton.ActiveBackgroundImage") as System.Drawing.Bitmap;
             CloseButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Default;
+            CloseButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Gray;
             CloseButton.BackgroundImage = resources.GetObject("CloseButton.BackgroundImage") as System.Drawing.Image;
             CloseButton.BackgroundImageLayout = ImageLayout.Stretch;
-            CloseButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+            CloseButton.CustomIcon = Common.ucCommandButton.IconType.None;
             CloseButton.DefaultBackgroundImage = resources.GetObject("CloseButton.DefaultBackgroundImage") as System.Drawing.Bitmap;
             CloseButton.DialogResult = DialogResult.Cancel;
             CloseButton.DisabledBackgroundImage = resources.GetObject("CloseButton.DisabledBackgroundImage") as System.Drawing.Bitmap;
@@ -519,10 +519,10 @@ namespace DosingChecker.SubView.Proofit
             // 
             RegisterButton.ActiveBackgroundImage = resources.GetObject("RegisterButton.ActiveBackgroundImage") as System.Drawing.Bitmap;
             RegisterButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            RegisterButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Register;
+            RegisterButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Green;
             RegisterButton.BackgroundImage = resources.GetObject("RegisterButton.BackgroundImage") as System.Drawing.Image;
             RegisterButton.BackgroundImageLayout = ImageLayout.Stretch;
-            RegisterButton.CustomIcon = Common.ucCommandButton.IconType.NONE;
+            RegisterButton.CustomIcon = Common.ucCommandButton.IconType.None;
             RegisterButton.DefaultBackgroundImage = resources.GetObject("RegisterButton.DefaultBackgroundImage") as System.Drawing.Bitmap;
             RegisterButton.DisabledBackgroundImage = resources.GetObject("RegisterButton.DisabledBackgroundImage") as System.Drawing.Bitmap;
             RegisterButton.FlatAppearance.BorderSize = 0;

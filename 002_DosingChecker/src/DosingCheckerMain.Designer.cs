@@ -1,0 +1,100 @@
+namespace DosingChecker
+{
+    partial class DosingCheckerMain
+    {
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージド リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows フォーム デザイナーで生成されたコード
+
+        /// <summary>
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディターで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.ucHeaderMenu = new DosingChecker.UcHeaderMenu();
+            this.facilityPanel = new System.Windows.Forms.Panel();
+            this.facilitySelector = new DosingChecker.Controls.FacilitySelectorControl();
+            this.contentPanel = new System.Windows.Forms.Panel();
+            this.facilityPanel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // ucHeaderMenu
+            // 
+            this.ucHeaderMenu.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ucHeaderMenu.Location = new System.Drawing.Point(0, 0);
+            this.ucHeaderMenu.Name = "ucHeaderMenu";
+            this.ucHeaderMenu.Size = new System.Drawing.Size(1484, 58);
+            this.ucHeaderMenu.TabIndex = 0;
+            // 
+            // facilityPanel
+            // 
+            this.facilityPanel.Controls.Add(this.facilitySelector);
+            this.facilityPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.facilityPanel.Location = new System.Drawing.Point(0, 58);
+            this.facilityPanel.Name = "facilityPanel";
+            this.facilityPanel.Size = new System.Drawing.Size(1484, 35);
+            this.facilityPanel.TabIndex = 1;
+            // 
+            // facilitySelector
+            // 
+            this.facilitySelector.BackColor = System.Drawing.Color.Transparent;
+            this.facilitySelector.BaseBackgroundColor = System.Drawing.Color.Transparent;
+            this.facilitySelector.Location = new System.Drawing.Point(3, 2);
+            this.facilitySelector.Name = "facilitySelector";
+            this.facilitySelector.Size = new System.Drawing.Size(463, 31);
+            this.facilitySelector.TabIndex = 0;
+            this.facilitySelector.VisibleReFleshButton = true;
+            // 
+            // contentPanel
+            // 
+            this.contentPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.contentPanel.Location = new System.Drawing.Point(0, 93);
+            this.contentPanel.Name = "contentPanel";
+            this.contentPanel.Size = new System.Drawing.Size(1484, 768);
+            this.contentPanel.TabIndex = 2;
+            // 
+            // DosingCheckerMain
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1484, 861);
+            this.Controls.Add(this.contentPanel);
+            this.Controls.Add(this.facilityPanel);
+            this.Controls.Add(this.ucHeaderMenu);
+            this.MinimumSize = new System.Drawing.Size(1024, 600);
+            this.Name = "DosingCheckerMain";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "服薬支援システム";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DosingCheckerMain_FormClosed);
+            this.Load += new System.EventHandler(this.DosingCheckerMain_Load);
+            this.facilityPanel.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private UcHeaderMenu ucHeaderMenu;
+        private System.Windows.Forms.Panel facilityPanel;
+        private DosingChecker.Controls.FacilitySelectorControl facilitySelector;
+        private System.Windows.Forms.Panel contentPanel;
+    }
+}
