@@ -4,8 +4,6 @@ namespace DosingChecker
 {
     /// <summary>
     /// ContentManager の生成
-    /// ContentManager.cs と、それが生成する6画面がビルドに入るまで、このファイルもビルドから外している
-    /// (DosingChecker.csproj の Compile Remove)
     /// </summary>
     public partial class DosingCheckerMain
     {

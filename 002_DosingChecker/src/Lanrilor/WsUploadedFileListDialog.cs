@@ -574,7 +574,7 @@ namespace DosingChecker.Lanrilor
 			this.fileNameDataGridViewTextBoxColumn.Width = 57;
 
 			// bindingSource
-			this.bindingSource.DataSource = typeof(WsFileUploadDialog.GridBindModel);
+			this.bindingSource.DataSource = typeof(GridBindModel);
 
 			// ReFleshButton
 			this.ReFleshButton.ActiveBackgroundImage = (System.Drawing.Bitmap)resources.GetObject("ReFleshButton.ActiveBackgroundImage");

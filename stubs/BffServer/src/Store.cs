@@ -14,7 +14,7 @@ using WebService.Rest.Dto;
 
 namespace BffServer
 {
-    internal sealed class Store
+    internal sealed partial class Store
     {
         /// <summary>How long an issued sign-in token stays valid.</summary>
         public static readonly TimeSpan TokenLifetime = TimeSpan.FromHours(12);

@@ -313,6 +313,7 @@ namespace DosingChecker.Contents
             this.tableLayoutPanel.Controls.Add(this.footerPanel, 0, 2);
             this.tableLayoutPanel.Dock = DockStyle.Fill;
             this.tableLayoutPanel.Name = "tableLayoutPanel";
+            this.tableLayoutPanel.Size = new System.Drawing.Size(1366, 769);
             this.tableLayoutPanel.Padding = new Padding(10);
             this.tableLayoutPanel.RowCount = 3;
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 56F));
@@ -354,7 +355,7 @@ namespace DosingChecker.Contents
             this.ReFleshButton.FlatAppearance.BorderSize = 0;
             this.ReFleshButton.FlatStyle = FlatStyle.Flat;
             this.ReFleshButton.Font = new System.Drawing.Font("メイリオ", 10F);
-            this.ReFleshButton.ForeColor = System.Drawing.Color.White;
+            this.ReFleshButton.ForeColor = System.Drawing.Color.Black;
             this.ReFleshButton.Location = new System.Drawing.Point(240, 6);
             this.ReFleshButton.Name = "ReFleshButton";
             this.ReFleshButton.Size = new System.Drawing.Size(100, 40);

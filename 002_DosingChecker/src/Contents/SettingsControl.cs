@@ -365,7 +365,7 @@ namespace DosingChecker.Contents
                 CustomIcon = ucCommandButton.IconType.None,
                 FlatStyle = FlatStyle.Flat,
                 Font = new System.Drawing.Font("メイリオ", 10F),
-                ForeColor = System.Drawing.Color.White,
+                ForeColor = color == ucCommandButton.BackgroundColorType.Gray ? System.Drawing.Color.Black : System.Drawing.Color.White,
                 Location = new System.Drawing.Point(x, 6),
                 Name = name,
                 Size = new System.Drawing.Size(120, 42),
@@ -416,10 +416,11 @@ namespace DosingChecker.Contents
             this.tableLayoutPanel.Controls.Add(this.footerPanel, 0, 3);
             this.tableLayoutPanel.Dock = DockStyle.Fill;
             this.tableLayoutPanel.Name = "tableLayoutPanel";
+            this.tableLayoutPanel.Size = new System.Drawing.Size(1366, 769);
             this.tableLayoutPanel.Padding = new Padding(10);
             this.tableLayoutPanel.RowCount = 4;
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 41F));
-            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 160F));
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 200F));
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 56F));
             // 

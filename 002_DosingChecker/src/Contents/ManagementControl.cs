@@ -230,6 +230,7 @@ namespace DosingChecker.Contents
             this.tableLayoutPanel.Controls.Add(this.contentLayoutPanel, 1, 0);
             this.tableLayoutPanel.Dock = DockStyle.Fill;
             this.tableLayoutPanel.Name = "tableLayoutPanel";
+            this.tableLayoutPanel.Size = new System.Drawing.Size(1366, 769);
             this.tableLayoutPanel.Padding = new Padding(10);
             this.tableLayoutPanel.RowCount = 1;
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));

@@ -181,6 +181,7 @@ namespace DosingChecker.Contents
             this.tableLayoutPanel.Controls.Add(this.agreementPanel, 0, 2);
             this.tableLayoutPanel.Dock = DockStyle.Fill;
             this.tableLayoutPanel.Name = "tableLayoutPanel";
+            this.tableLayoutPanel.Size = new System.Drawing.Size(1366, 769);
             this.tableLayoutPanel.Padding = new Padding(10);
             this.tableLayoutPanel.RowCount = 3;
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 41F));

@@ -352,7 +352,7 @@ namespace DosingChecker.Contents
                 CustomIcon = ucCommandButton.IconType.None,
                 FlatStyle = FlatStyle.Flat,
                 Font = new System.Drawing.Font("メイリオ", 10F),
-                ForeColor = System.Drawing.Color.White,
+                ForeColor = color == ucCommandButton.BackgroundColorType.Gray ? System.Drawing.Color.Black : System.Drawing.Color.White,
                 Location = new System.Drawing.Point(x, y),
                 Name = name,
                 Size = new System.Drawing.Size(120, 36),
@@ -402,11 +402,12 @@ namespace DosingChecker.Contents
             this.tableLayoutPanel.Controls.Add(this.serverGroupBox, 0, 2);
             this.tableLayoutPanel.Dock = DockStyle.Fill;
             this.tableLayoutPanel.Name = "tableLayoutPanel";
+            this.tableLayoutPanel.Size = new System.Drawing.Size(1366, 769);
             this.tableLayoutPanel.Padding = new Padding(10);
             this.tableLayoutPanel.RowCount = 3;
-            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 100F));
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 130F));
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 190F));
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 260F));
             // 
             // qrGroupBox
             // 

@@ -139,6 +139,17 @@ namespace DosingChecker.Contents
             }
 
             var select = pharmacies.Any(x => x.PharmacyId == selectPharmacyId) ? selectPharmacyId : pharmacies.FirstOrDefault()?.PharmacyId;
+            _binding = true;
+            try
+            {
+                // The row of the pharmacy shown is the current one, so the list and the fields agree.
+                var row = pharmacyGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(x => (Guid)x.Tag == select);
+                pharmacyGrid.CurrentCell = row?.Cells[0];
+            }
+            finally
+            {
+                _binding = false;
+            }
             await SelectPharmacyAsync(select);
         }
 
@@ -195,6 +206,8 @@ namespace DosingChecker.Contents
                     var index = machineGrid.Rows.Add(m.MachineCode, m.Remarks, m.Lock);
                     machineGrid.Rows[index].Tag = m;
                 }
+                // No machine is chosen until the user picks one, so picking the first row fills the fields.
+                machineGrid.CurrentCell = null;
             }
             finally
             {
@@ -405,7 +418,7 @@ namespace DosingChecker.Contents
                 CustomIcon = ucCommandButton.IconType.None,
                 FlatStyle = FlatStyle.Flat,
                 Font = new System.Drawing.Font("メイリオ", 10F),
-                ForeColor = System.Drawing.Color.White,
+                ForeColor = color == ucCommandButton.BackgroundColorType.Gray ? System.Drawing.Color.Black : System.Drawing.Color.White,
                 Location = new System.Drawing.Point(x, y),
                 Name = name,
                 Size = new System.Drawing.Size(100, 40),
@@ -467,6 +480,7 @@ namespace DosingChecker.Contents
             this.tableLayoutPanel.Controls.Add(this.detailPanel, 1, 1);
             this.tableLayoutPanel.Dock = DockStyle.Fill;
             this.tableLayoutPanel.Name = "tableLayoutPanel";
+            this.tableLayoutPanel.Size = new System.Drawing.Size(1366, 769);
             this.tableLayoutPanel.Padding = new Padding(10);
             this.tableLayoutPanel.RowCount = 2;
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 41F));
@@ -509,9 +523,9 @@ namespace DosingChecker.Contents
             this.detailPanel.Dock = DockStyle.Fill;
             this.detailPanel.Name = "detailPanel";
             this.detailPanel.RowCount = 3;
-            this.detailPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 130F));
+            this.detailPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 170F));
             this.detailPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.detailPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 130F));
+            this.detailPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 170F));
             // 
             // pharmacyPanel
             // 
