@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the program as its users do, against the BFF stand-in: builds, starts stubs/BffServer on
-# 127.0.0.1:${BFF_PORT:-5000}, then DosingChecker.exe in run/, the working folder where
-# C:\Velnelin\ParamDosing.xml and the log folder resolve. In the connect-server dialog enter the
+# 127.0.0.1:${BFF_PORT:-5000}, then DosingChecker.exe in run/, the working folder: under Mono the
+# program's C:\Velnelin\... paths (ParamDosing.xml, logs) are file names there. In the connect-server dialog enter the
 # URL http://127.0.0.1:5000/ (the seed's account is in the README). Without a display: xvfb-run -a ./start.sh
 set -e
 cd "$(dirname "$0")"
@@ -12,4 +12,4 @@ bff=$!
 trap 'kill $bff' EXIT
 mkdir -p run
 cd run
-MONO_IOMAP=all mono ../002_DosingChecker/bin/Debug/net48/DosingChecker.exe
+mono ../002_DosingChecker/bin/Debug/net48/DosingChecker.exe

@@ -101,7 +101,8 @@ namespace Tests
             var log = LogOutput.GetInstance();
             log.Init(dir, 30);
             log.Write(LogOutput.LogKind.Warning, "checked");
-            var file = Path.Combine(dir, DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
+            // The file name is joined as the code does, so the test holds under Windows and Mono path rules alike.
+            var file = dir + @"\" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
             for (var i = 0; i < 50 && !File.Exists(file); i++) Thread.Sleep(100);
             Thread.Sleep(200);
             var line = File.ReadAllText(file, Encoding.GetEncoding("Shift-JIS"));

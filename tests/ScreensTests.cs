@@ -79,6 +79,8 @@ namespace Tests
             _jwt = login.Result.JwtToken;
         }
 
+        public string BaseAddress => _baseAddress;
+
         /// <summary>Points the repositories at the stand-in with the account's JWT (other tests change both).</summary>
         public void UseStandIn()
         {

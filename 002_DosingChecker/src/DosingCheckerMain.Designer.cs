@@ -31,6 +31,7 @@ namespace DosingChecker
             this.ucHeaderMenu = new DosingChecker.UcHeaderMenu();
             this.facilityPanel = new System.Windows.Forms.Panel();
             this.facilitySelector = new DosingChecker.Controls.FacilitySelectorControl();
+            this.accountSettingsButton = new Common.ucCommandButton();
             this.contentPanel = new System.Windows.Forms.Panel();
             this.facilityPanel.SuspendLayout();
             this.SuspendLayout();
@@ -45,6 +46,7 @@ namespace DosingChecker
             // 
             // facilityPanel
             // 
+            this.facilityPanel.Controls.Add(this.accountSettingsButton);
             this.facilityPanel.Controls.Add(this.facilitySelector);
             this.facilityPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.facilityPanel.Location = new System.Drawing.Point(0, 58);
@@ -61,6 +63,18 @@ namespace DosingChecker
             this.facilitySelector.Size = new System.Drawing.Size(463, 31);
             this.facilitySelector.TabIndex = 0;
             this.facilitySelector.VisibleReFleshButton = true;
+            // 
+            // accountSettingsButton
+            // 
+            this.accountSettingsButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Blue;
+            this.accountSettingsButton.CustomIcon = Common.ucCommandButton.IconType.None;
+            this.accountSettingsButton.Location = new System.Drawing.Point(472, 2);
+            this.accountSettingsButton.Name = "accountSettingsButton";
+            this.accountSettingsButton.Size = new System.Drawing.Size(120, 31);
+            this.accountSettingsButton.TabIndex = 1;
+            this.accountSettingsButton.Text = "アカウント設定";
+            this.accountSettingsButton.UseVisualStyleBackColor = true;
+            this.accountSettingsButton.Click += new System.EventHandler(this.AccountSettingsButton_Click);
             // 
             // contentPanel
             // 
@@ -95,6 +109,7 @@ namespace DosingChecker
         private UcHeaderMenu ucHeaderMenu;
         private System.Windows.Forms.Panel facilityPanel;
         private DosingChecker.Controls.FacilitySelectorControl facilitySelector;
+        private Common.ucCommandButton accountSettingsButton;
         private System.Windows.Forms.Panel contentPanel;
     }
 }

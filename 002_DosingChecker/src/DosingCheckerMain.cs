@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Common;
 using Common.Models;
 using DosingChecker.Share;
+using DosingChecker.Updater;
 using Velnelin.Common.Tools;
 using Velnelin.Fukuyakkun.DataModels.Master;
 
@@ -29,7 +30,7 @@ namespace DosingChecker
         public event FacilityEventHandler FacilityChanged;
 
         /// <summary>
-        /// コンテンツ切り替え (CreateContentManager で生成)
+        /// コンテンツ切り替え
         /// </summary>
         private IContentPanelManager _contentManager;
 
@@ -91,11 +92,6 @@ namespace DosingChecker
 
         #endregion
 
-        /// <summary>
-        /// ContentManager を生成する (DosingCheckerMain.ContentManager.cs)
-        /// </summary>
-        partial void InitializeContentManager();
-
         private async void DosingCheckerMain_Load(object sender, EventArgs e)
         {
             try
@@ -118,10 +114,23 @@ namespace DosingChecker
 
                 EventDelegate.ParentLockEvent += EventDelegate_ParentLockEvent;
                 EventDelegate.ParentUnlockEvent += EventDelegate_ParentUnlockEvent;
+                EventDelegate.ScreenChangeEvent += EventDelegate_ScreenChangeEvent;
 
                 _qrScannerManager.Open();
 
-                InitializeContentManager();
+                // 起動時の更新確認
+                UpdateExeHelper.UpdateFindEvent += UpdateExeHelper_UpdateFindEvent;
+                UpdateExeHelper.UpdateErrorEvent += UpdateExeHelper_UpdateErrorEvent;
+                UpdateExeHelper.CheckAndUpdateNotify();
+
+                _contentManager = new ContentManager(
+                    ucHeaderMenu,
+                    LoginInfo.GetInstance().LoginArea.PermissionList.MenuPermission,
+                    contentPanel,
+                    _qrScannerManager,
+                    this,
+                    this,
+                    _screenPrintExecutor);
 
                 ucHeaderMenu.Click += UcHeaderMenu_Click;
 
@@ -138,7 +147,18 @@ namespace DosingChecker
         {
             EventDelegate.ParentLockEvent -= EventDelegate_ParentLockEvent;
             EventDelegate.ParentUnlockEvent -= EventDelegate_ParentUnlockEvent;
+            EventDelegate.ScreenChangeEvent -= EventDelegate_ScreenChangeEvent;
             _qrScannerManager.Close();
+            UpdateExeHelper.UpdateFindEvent -= UpdateExeHelper_UpdateFindEvent;
+            UpdateExeHelper.UpdateErrorEvent -= UpdateExeHelper_UpdateErrorEvent;
+        }
+
+        /// <summary>
+        /// 画面から求められた画面切り替え (ヘッダーに出ない設定・画面印刷・診断を含む)
+        /// </summary>
+        private async void EventDelegate_ScreenChangeEvent(ScreenMode mode)
+        {
+            await ScreenChangeAsync(mode);
         }
 
         private async void UcHeaderMenu_Click(ScreenMode mode)
@@ -197,6 +217,25 @@ namespace DosingChecker
             {
                 LogOutput.GetInstance().WriteException(ex, MethodBase.GetCurrentMethod());
             }
+        }
+
+        /// <summary>
+        /// 更新があれば更新プログラムを起動する
+        /// </summary>
+        private void UpdateExeHelper_UpdateFindEvent(UpdateCheckEventArgs e)
+        {
+            if (MsgBox.YesNo(this, "新しいバージョンがあります。更新しますか？"))
+            {
+                UpdateExeHelper.CheckNow();
+            }
+        }
+
+        /// <summary>
+        /// 更新確認ができなかった場合はログに残す
+        /// </summary>
+        private void UpdateExeHelper_UpdateErrorEvent(UpdateCheckEventArgs e)
+        {
+            LogOutput.GetInstance().Write(LogOutput.LogKind.Warning, $"[更新確認] {e.Message} ({e.Code})");
         }
 
         private void EventDelegate_ParentLockEvent()

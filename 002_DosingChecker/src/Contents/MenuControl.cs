@@ -12,8 +12,9 @@ using WebService.Rest.Repository;
 namespace DosingChecker.Contents
 {
     /// <summary>
-    /// Home screen: the information messages, and the service agreement while the signed-in
-    /// account has not agreed to it.
+    /// Home screen: the information messages, the service agreement while the signed-in
+    /// account has not agreed to it, and the way to the screens the header menu hides
+    /// (settings, screenshot, diagnostics).
     /// </summary>
     public class MenuControl : BaseContentControl, IContentControl
     {
@@ -30,6 +31,7 @@ namespace DosingChecker.Contents
         private Panel agreementPanel;
         private Label agreementLabel;
         private ucCommandButton AgreeButton;
+        private FlowLayoutPanel screenButtonPanel;
 
         public ScreenMode ScreenKind => ScreenMode.None;
 
@@ -147,6 +149,12 @@ namespace DosingChecker.Contents
             await DisplayReFleshAsync();
         }
 
+        /// <summary>Asks the main window for the screen held in the button's Tag.</summary>
+        private void ScreenButton_Click(object sender, EventArgs e)
+        {
+            EventDelegate.OnScreenChangeEvent((ScreenMode)((Control)sender).Tag);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -167,6 +175,7 @@ namespace DosingChecker.Contents
             this.agreementPanel = new Panel();
             this.agreementLabel = new Label();
             this.AgreeButton = new ucCommandButton();
+            this.screenButtonPanel = new FlowLayoutPanel();
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.informationGrid)).BeginInit();
             this.agreementPanel.SuspendLayout();
@@ -179,13 +188,15 @@ namespace DosingChecker.Contents
             this.tableLayoutPanel.Controls.Add(this.titleLabel, 0, 0);
             this.tableLayoutPanel.Controls.Add(this.informationGrid, 0, 1);
             this.tableLayoutPanel.Controls.Add(this.agreementPanel, 0, 2);
+            this.tableLayoutPanel.Controls.Add(this.screenButtonPanel, 0, 3);
             this.tableLayoutPanel.Dock = DockStyle.Fill;
             this.tableLayoutPanel.Name = "tableLayoutPanel";
             this.tableLayoutPanel.Size = new System.Drawing.Size(1366, 769);
             this.tableLayoutPanel.Padding = new Padding(10);
-            this.tableLayoutPanel.RowCount = 3;
+            this.tableLayoutPanel.RowCount = 4;
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 41F));
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel.TabIndex = 0;
             // 
@@ -268,6 +279,30 @@ namespace DosingChecker.Contents
             this.AgreeButton.Text = "規約に同意する";
             this.AgreeButton.UseVisualStyleBackColor = true;
             this.AgreeButton.Click += new EventHandler(this.AgreeButton_Click);
+            // 
+            // screenButtonPanel
+            // 
+            this.screenButtonPanel.AutoSize = true;
+            this.screenButtonPanel.Dock = DockStyle.Fill;
+            this.screenButtonPanel.Name = "screenButtonPanel";
+            foreach (var (mode, text) in new[] { (ScreenMode.Settings, "設定"), (ScreenMode.ScreenShot, "画面印刷"), (ScreenMode.Diagnostics, "診断") })
+            {
+                var button = new ucCommandButton
+                {
+                    BackgroundCustomImage = ucCommandButton.BackgroundColorType.Blue,
+                    CustomIcon = ucCommandButton.IconType.None,
+                    FlatStyle = FlatStyle.Flat,
+                    Font = new System.Drawing.Font("メイリオ", 10F),
+                    ForeColor = System.Drawing.Color.White,
+                    Name = mode + "Button",
+                    Size = new System.Drawing.Size(150, 42),
+                    Tag = mode,
+                    Text = text,
+                };
+                button.FlatAppearance.BorderSize = 0;
+                button.Click += new EventHandler(this.ScreenButton_Click);
+                this.screenButtonPanel.Controls.Add(button);
+            }
             // 
             // MenuControl
             // 

@@ -29,6 +29,14 @@ namespace BffServer
                     FailedReason = "テナントID、ログインIDまたはパスワードが正しくありません。",
                 };
             }
+            if (account.AuthFailedLocked)
+            {
+                return new AccountLoginRestOutDto
+                {
+                    IsSuccess = false,
+                    FailedReason = "アカウントがロックされています。管理者にロックの解除を依頼してください。",
+                };
+            }
 
             var claims = new Common.FkV1JwtDto
             {

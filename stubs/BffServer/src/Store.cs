@@ -95,6 +95,9 @@ namespace BffServer
         public string TenantLoginId { get; set; }
 
         public string TenantName { get; set; }
+
+        /// <summary>Whether an account of the tenant may be given more than one role.</summary>
+        public bool EnableManyRole { get; set; }
     }
 
     internal sealed class Area
@@ -192,6 +195,12 @@ namespace BffServer
         public PermissionListRestItem PermissionList { get; set; }
 
         public List<Guid> ApprovedFacilityIds { get; set; } = new List<Guid>();
+
+        /// <summary>The roles (Store.Roles) given to the account.</summary>
+        public List<Guid> RoleIds { get; set; } = new List<Guid>();
+
+        /// <summary>True while sign-in is locked; the login is refused until it is unlocked.</summary>
+        public bool AuthFailedLocked { get; set; }
 
         public OemRestItem Oem { get; set; }
 
