@@ -40,9 +40,15 @@ namespace Tests
             public Dictionary<string, bool> HeaderButtons;
             public string BaseAddress;
 
+            private readonly HashSet<Form> _seen = new HashSet<Form>();
+
             public void Step()
             {
-                foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                // A window is answered only from the tick after it was first seen, once its own
+                // message loop runs.
+                var open = Application.OpenForms.Cast<Form>().Where(x => !x.IsDisposed && x.Visible && x.IsHandleCreated).ToList();
+                var ready = open.Where(x => !_seen.Add(x)).ToList();
+                foreach (var form in ready)
                 {
                     if (form.GetType().Name.Contains("MessageBox"))
                     {
@@ -52,7 +58,7 @@ namespace Tests
                         return;
                     }
                 }
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(x => !x.IsDisposed && x.Visible).ToList())
+                foreach (var form in ready)
                 {
                     switch (form)
                     {
@@ -74,7 +80,7 @@ namespace Tests
                         case DosingCheckerMain main when main.Controls.Find("informationGrid", true).OfType<DataGridView>().Any(x => x.Rows.Count > 0):
                             HeaderButtons = Get<Control>(main, "ucHeaderMenu").Controls.Find("menuFlowLayoutPanel", true).Single()
                                 .Controls.OfType<ucImageButton>().ToDictionary(x => x.Name, x => x.Visible);
-                            main.Close();
+                            Application.Exit();
                             return;
                     }
                 }

@@ -98,7 +98,7 @@ namespace BffServer
         public Guid? ProofitMachineId { get; set; }
     }
 
-    internal sealed class TakingPoint
+    internal sealed partial class TakingPoint
     {
         public long RowNo { get; set; }
 
