@@ -136,17 +136,13 @@ namespace DosingChecker.Contents
         /// <returns>正常に終了したならtrue、失敗ならfalse</returns>
         public override async Task<bool> ActiveAsync(Guid facilityId)
         {
-            // The base call is not awaited, so this method returns true before the base work has
-            // finished.
-            base.ActiveAsync(facilityId);
-
-            return true;
+            return await ShowContentAsync(facilityId);
         }
 
         public async Task<bool> AllowHidden()
         {
             // 未反映があれば更新して画面遷移
-            return await DataUpdateIfConfirmedAsync(residentBindingSource.Current as ResidentBindModel, true);
+            return await DataUpdateIfConfirmedAsync(residentBindingSource.Current as ResidentBindModel, true) && await HideContentAsync();
         }
 
         public async Task FacilityChangedAsync(object sender, FacilityEventArgs e)
