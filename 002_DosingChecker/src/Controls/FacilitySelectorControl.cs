@@ -72,6 +72,9 @@ namespace DosingChecker.Controls
             facilityComboBox.SelectedIndexChanged -= FacilityComboBox_SelectedIndexChanged;
             facilityComboBox.Items.Clear();
             facilityComboBox.Items.AddRange(items.Cast<object>().ToArray());
+            // The first choice is selected without raising the change event, so Current is set
+            // as soon as the choices are.
+            facilityComboBox.SelectedIndex = items.Count > 0 ? 0 : -1;
             facilityComboBox.SelectedIndexChanged += FacilityComboBox_SelectedIndexChanged;
         }
 
