@@ -1,10 +1,8 @@
 using System;
-using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
-using Common;
 using DosingChecker.Config;
 using WebService.Rest.Repository;
 
@@ -14,7 +12,7 @@ namespace DosingChecker.SubView
     /// 薬局選択画面。施設で選択可能な薬局の一覧から1件を選択する。
     /// 先頭行の「選択しない」は薬局ID null（絞込み解除）を表す。
     /// </summary>
-    public class PharmacyMasterSelectCommonDialog : BaseClass
+    public class PharmacyMasterSelectCommonDialog : MasterSelectCommonDialogBase<PharmacyMasterSelectCommonDialog.BindModel>
     {
         /// <summary>施設ID</summary>
         private readonly Guid _facilityId;
@@ -34,109 +32,60 @@ namespace DosingChecker.SubView
         /// <summary>コンストラクタ</summary>
         public PharmacyMasterSelectCommonDialog(Guid facilityId, Guid? currentPharmacyId)
         {
-            InitializeComponent();
-
             _facilityId = facilityId;
             _initialPharmacyId = currentPharmacyId;
             _repository = new PharmacyMasterRepository(new BffIllegalHttpStatusCodeNotifyMessageBoxBehavior(this));
         }
 
-        /// <summary>Loadイベント</summary>
-        private void PharmacyMasterSelectCommonDialog_Load(object sender, EventArgs e)
+        /// <summary>画面タイトル</summary>
+        protected override string DialogTitle => "薬局選択";
+
+        /// <summary>一覧の列</summary>
+        protected override DataGridViewColumn[] CreateColumns()
         {
-            try
+            return new DataGridViewColumn[]
             {
-                Init();
-                DataGridViewHelper.SetDefault(grid);
-                DataGridViewHelper.SetDefaultRowHeight(grid);
-                bindingSource.DataSource = new[] { CreateEmpty() };
-            }
-            catch (Exception ex)
-            {
-                LogInitializeError(ex, MethodBase.GetCurrentMethod());
-                ShowErrorDialog(ErrorMessageResource.FormInitializeError);
-                Close();
-            }
+                CreateColumn("pharmacyCodeColumn", nameof(BindModel.PharmacyCode), "薬局コード", 120),
+                CreateColumn("pharmacyNameColumn", nameof(BindModel.PharmacyName), "薬局名称", null),
+            };
         }
 
-        /// <summary>Shownイベント：選択可能な薬局一覧を取得する</summary>
-        private async void PharmacyMasterSelectCommonDialog_Shown(object sender, EventArgs e)
+        /// <summary>選択可能な薬局一覧を取得する</summary>
+        protected override async Task<BindModel[]> LoadRowsAsync()
         {
-            try
+            var result = await _repository.InitializeTakeTimingMastersSettingsAsync(_facilityId, CancellationToken.None);
+            if (!result.IsSuccessfulStatusCode)
             {
-                VisibleToProgressLock();
+                return null;
+            }
 
-                var result = await _repository.InitializeTakeTimingMastersSettingsAsync(_facilityId, CancellationToken.None);
-                // 異常ステータスはリポジトリの振る舞いで通知済み
-                if (!result.IsSuccessfulStatusCode)
+            return (result.Result.AllowPharmacies ?? Array.Empty<WebService.Rest.Dto.PharmacySharedRestItem>())
+                .Select(x => new BindModel
                 {
-                    Close();
-                    return;
-                }
-
-                var binds = (result.Result.AllowPharmacies ?? Array.Empty<WebService.Rest.Dto.PharmacySharedRestItem>())
-                    .Select(x => new BindModel
-                    {
-                        PharmacyId = x.PharmacyId,
-                        PharmacyCode = x.PharmacyCode,
-                        PharmacyName = x.PharmacyName,
-                    });
-                var models = new[] { CreateEmpty() }.Concat(binds).ToArray();
-                bindingSource.DataSource = models;
-
-                // 現在の絞込み薬局を選択状態にする（見つからない場合は先頭）
-                var index = Array.FindIndex(models, x => x.PharmacyId == _initialPharmacyId);
-                bindingSource.Position = Math.Max(0, index);
-            }
-            catch (Exception ex)
-            {
-                LogInitializeError(ex, MethodBase.GetCurrentMethod());
-                ShowErrorDialog(ErrorMessageResource.FormInitializeError);
-                Close();
-            }
-            finally
-            {
-                InvisibleToProgressUnlock();
-            }
+                    PharmacyId = x.PharmacyId,
+                    PharmacyCode = x.PharmacyCode,
+                    PharmacyName = x.PharmacyName,
+                })
+                .ToArray();
         }
 
         /// <summary>「選択しない」行</summary>
-        private static BindModel CreateEmpty()
+        protected override BindModel CreateEmptyRow()
         {
             return new BindModel { PharmacyId = null, PharmacyCode = string.Empty, PharmacyName = "選択しない" };
         }
 
-        /// <summary>選択を確定する</summary>
-        private void CommitInternal()
+        /// <summary>現在の絞込み薬局の行かどうか</summary>
+        protected override bool IsInitialRow(BindModel row)
         {
-            if (!(bindingSource.Current is BindModel model))
-            {
-                return;
-            }
-
-            SelectPharmacyId = model.PharmacyId;
-            SelectPharmacyName = model.PharmacyId.HasValue ? model.PharmacyName : string.Empty;
-            DialogResult = DialogResult.OK;
+            return row.PharmacyId == _initialPharmacyId;
         }
 
-        private void SelectButton_Click(object sender, EventArgs e)
+        /// <summary>選択結果を設定する</summary>
+        protected override void SetResult(BindModel row)
         {
-            CommitInternal();
-        }
-
-        private void Grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (!Dgv.Has(grid, e))
-            {
-                return;
-            }
-
-            CommitInternal();
-        }
-
-        private void CloseButton_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
+            SelectPharmacyId = row.PharmacyId;
+            SelectPharmacyName = row.PharmacyId.HasValue ? row.PharmacyName : string.Empty;
         }
 
         /// <summary>一覧の行</summary>
@@ -149,130 +98,5 @@ namespace DosingChecker.SubView
 
             public string PharmacyName { get; set; }
         }
-
-        #region Designer
-
-        private System.ComponentModel.IContainer components;
-        private DataGridView grid;
-        private BindingSource bindingSource;
-        private DataGridViewTextBoxColumn pharmacyCodeColumn;
-        private DataGridViewTextBoxColumn pharmacyNameColumn;
-        private ucCommandButton SelectButton;
-        private ucCommandButton CloseButton;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-            this.grid = new DataGridView();
-            this.bindingSource = new BindingSource(this.components);
-            this.pharmacyCodeColumn = new DataGridViewTextBoxColumn();
-            this.pharmacyNameColumn = new DataGridViewTextBoxColumn();
-            this.SelectButton = new ucCommandButton();
-            this.CloseButton = new ucCommandButton();
-            ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // grid
-            // 
-            this.grid.AllowUserToAddRows = false;
-            this.grid.AllowUserToDeleteRows = false;
-            this.grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.grid.AutoGenerateColumns = false;
-            this.grid.BackgroundColor = Color.White;
-            this.grid.Columns.AddRange(new DataGridViewColumn[] { this.pharmacyCodeColumn, this.pharmacyNameColumn });
-            this.grid.DataSource = this.bindingSource;
-            this.grid.DefaultCellStyle.Font = new Font("MS UI Gothic", 12F);
-            this.grid.Location = new Point(12, 12);
-            this.grid.MultiSelect = false;
-            this.grid.Name = "grid";
-            this.grid.ReadOnly = true;
-            this.grid.RowHeadersVisible = false;
-            this.grid.Size = new Size(436, 380);
-            this.grid.TabIndex = 0;
-            this.grid.CellDoubleClick += new DataGridViewCellEventHandler(this.Grid_CellDoubleClick);
-            // 
-            // pharmacyCodeColumn
-            // 
-            this.pharmacyCodeColumn.DataPropertyName = "PharmacyCode";
-            this.pharmacyCodeColumn.HeaderText = "薬局コード";
-            this.pharmacyCodeColumn.Name = "pharmacyCodeColumn";
-            this.pharmacyCodeColumn.ReadOnly = true;
-            this.pharmacyCodeColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.pharmacyCodeColumn.Width = 120;
-            // 
-            // pharmacyNameColumn
-            // 
-            this.pharmacyNameColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.pharmacyNameColumn.DataPropertyName = "PharmacyName";
-            this.pharmacyNameColumn.HeaderText = "薬局名称";
-            this.pharmacyNameColumn.Name = "pharmacyNameColumn";
-            this.pharmacyNameColumn.ReadOnly = true;
-            this.pharmacyNameColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
-            // 
-            // bindingSource
-            // 
-            this.bindingSource.DataSource = typeof(BindModel);
-            // 
-            // SelectButton
-            // 
-            this.SelectButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.SelectButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Blue;
-            this.SelectButton.CustomIcon = ucCommandButton.IconType.None;
-            this.SelectButton.Location = new Point(202, 402);
-            this.SelectButton.Name = "SelectButton";
-            this.SelectButton.Size = new Size(120, 42);
-            this.SelectButton.TabIndex = 1;
-            this.SelectButton.Text = "選択";
-            this.SelectButton.UseVisualStyleBackColor = true;
-            this.SelectButton.Click += new EventHandler(this.SelectButton_Click);
-            // 
-            // CloseButton
-            // 
-            this.CloseButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.CloseButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Orange;
-            this.CloseButton.CustomIcon = ucCommandButton.IconType.None;
-            this.CloseButton.Location = new Point(328, 402);
-            this.CloseButton.Name = "CloseButton";
-            this.CloseButton.Size = new Size(120, 42);
-            this.CloseButton.TabIndex = 2;
-            this.CloseButton.Text = "閉じる";
-            this.CloseButton.UseVisualStyleBackColor = true;
-            this.CloseButton.Click += new EventHandler(this.CloseButton_Click);
-            // 
-            // PharmacyMasterSelectCommonDialog
-            // 
-            this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb(239, 246, 253);
-            this.CancelButton = this.CloseButton;
-            this.ClientSize = new Size(460, 456);
-            this.Controls.Add(this.CloseButton);
-            this.Controls.Add(this.SelectButton);
-            this.Controls.Add(this.grid);
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "PharmacyMasterSelectCommonDialog";
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "薬局選択";
-            this.Load += new EventHandler(this.PharmacyMasterSelectCommonDialog_Load);
-            this.Shown += new EventHandler(this.PharmacyMasterSelectCommonDialog_Shown);
-            ((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
-            this.ResumeLayout(false);
-        }
-
-        #endregion
     }
 }

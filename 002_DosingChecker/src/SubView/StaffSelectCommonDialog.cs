@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
 using DosingChecker.Config;
@@ -15,7 +15,7 @@ namespace DosingChecker.SubView
     /// 職員選択画面。施設の職員一覧から1名を選択し、<see cref="SelectedStaff"/> で返す。
     /// 先頭行の「選択しない」は職員ID Guid.Empty・氏名空文字で返す。
     /// </summary>
-    public class StaffSelectCommonDialog : BaseClass
+    public class StaffSelectCommonDialog : MasterSelectCommonDialogBase<StaffSelectCommonDialog.BindModel>
     {
         /// <summary>施設ID</summary>
         private readonly Guid _facilityId;
@@ -32,114 +32,76 @@ namespace DosingChecker.SubView
         /// <summary>コンストラクタ</summary>
         public StaffSelectCommonDialog(Guid facilityId, Guid? currentStaffId)
         {
-            InitializeComponent();
-
             _staffRepository = new StaffMasterRestRepository(new BffIllegalHttpStatusCodeNotifyMessageBoxBehavior(this));
             _facilityId = facilityId;
             _initialStaffId = currentStaffId ?? Guid.Empty;
         }
 
-        /// <summary>Loadイベント</summary>
-        private void StaffSelectCommonDialog_Load(object sender, EventArgs e)
+        /// <summary>画面タイトル</summary>
+        protected override string DialogTitle => "職員選択";
+
+        /// <summary>画面のクライアントサイズ</summary>
+        protected override Size DialogClientSize => new Size(640, 550);
+
+        /// <summary>一覧のフォント</summary>
+        protected override Font GridFont => new Font("ＭＳ ゴシック", 11.25F);
+
+        /// <summary>一覧のタブインデックス</summary>
+        protected override int GridTabIndex => 2;
+
+        /// <summary>一覧の列</summary>
+        protected override DataGridViewColumn[] CreateColumns()
         {
-            try
+            return new DataGridViewColumn[]
             {
-                Init();
-                DataGridViewHelper.SetDefault(grid);
-                DataGridViewHelper.SetDefaultRowHeight(grid);
-                bindingSource.DataSource = new[] { CreateEmpty() };
-            }
-            catch (Exception ex)
-            {
-                LogInitializeError(ex, MethodBase.GetCurrentMethod());
-                ShowErrorDialog(ErrorMessageResource.FormInitializeError);
-                Close();
-            }
+                CreateColumn("localIdColumn", nameof(BindModel.LocalId), "職員ID", 100),
+                CreateColumn("fullNameColumn", nameof(BindModel.FullName), "氏名", 160),
+                CreateColumn("fullNamePhoneticColumn", nameof(BindModel.FullNamePhonetic), "氏名（フリガナ）", 180),
+                CreateColumn("jobNameColumn", nameof(BindModel.JobName), "職種", null),
+            };
         }
 
-        /// <summary>Shownイベント：職員一覧を取得する</summary>
-        private async void StaffSelectCommonDialog_Shown(object sender, EventArgs e)
+        /// <summary>職員一覧を取得する</summary>
+        protected override async Task<BindModel[]> LoadRowsAsync()
         {
-            try
+            var result = await _staffRepository.StaffMastersLoadAsync(_facilityId, CancellationToken.None);
+            if (!result.IsSuccessfulStatusCode)
             {
-                VisibleToProgressLock();
+                return null;
+            }
 
-                var result = await _staffRepository.StaffMastersLoadAsync(_facilityId, CancellationToken.None);
-                // 異常ステータスはリポジトリの振る舞いで通知済み
-                if (!result.IsSuccessfulStatusCode)
+            return (result.Result.Staffs ?? Array.Empty<StaffMastersLoadRestOutDto.StaffItem>())
+                .Select(x => new BindModel
                 {
-                    Close();
-                    return;
-                }
-
-                var binds = (result.Result.Staffs ?? Array.Empty<StaffMastersLoadRestOutDto.StaffItem>())
-                    .Select(x => new BindModel
-                    {
-                        StaffId = x.StaffId,
-                        LocalId = x.LocalId,
-                        FullName = Logic.FullName(x.LastName, x.FirstName),
-                        FullNamePhonetic = Logic.FullName(x.LastNamePhonetic, x.FirstNamePhonetic),
-                        JobName = x.JobName,
-                    })
-                    .OrderBy(x => x.FullNamePhonetic)
-                    .ThenBy(x => x.LocalId);
-                var models = new[] { CreateEmpty() }.Concat(binds).ToArray();
-                bindingSource.DataSource = models;
-
-                // 現在の職員を選択状態にする（見つからない場合は先頭）
-                var index = Array.FindIndex(models, x => x.StaffId == _initialStaffId);
-                bindingSource.Position = Math.Max(0, index);
-            }
-            catch (Exception ex)
-            {
-                LogInitializeError(ex, MethodBase.GetCurrentMethod());
-                ShowErrorDialog(ErrorMessageResource.FormInitializeError);
-                Close();
-            }
-            finally
-            {
-                InvisibleToProgressUnlock();
-            }
+                    StaffId = x.StaffId,
+                    LocalId = x.LocalId,
+                    FullName = Logic.FullName(x.LastName, x.FirstName),
+                    FullNamePhonetic = Logic.FullName(x.LastNamePhonetic, x.FirstNamePhonetic),
+                    JobName = x.JobName,
+                })
+                .OrderBy(x => x.FullNamePhonetic)
+                .ThenBy(x => x.LocalId)
+                .ToArray();
         }
 
         /// <summary>「選択しない」行</summary>
-        private static BindModel CreateEmpty()
+        protected override BindModel CreateEmptyRow()
         {
             return new BindModel { StaffId = Guid.Empty, LocalId = string.Empty, FullName = "選択しない", FullNamePhonetic = string.Empty, JobName = string.Empty };
         }
 
-        /// <summary>選択を確定する</summary>
-        private void CommitInternal()
+        /// <summary>現在の職員の行かどうか</summary>
+        protected override bool IsInitialRow(BindModel row)
         {
-            if (!(bindingSource.Current is BindModel model))
-            {
-                return;
-            }
+            return row.StaffId == _initialStaffId;
+        }
 
-            SelectedStaff = model.StaffId != Guid.Empty
-                ? new StaffModel(model.StaffId, model.FullName)
+        /// <summary>選択結果を設定する</summary>
+        protected override void SetResult(BindModel row)
+        {
+            SelectedStaff = row.StaffId != Guid.Empty
+                ? new StaffModel(row.StaffId, row.FullName)
                 : new StaffModel(Guid.Empty, string.Empty);
-            DialogResult = DialogResult.OK;
-        }
-
-        private void SelectButton_Click(object sender, EventArgs e)
-        {
-            CommitInternal();
-        }
-
-        private void Grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (!Dgv.Has(grid, e))
-            {
-                return;
-            }
-
-            CommitInternal();
-        }
-
-        private void CloseButton_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
         }
 
         /// <summary>選択結果の職員</summary>
@@ -172,152 +134,5 @@ namespace DosingChecker.SubView
 
             public string JobName { get; set; }
         }
-
-        #region Designer
-
-        private System.ComponentModel.IContainer components;
-        private DataGridView grid;
-        private BindingSource bindingSource;
-        private DataGridViewTextBoxColumn localIdColumn;
-        private DataGridViewTextBoxColumn fullNameColumn;
-        private DataGridViewTextBoxColumn fullNamePhoneticColumn;
-        private DataGridViewTextBoxColumn jobNameColumn;
-        private ucCommandButton SelectButton;
-        private ucCommandButton CloseButton;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-            this.grid = new DataGridView();
-            this.bindingSource = new BindingSource(this.components);
-            this.localIdColumn = new DataGridViewTextBoxColumn();
-            this.fullNameColumn = new DataGridViewTextBoxColumn();
-            this.fullNamePhoneticColumn = new DataGridViewTextBoxColumn();
-            this.jobNameColumn = new DataGridViewTextBoxColumn();
-            this.SelectButton = new ucCommandButton();
-            this.CloseButton = new ucCommandButton();
-            ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // grid
-            // 
-            this.grid.AllowUserToAddRows = false;
-            this.grid.AllowUserToDeleteRows = false;
-            this.grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.grid.AutoGenerateColumns = false;
-            this.grid.BackgroundColor = Color.White;
-            this.grid.Columns.AddRange(new DataGridViewColumn[] { this.localIdColumn, this.fullNameColumn, this.fullNamePhoneticColumn, this.jobNameColumn });
-            this.grid.DataSource = this.bindingSource;
-            this.grid.DefaultCellStyle.Font = new Font("ＭＳ ゴシック", 11.25F);
-            this.grid.Location = new Point(12, 12);
-            this.grid.MultiSelect = false;
-            this.grid.Name = "grid";
-            this.grid.ReadOnly = true;
-            this.grid.RowHeadersVisible = false;
-            this.grid.Size = new Size(616, 474);
-            this.grid.TabIndex = 2;
-            this.grid.CellDoubleClick += new DataGridViewCellEventHandler(this.Grid_CellDoubleClick);
-            // 
-            // localIdColumn
-            // 
-            this.localIdColumn.DataPropertyName = "LocalId";
-            this.localIdColumn.HeaderText = "職員ID";
-            this.localIdColumn.Name = "localIdColumn";
-            this.localIdColumn.ReadOnly = true;
-            this.localIdColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.localIdColumn.Width = 100;
-            // 
-            // fullNameColumn
-            // 
-            this.fullNameColumn.DataPropertyName = "FullName";
-            this.fullNameColumn.HeaderText = "氏名";
-            this.fullNameColumn.Name = "fullNameColumn";
-            this.fullNameColumn.ReadOnly = true;
-            this.fullNameColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.fullNameColumn.Width = 160;
-            // 
-            // fullNamePhoneticColumn
-            // 
-            this.fullNamePhoneticColumn.DataPropertyName = "FullNamePhonetic";
-            this.fullNamePhoneticColumn.HeaderText = "氏名（フリガナ）";
-            this.fullNamePhoneticColumn.Name = "fullNamePhoneticColumn";
-            this.fullNamePhoneticColumn.ReadOnly = true;
-            this.fullNamePhoneticColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.fullNamePhoneticColumn.Width = 180;
-            // 
-            // jobNameColumn
-            // 
-            this.jobNameColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.jobNameColumn.DataPropertyName = "JobName";
-            this.jobNameColumn.HeaderText = "職種";
-            this.jobNameColumn.Name = "jobNameColumn";
-            this.jobNameColumn.ReadOnly = true;
-            this.jobNameColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
-            // 
-            // bindingSource
-            // 
-            this.bindingSource.DataSource = typeof(BindModel);
-            // 
-            // SelectButton
-            // 
-            this.SelectButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.SelectButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Blue;
-            this.SelectButton.CustomIcon = ucCommandButton.IconType.None;
-            this.SelectButton.Location = new Point(382, 496);
-            this.SelectButton.Name = "SelectButton";
-            this.SelectButton.Size = new Size(120, 42);
-            this.SelectButton.TabIndex = 3;
-            this.SelectButton.Text = "選択";
-            this.SelectButton.UseVisualStyleBackColor = true;
-            this.SelectButton.Click += new EventHandler(this.SelectButton_Click);
-            // 
-            // CloseButton
-            // 
-            this.CloseButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.CloseButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Orange;
-            this.CloseButton.CustomIcon = ucCommandButton.IconType.None;
-            this.CloseButton.Location = new Point(508, 496);
-            this.CloseButton.Name = "CloseButton";
-            this.CloseButton.Size = new Size(120, 42);
-            this.CloseButton.TabIndex = 4;
-            this.CloseButton.Text = "閉じる";
-            this.CloseButton.UseVisualStyleBackColor = true;
-            this.CloseButton.Click += new EventHandler(this.CloseButton_Click);
-            // 
-            // StaffSelectCommonDialog
-            // 
-            this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb(239, 246, 253);
-            this.CancelButton = this.CloseButton;
-            this.ClientSize = new Size(640, 550);
-            this.Controls.Add(this.CloseButton);
-            this.Controls.Add(this.SelectButton);
-            this.Controls.Add(this.grid);
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "StaffSelectCommonDialog";
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "職員選択";
-            this.Load += new EventHandler(this.StaffSelectCommonDialog_Load);
-            this.Shown += new EventHandler(this.StaffSelectCommonDialog_Shown);
-            ((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
-            this.ResumeLayout(false);
-        }
-
-        #endregion
     }
 }
