@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
-using DosingChecker.Config;
 using WebService.Rest.Dto;
-using WebService.Rest.Repository;
 
 namespace DosingChecker.Lanrilor
 {
@@ -17,72 +14,27 @@ namespace DosingChecker.Lanrilor
 	/// Lanrilor入居者割当ダイアログ
 	/// 送信済の入居者ファイルを選び、既存の入居者と照合して、追加・割当・無視を決めて同期する
 	/// </summary>
-	public class LanrilorResidentAllocationDialog : BaseClass
+	public class LanrilorResidentAllocationDialog : LanrilorAllocationDialogBase<WsRev2ResidentCleansingResultItem, WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem>
 	{
-		#region 定数
-
-		/// <summary>処理：新しい入居者として追加</summary>
-		private const string ActionAdd = "追加";
-
-		/// <summary>処理：既存の入居者に割当</summary>
-		private const string ActionAllocate = "割当";
-
-		/// <summary>処理：取り込まない</summary>
-		private const string ActionIgnore = "無視";
-
-		/// <summary>処理：対象外(登録済・エラー)</summary>
-		private const string ActionNone = "－";
-
-		#endregion
-
-		#region private変数等
-
-		/// <summary>施設ID</summary>
-		private readonly Guid _facilityId;
-
-		/// <summary>施設名</summary>
-		private readonly string _facilityName;
-
-		/// <summary>Lanrilorリポジトリ</summary>
-		private readonly ILanrilorRestRepository _repository;
-
-		/// <summary>選択した送信済ファイルID</summary>
-		private Guid? _uploadFileId;
-
-		/// <summary>割当先の表示文字列から入居者UIDを引く辞書</summary>
-		private readonly Dictionary<string, Guid> _targets = new Dictionary<string, Guid>();
-
-		#endregion
-
 		#region デザイナ変数
 
-		private System.ComponentModel.IContainer components;
-		private Label titleLabel;
-		private Label facilityNameLabel;
-		private TextBox facilityNameTextBox;
-		private Label fileLabel;
-		private TextBox fileTextBox;
-		private ucCommandButton FileSelectButton;
 		private CheckBox compareNamePhoneticCheckBox;
 		private CheckBox compareRoomCheckBox;
 		private CheckBox compareBirthdayCheckBox;
 		private ucCommandButton CompareButton;
-		private DataGridView grid;
-		private DataGridViewTextBoxColumn resultColumn;
 		private DataGridViewTextBoxColumn userCodeColumn;
 		private DataGridViewTextBoxColumn userNameColumn;
 		private DataGridViewTextBoxColumn userNameKanaColumn;
 		private DataGridViewTextBoxColumn roomColumn;
 		private DataGridViewTextBoxColumn birthdayColumn;
-		private DataGridViewComboBoxColumn actionColumn;
-		private DataGridViewComboBoxColumn targetColumn;
-		private DataGridViewTextBoxColumn messageColumn;
-		private ucCommandButton SyncButton;
-		private ucCommandButton CloseButton;
 
 		#endregion
 
-		protected override string ThisName => "Lanrilor入居者割当";
+		/// <summary>対象の呼び名</summary>
+		protected override string SubjectName => "入居者";
+
+		/// <summary>照合オプションの領域の高さ</summary>
+		protected override int OptionAreaHeight => 36;
 
 		#region コンストラクタ
 
@@ -92,13 +44,8 @@ namespace DosingChecker.Lanrilor
 		/// <param name="facilityId">施設ID</param>
 		/// <param name="facilityName">施設名</param>
 		public LanrilorResidentAllocationDialog(Guid facilityId, string facilityName)
+			: base(facilityId, facilityName)
 		{
-			this._facilityId = facilityId;
-			this._facilityName = facilityName ?? string.Empty;
-
-			this.InitializeComponent();
-
-			this._repository = new LanrilorRestRepository(new BffIllegalHttpStatusCodeNotifyMessageBoxBehavior(this));
 		}
 
 		#endregion
@@ -106,308 +53,118 @@ namespace DosingChecker.Lanrilor
 		#region イベント
 
 		/// <summary>
-		/// フォームロード
-		/// </summary>
-		private void LanrilorResidentAllocationDialog_Load(object sender, EventArgs e)
-		{
-			try
-			{
-				this.Init();
-				DataGridViewHelper.SetDefault(this.grid);
-				// 処理と割当先の列だけ編集する
-				this.grid.ReadOnly = false;
-				this.facilityNameTextBox.Text = this._facilityName;
-			}
-			catch (Exception ex)
-			{
-				this.LogInitializeError(ex, MethodBase.GetCurrentMethod());
-				this.ShowErrorDialog(ErrorMessageResource.FormInitializeError);
-				this.Close();
-			}
-		}
-
-		/// <summary>
-		/// ファイル選択ボタンクリック：送信済ファイルを選んで照合する
-		/// </summary>
-		private async void FileSelectButton_Click(object sender, EventArgs e)
-		{
-			try
-			{
-				var uploadFileId = WsUploadedFileListDialog.ShowResident(this._facilityId, this._facilityName, this);
-				if (uploadFileId == null)
-				{
-					return;
-				}
-
-				this._uploadFileId = uploadFileId;
-				this.fileTextBox.Text = uploadFileId.Value.ToString();
-
-				await this.CleansingAsync();
-			}
-			catch (Exception ex)
-			{
-				this.LogError(ex, MethodBase.GetCurrentMethod(), "入居者の照合でエラーが発生しました。");
-				this.ShowErrorDialog("入居者の照合でエラーが発生しました。");
-			}
-		}
-
-		/// <summary>
 		/// 照合ボタンクリック：照合条件を変えて照合し直す
 		/// </summary>
 		private async void CompareButton_Click(object sender, EventArgs e)
 		{
-			if (this._uploadFileId == null)
-			{
-				this.ShowWarningDialog("送信済ファイルを選択してください。");
-				return;
-			}
-
-			try
-			{
-				await this.CleansingAsync();
-			}
-			catch (Exception ex)
-			{
-				this.LogError(ex, MethodBase.GetCurrentMethod(), "入居者の照合でエラーが発生しました。");
-				this.ShowErrorDialog("入居者の照合でエラーが発生しました。");
-			}
-		}
-
-		/// <summary>
-		/// 同期ボタンクリック：選んだ処理をサーバに反映する
-		/// </summary>
-		private async void SyncButton_Click(object sender, EventArgs e)
-		{
-			if (this._uploadFileId == null)
-			{
-				this.ShowWarningDialog("送信済ファイルを選択してください。");
-				return;
-			}
-
-			this.grid.EndEdit();
-
-			var adds = new List<WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem>();
-			var ignores = new List<WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem>();
-			var allocations = new List<WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem>();
-			var names = new Dictionary<Guid, string>();
-			foreach (DataGridViewRow row in this.grid.Rows)
-			{
-				var result = (WsRev2ResidentCleansingResultItem)row.Tag;
-				var action = row.Cells[this.actionColumn.Index].Value as string;
-				var target = row.Cells[this.targetColumn.Index].Value as string;
-				var item = new WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem { WsResident = result.WsResident };
-				names[item.ItemId] = result.WsResident?.WsUserName ?? string.Empty;
-
-				switch (action)
-				{
-					case ActionAdd:
-						adds.Add(item);
-						break;
-					case ActionIgnore:
-						ignores.Add(item);
-						break;
-					case ActionAllocate:
-						if (string.IsNullOrEmpty(target) || !this._targets.ContainsKey(target))
-						{
-							this.ShowWarningDialog($"{names[item.ItemId]} の割当先が選択されていません。");
-							return;
-						}
-						item.AllocationFkResident = this._targets[target];
-						allocations.Add(item);
-						break;
-				}
-			}
-
-			// 同じ入居者への重複割当は不可
-			if (allocations.GroupBy(x => x.AllocationFkResident).Any(x => x.Count() > 1))
-			{
-				this.ShowWarningDialog("同じ入居者が複数の割当先に選択されています。");
-				return;
-			}
-
-			if (!this.ShowYesNoDialogIsYes($"追加 {adds.Count}件、割当 {allocations.Count}件、無視 {ignores.Count}件 を同期しますか？"))
-			{
-				return;
-			}
-
-			try
-			{
-				BffRestResult<WsRev2ResidentCleansingSyncResponseDto> rr;
-				try
-				{
-					this.VisibleToProgressLock();
-					rr = await this._repository.ResidentCleansingSyncAsync(this._facilityId, new WsRev2ResidentCleansingSyncRestRequestDto
-					{
-						WsUploadFileId = this._uploadFileId.Value,
-						AddWsResidents = adds.ToArray(),
-						IgnoreWsResidents = ignores.ToArray(),
-						AllocationResidents = allocations.ToArray(),
-					}, CancellationToken.None);
-				}
-				finally
-				{
-					this.InvisibleToProgressUnlock();
-				}
-				if (!rr.IsSuccessfulStatusCode)
-				{
-					return;
-				}
-
-				var failedItems = rr.Result.FailedItems ?? Array.Empty<WsRev2ResidentCleansingSyncResponseDto.FailedItem>();
-				if (rr.Result.IsSyncSuccess && !failedItems.Any())
-				{
-					this.ShowInfoDialog("同期が完了しました。");
-				}
-				else
-				{
-					var messages = failedItems.Select(x => $"{(names.TryGetValue(x.ItemId, out var name) ? name : string.Empty)} {x.Message}");
-					this.ShowWarningDialog("同期できなかった入居者があります。" + Environment.NewLine + string.Join(Environment.NewLine, messages));
-				}
-
-				// 同期後の状態で照合し直す
-				await this.CleansingAsync();
-			}
-			catch (Exception ex)
-			{
-				this.LogError(ex, MethodBase.GetCurrentMethod(), "入居者の同期でエラーが発生しました。");
-				this.ShowErrorDialog("入居者の同期でエラーが発生しました。");
-			}
-		}
-
-		/// <summary>
-		/// 閉じるボタンクリック
-		/// </summary>
-		private void CloseButton_Click(object sender, EventArgs e)
-		{
-			this.Close();
-		}
-
-		/// <summary>
-		/// 処理を選び直した時に割当先を切り替える
-		/// </summary>
-		private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-		{
-			if (Dgv.Nothing(this.grid, e) || e.ColumnIndex != this.actionColumn.Index)
-			{
-				return;
-			}
-
-			var row = this.grid.Rows[e.RowIndex];
-			var isAllocate = (row.Cells[this.actionColumn.Index].Value as string) == ActionAllocate;
-			row.Cells[this.targetColumn.Index].ReadOnly = !isAllocate;
-			if (!isAllocate)
-			{
-				row.Cells[this.targetColumn.Index].Value = string.Empty;
-			}
-		}
-
-		/// <summary>
-		/// コンボボックスの選択をすぐに反映する
-		/// </summary>
-		private void Grid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-		{
-			if (this.grid.IsCurrentCellDirty)
-			{
-				this.grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
-			}
-		}
-
-		/// <summary>
-		/// 一覧の値エラーは表示しない(選択肢にない値は空として扱う)
-		/// </summary>
-		private void Grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
-		{
-			e.ThrowException = false;
+			await this.CompareAsync();
 		}
 
 		#endregion
 
-		#region 照合
+		#region 照合・同期
 
 		/// <summary>
-		/// 送信済ファイルの入居者を既存の入居者と照合して一覧に表示する
+		/// 送信済の入居者ファイルを選ぶ
 		/// </summary>
-		private async Task CleansingAsync()
+		protected override Guid? ChooseUploadFile()
 		{
-			BffRestResult<WsRev2ResidentCleansingRestResponseDto> rr;
-			try
+			return WsUploadedFileListDialog.ShowResident(this._facilityId, this._facilityName, this);
+		}
+
+		/// <summary>
+		/// 送信済ファイルの入居者を既存の入居者と照合する
+		/// </summary>
+		protected override async Task<CleansingData> RequestCleansingAsync(Guid uploadFileId)
+		{
+			var rr = await this._repository.ResidentCleansingAsync(this._facilityId, new WsRev2ResidentCleansingRestRequestDto
 			{
-				this.VisibleToProgressLock();
-				rr = await this._repository.ResidentCleansingAsync(this._facilityId, new WsRev2ResidentCleansingRestRequestDto
-				{
-					WsUploadFileId = this._uploadFileId.Value,
-					CompareIsNamePhonetic = this.compareNamePhoneticCheckBox.Checked,
-					CompareIsRoom = this.compareRoomCheckBox.Checked,
-					CompareIsBirthday = this.compareBirthdayCheckBox.Checked,
-				}, CancellationToken.None);
-			}
-			finally
-			{
-				this.InvisibleToProgressUnlock();
-			}
+				WsUploadFileId = uploadFileId,
+				CompareIsNamePhonetic = this.compareNamePhoneticCheckBox.Checked,
+				CompareIsRoom = this.compareRoomCheckBox.Checked,
+				CompareIsBirthday = this.compareBirthdayCheckBox.Checked,
+			}, CancellationToken.None);
 			if (!rr.IsSuccessfulStatusCode)
 			{
-				return;
+				return null;
 			}
 
 			var results = rr.Result.CleansingResultItems ?? Array.Empty<WsRev2ResidentCleansingResultItem>();
 			var nonMatched = rr.Result.NonMatchedFkResidents ?? Array.Empty<WsLinkFkResidentModel>();
 
-			// 割当先：一致した入居者と、どこにも一致しなかった入居者
-			this._targets.Clear();
-			foreach (var fk in results.Where(x => x.MatchedFkResident != null).Select(x => x.MatchedFkResident).Concat(nonMatched))
+			return new CleansingData
 			{
-				this._targets[TargetText(fk)] = fk.FkResidentUid;
-			}
-			var nonMatchedTexts = nonMatched.Select(TargetText).ToArray();
-
-			this.grid.Rows.Clear();
-			foreach (var result in results)
-			{
-				var ws = result.WsResident;
-				var index = this.grid.Rows.Add(
-					ResultKindText(result.ResultKind),
-					ws?.WsUserCode,
-					ws?.WsUserName,
-					ws?.WsUserNameKana,
-					ws?.WsRoomName ?? ws?.WsRoomNo,
-					ws == null || ws.WsBirthday == 0 ? string.Empty : ws.WsBirthday.ToString(),
-					null,
-					null,
-					result.Message);
-				var row = this.grid.Rows[index];
-				row.Tag = result;
-
-				var actionCell = (DataGridViewComboBoxCell)row.Cells[this.actionColumn.Index];
-				var targetCell = (DataGridViewComboBoxCell)row.Cells[this.targetColumn.Index];
-				targetCell.Items.Add(string.Empty);
-				switch (result.ResultKind)
+				// 割当先：一致した入居者と、どこにも一致しなかった入居者
+				Targets = results.Where(x => x.MatchedFkResident != null).Select(x => x.MatchedFkResident).Concat(nonMatched)
+					.Select(fk => new KeyValuePair<string, Guid>(TargetText(fk), fk.FkResidentUid)).ToList(),
+				NonMatchedTargets = nonMatched.Select(TargetText).ToArray(),
+				Rows = results.Select(result =>
 				{
-					case WsRev2ResidentCleansingResultKind.Match:
-						var matched = TargetText(result.MatchedFkResident);
-						actionCell.Items.AddRange(ActionAllocate, ActionIgnore);
-						targetCell.Items.Add(matched);
-						targetCell.Items.AddRange(nonMatchedTexts);
-						actionCell.Value = ActionAllocate;
-						targetCell.Value = matched;
-						break;
-					case WsRev2ResidentCleansingResultKind.AddFkResident:
-						actionCell.Items.AddRange(ActionAdd, ActionAllocate, ActionIgnore);
-						targetCell.Items.AddRange(nonMatchedTexts);
-						actionCell.Value = ActionAdd;
-						targetCell.Value = string.Empty;
-						targetCell.ReadOnly = true;
-						break;
-					default:
-						// 登録済・他施設・コード重複・形式エラーは同期の対象外
-						actionCell.Items.Add(ActionNone);
-						actionCell.Value = ActionNone;
-						targetCell.Value = string.Empty;
-						actionCell.ReadOnly = true;
-						targetCell.ReadOnly = true;
-						break;
-				}
+					var ws = result.WsResident;
+					return new CleansingRow
+					{
+						Result = result,
+						ResultText = ResultKindText(result.ResultKind),
+						Values = new object[]
+						{
+							ws?.WsUserCode,
+							ws?.WsUserName,
+							ws?.WsUserNameKana,
+							ws?.WsRoomName ?? ws?.WsRoomNo,
+							ws == null || ws.WsBirthday == 0 ? string.Empty : ws.WsBirthday.ToString(),
+						},
+						Kind = result.ResultKind == WsRev2ResidentCleansingResultKind.Match ? CleansingRowKind.Match
+							: result.ResultKind == WsRev2ResidentCleansingResultKind.AddFkResident ? CleansingRowKind.Add
+							: CleansingRowKind.None,
+						MatchedTarget = result.ResultKind == WsRev2ResidentCleansingResultKind.Match ? TargetText(result.MatchedFkResident) : null,
+						Message = result.Message,
+					};
+				}).ToList(),
+			};
+		}
+
+		/// <summary>
+		/// 照合結果から同期要求の1件を作る
+		/// </summary>
+		protected override WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem CreateSyncItem(WsRev2ResidentCleansingResultItem result, out Guid itemId, out string name)
+		{
+			var item = new WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem { WsResident = result.WsResident };
+			itemId = item.ItemId;
+			name = result.WsResident?.WsUserName ?? string.Empty;
+			return item;
+		}
+
+		/// <summary>
+		/// 割当先の入居者を入れる
+		/// </summary>
+		protected override void SetAllocation(WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem item, Guid targetUid)
+		{
+			item.AllocationFkResident = targetUid;
+		}
+
+		/// <summary>
+		/// 選んだ処理をサーバに反映する
+		/// </summary>
+		protected override async Task<SyncOutcome> RequestSyncAsync(Guid uploadFileId, WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem[] adds, WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem[] ignores, WsRev2ResidentCleansingSyncRestRequestDto.ResidentItem[] allocations)
+		{
+			var rr = await this._repository.ResidentCleansingSyncAsync(this._facilityId, new WsRev2ResidentCleansingSyncRestRequestDto
+			{
+				WsUploadFileId = uploadFileId,
+				AddWsResidents = adds,
+				IgnoreWsResidents = ignores,
+				AllocationResidents = allocations,
+			}, CancellationToken.None);
+			if (!rr.IsSuccessfulStatusCode)
+			{
+				return null;
 			}
+
+			return new SyncOutcome
+			{
+				IsSyncSuccess = rr.Result.IsSyncSuccess,
+				FailedItems = (rr.Result.FailedItems ?? Array.Empty<WsRev2ResidentCleansingSyncResponseDto.FailedItem>())
+					.Select(x => new KeyValuePair<Guid, string>(x.ItemId, x.Message)).ToList(),
+			};
 		}
 
 		/// <summary>
@@ -440,125 +197,32 @@ namespace DosingChecker.Lanrilor
 		#region デザイナ
 
 		/// <summary>
-		/// 使用中のリソースを解放
+		/// 一覧の列(利用者コード～生年月日)を作る
 		/// </summary>
-		protected override void Dispose(bool disposing)
+		protected override DataGridViewColumn[] CreateDataColumns()
 		{
-			if (disposing && this.components != null)
-			{
-				this.components.Dispose();
-			}
-
-			base.Dispose(disposing);
-		}
-
-		/// <summary>
-		/// ボタンを配置する
-		/// </summary>
-		private static void SetupButton(ucCommandButton button, string name, string text, ucCommandButton.BackgroundColorType color, ucCommandButton.IconType icon, Point location, AnchorStyles anchor, int tabIndex, EventHandler click)
-		{
-			button.Anchor = anchor;
-			button.BackgroundCustomImage = color;
-			button.BackgroundImageLayout = ImageLayout.Stretch;
-			button.CustomIcon = icon;
-			button.FlatAppearance.BorderSize = 0;
-			button.FlatStyle = FlatStyle.Flat;
-			button.Font = new Font("メイリオ", 11.25F);
-			button.ImageAlign = ContentAlignment.MiddleLeft;
-			button.Location = location;
-			button.Name = name;
-			button.Size = new Size(120, 38);
-			button.TabIndex = tabIndex;
-			button.Text = text;
-			button.Click += click;
-		}
-
-		/// <summary>
-		/// 一覧の列を設定する
-		/// </summary>
-		private static void SetupColumn(DataGridViewColumn column, string name, string headerText, int width, bool readOnly)
-		{
-			column.HeaderText = headerText;
-			column.Name = name;
-			column.ReadOnly = readOnly;
-			column.SortMode = DataGridViewColumnSortMode.NotSortable;
-			column.Width = width;
-		}
-
-		/// <summary>
-		/// コントロール初期化
-		/// </summary>
-		private void InitializeComponent()
-		{
-			this.components = new System.ComponentModel.Container();
-			this.titleLabel = new Label();
-			this.facilityNameLabel = new Label();
-			this.facilityNameTextBox = new TextBox();
-			this.fileLabel = new Label();
-			this.fileTextBox = new TextBox();
-			this.FileSelectButton = new ucCommandButton();
-			this.compareNamePhoneticCheckBox = new CheckBox();
-			this.compareRoomCheckBox = new CheckBox();
-			this.compareBirthdayCheckBox = new CheckBox();
-			this.CompareButton = new ucCommandButton();
-			this.grid = new DataGridView();
-			this.resultColumn = new DataGridViewTextBoxColumn();
 			this.userCodeColumn = new DataGridViewTextBoxColumn();
 			this.userNameColumn = new DataGridViewTextBoxColumn();
 			this.userNameKanaColumn = new DataGridViewTextBoxColumn();
 			this.roomColumn = new DataGridViewTextBoxColumn();
 			this.birthdayColumn = new DataGridViewTextBoxColumn();
-			this.actionColumn = new DataGridViewComboBoxColumn();
-			this.targetColumn = new DataGridViewComboBoxColumn();
-			this.messageColumn = new DataGridViewTextBoxColumn();
-			this.SyncButton = new ucCommandButton();
-			this.CloseButton = new ucCommandButton();
-			((System.ComponentModel.ISupportInitialize)this.grid).BeginInit();
-			this.SuspendLayout();
-			//
-			// titleLabel
-			//
-			this.titleLabel.BackColor = Color.FromArgb(128, 128, 255);
-			this.titleLabel.Dock = DockStyle.Top;
-			this.titleLabel.Font = new Font("ＭＳ ゴシック", 15.75F);
-			this.titleLabel.ForeColor = Color.White;
-			this.titleLabel.Name = "titleLabel";
-			this.titleLabel.Padding = new Padding(10, 0, 0, 0);
-			this.titleLabel.Size = new Size(1000, 40);
-			this.titleLabel.Text = "Lanrilor 入居者割当";
-			this.titleLabel.TextAlign = ContentAlignment.MiddleLeft;
-			//
-			// facilityNameLabel / facilityNameTextBox
-			//
-			this.facilityNameLabel.AutoSize = true;
-			this.facilityNameLabel.Font = new Font("MS UI Gothic", 11.25F);
-			this.facilityNameLabel.Location = new Point(12, 58);
-			this.facilityNameLabel.Name = "facilityNameLabel";
-			this.facilityNameLabel.Text = "施設名称";
-			this.facilityNameTextBox.Font = new Font("MS UI Gothic", 11.25F);
-			this.facilityNameTextBox.Location = new Point(124, 54);
-			this.facilityNameTextBox.Name = "facilityNameTextBox";
-			this.facilityNameTextBox.ReadOnly = true;
-			this.facilityNameTextBox.Size = new Size(360, 22);
-			this.facilityNameTextBox.TabStop = false;
-			//
-			// fileLabel / fileTextBox / FileSelectButton
-			//
-			this.fileLabel.AutoSize = true;
-			this.fileLabel.Font = new Font("MS UI Gothic", 11.25F);
-			this.fileLabel.Location = new Point(12, 94);
-			this.fileLabel.Name = "fileLabel";
-			this.fileLabel.Text = "送信済ファイル";
-			this.fileTextBox.Font = new Font("MS UI Gothic", 11.25F);
-			this.fileTextBox.Location = new Point(124, 90);
-			this.fileTextBox.Name = "fileTextBox";
-			this.fileTextBox.ReadOnly = true;
-			this.fileTextBox.Size = new Size(360, 22);
-			this.fileTextBox.TabStop = false;
-			SetupButton(this.FileSelectButton, "FileSelectButton", "ファイル選択", ucCommandButton.BackgroundColorType.Gray, ucCommandButton.IconType.Search, new Point(490, 82), AnchorStyles.Top | AnchorStyles.Left, 0, new EventHandler(this.FileSelectButton_Click));
-			//
-			// compare options
-			//
+			SetupColumn(this.userCodeColumn, "userCodeColumn", "利用者コード", 100, true);
+			SetupColumn(this.userNameColumn, "userNameColumn", "氏名", 120, true);
+			SetupColumn(this.userNameKanaColumn, "userNameKanaColumn", "フリガナ", 120, true);
+			SetupColumn(this.roomColumn, "roomColumn", "居室", 70, true);
+			SetupColumn(this.birthdayColumn, "birthdayColumn", "生年月日", 80, true);
+			return new DataGridViewColumn[] { this.userCodeColumn, this.userNameColumn, this.userNameKanaColumn, this.roomColumn, this.birthdayColumn };
+		}
+
+		/// <summary>
+		/// 照合オプション(照合条件のチェックと照合ボタン)を作る
+		/// </summary>
+		protected override Control[] CreateOptionControls()
+		{
+			this.compareNamePhoneticCheckBox = new CheckBox();
+			this.compareRoomCheckBox = new CheckBox();
+			this.compareBirthdayCheckBox = new CheckBox();
+			this.CompareButton = new ucCommandButton();
 			this.compareNamePhoneticCheckBox.AutoSize = true;
 			this.compareNamePhoneticCheckBox.Checked = true;
 			this.compareNamePhoneticCheckBox.Font = new Font("MS UI Gothic", 11.25F);
@@ -581,66 +245,7 @@ namespace DosingChecker.Lanrilor
 			this.compareBirthdayCheckBox.TabIndex = 3;
 			this.compareBirthdayCheckBox.Text = "生年月日で照合";
 			SetupButton(this.CompareButton, "CompareButton", "照合", ucCommandButton.BackgroundColorType.Blue, ucCommandButton.IconType.Reflesh, new Point(540, 120), AnchorStyles.Top | AnchorStyles.Left, 4, new EventHandler(this.CompareButton_Click));
-			//
-			// grid
-			//
-			this.grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			this.grid.BackgroundColor = Color.White;
-			this.grid.Columns.AddRange(new DataGridViewColumn[] { this.resultColumn, this.userCodeColumn, this.userNameColumn, this.userNameKanaColumn, this.roomColumn, this.birthdayColumn, this.actionColumn, this.targetColumn, this.messageColumn });
-			this.grid.EditMode = DataGridViewEditMode.EditOnEnter;
-			this.grid.Location = new Point(12, 166);
-			this.grid.Name = "grid";
-			this.grid.Size = new Size(976, 420);
-			this.grid.TabIndex = 5;
-			this.grid.CellValueChanged += new DataGridViewCellEventHandler(this.Grid_CellValueChanged);
-			this.grid.CurrentCellDirtyStateChanged += new EventHandler(this.Grid_CurrentCellDirtyStateChanged);
-			this.grid.DataError += new DataGridViewDataErrorEventHandler(this.Grid_DataError);
-			SetupColumn(this.resultColumn, "resultColumn", "照合結果", 80, true);
-			SetupColumn(this.userCodeColumn, "userCodeColumn", "利用者コード", 100, true);
-			SetupColumn(this.userNameColumn, "userNameColumn", "氏名", 120, true);
-			SetupColumn(this.userNameKanaColumn, "userNameKanaColumn", "フリガナ", 120, true);
-			SetupColumn(this.roomColumn, "roomColumn", "居室", 70, true);
-			SetupColumn(this.birthdayColumn, "birthdayColumn", "生年月日", 80, true);
-			SetupColumn(this.actionColumn, "actionColumn", "処理", 70, false);
-			SetupColumn(this.targetColumn, "targetColumn", "割当先の入居者", 200, false);
-			SetupColumn(this.messageColumn, "messageColumn", "メッセージ", 200, true);
-			this.actionColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton;
-			this.targetColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton;
-			this.messageColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-			//
-			// SyncButton / CloseButton
-			//
-			SetupButton(this.SyncButton, "SyncButton", "同期", ucCommandButton.BackgroundColorType.Blue, ucCommandButton.IconType.Update, new Point(742, 596), AnchorStyles.Bottom | AnchorStyles.Right, 6, new EventHandler(this.SyncButton_Click));
-			SetupButton(this.CloseButton, "CloseButton", "閉じる", ucCommandButton.BackgroundColorType.Gray, ucCommandButton.IconType.Close, new Point(868, 596), AnchorStyles.Bottom | AnchorStyles.Right, 7, new EventHandler(this.CloseButton_Click));
-			//
-			// LanrilorResidentAllocationDialog
-			//
-			this.AutoScaleDimensions = new SizeF(6F, 12F);
-			this.AutoScaleMode = AutoScaleMode.Font;
-			this.BackColor = Color.FromArgb(239, 246, 253);
-			this.ClientSize = new Size(1000, 646);
-			this.Controls.Add(this.titleLabel);
-			this.Controls.Add(this.facilityNameLabel);
-			this.Controls.Add(this.facilityNameTextBox);
-			this.Controls.Add(this.fileLabel);
-			this.Controls.Add(this.fileTextBox);
-			this.Controls.Add(this.FileSelectButton);
-			this.Controls.Add(this.compareNamePhoneticCheckBox);
-			this.Controls.Add(this.compareRoomCheckBox);
-			this.Controls.Add(this.compareBirthdayCheckBox);
-			this.Controls.Add(this.CompareButton);
-			this.Controls.Add(this.grid);
-			this.Controls.Add(this.SyncButton);
-			this.Controls.Add(this.CloseButton);
-			this.MinimizeBox = false;
-			this.Name = "LanrilorResidentAllocationDialog";
-			this.ShowIcon = false;
-			this.StartPosition = FormStartPosition.CenterScreen;
-			this.Text = "Lanrilor入居者割当画面";
-			this.Load += new EventHandler(this.LanrilorResidentAllocationDialog_Load);
-			((System.ComponentModel.ISupportInitialize)this.grid).EndInit();
-			this.ResumeLayout(false);
-			this.PerformLayout();
+			return new Control[] { this.compareNamePhoneticCheckBox, this.compareRoomCheckBox, this.compareBirthdayCheckBox, this.CompareButton };
 		}
 
 		#endregion
