@@ -11,5 +11,7 @@ mono stubs/BffServer/bin/Debug/net48/BffServer.exe "$port" &
 bff=$!
 trap 'kill $bff' EXIT
 mkdir -p run
+# the program's Windows font families, mapped to the IPA Gothic fonts (fonts-ipafont-gothic)
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 cd run
 mono ../002_DosingChecker/bin/Debug/net48/DosingChecker.exe

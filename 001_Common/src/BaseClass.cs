@@ -239,6 +239,20 @@ namespace Common
             }
         }
 
+        /// <summary>
+        /// Close() while VisibleToProgressLock disables the form ends the lock first: Mono drops a
+        /// WM_CLOSE sent to a disabled form, so the form would stay open.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_CLOSE = 0x0010;
+            if (m.Msg == WM_CLOSE && !this.Enabled)
+            {
+                InvisibleToProgressUnlock();
+            }
+            base.WndProc(ref m);
+        }
+
         protected void InitializeEncodingComboBox(EncodingComboBox c)
         {
             c.Items.Clear();

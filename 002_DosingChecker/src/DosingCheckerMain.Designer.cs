@@ -33,6 +33,7 @@ namespace DosingChecker
             this.facilitySelector = new DosingChecker.Controls.FacilitySelectorControl();
             this.accountSettingsButton = new Common.ucCommandButton();
             this.contentPanel = new System.Windows.Forms.Panel();
+            this.messageLabel = new DosingChecker.Controls.MessageLabel();
             this.facilityPanel.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -81,8 +82,19 @@ namespace DosingChecker
             this.contentPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.contentPanel.Location = new System.Drawing.Point(0, 93);
             this.contentPanel.Name = "contentPanel";
-            this.contentPanel.Size = new System.Drawing.Size(1484, 768);
+            this.contentPanel.Size = new System.Drawing.Size(1484, 744);
             this.contentPanel.TabIndex = 2;
+            // 
+            // messageLabel
+            // 
+            this.messageLabel.BackColor = System.Drawing.Color.White;
+            this.messageLabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.messageLabel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.messageLabel.Location = new System.Drawing.Point(0, 837);
+            this.messageLabel.Name = "messageLabel";
+            this.messageLabel.Size = new System.Drawing.Size(1484, 24);
+            this.messageLabel.TabIndex = 3;
+            this.messageLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // DosingCheckerMain
             // 
@@ -90,6 +102,7 @@ namespace DosingChecker
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1484, 861);
             this.Controls.Add(this.contentPanel);
+            this.Controls.Add(this.messageLabel);
             this.Controls.Add(this.facilityPanel);
             this.Controls.Add(this.ucHeaderMenu);
             this.MinimumSize = new System.Drawing.Size(1024, 600);
@@ -111,5 +124,6 @@ namespace DosingChecker
         private DosingChecker.Controls.FacilitySelectorControl facilitySelector;
         private Common.ucCommandButton accountSettingsButton;
         private System.Windows.Forms.Panel contentPanel;
+        private DosingChecker.Controls.MessageLabel messageLabel;
     }
 }

@@ -112,16 +112,12 @@ namespace DosingChecker
                 facilitySelector.SelectFirst();
                 facilitySelector.FacilityChangeEvent += FacilitySelector_FacilityChangeEvent;
 
+                LogOutput.GetInstance().LogWriteEvent += messageLabel.LogOutputEvent;
                 EventDelegate.ParentLockEvent += EventDelegate_ParentLockEvent;
                 EventDelegate.ParentUnlockEvent += EventDelegate_ParentUnlockEvent;
                 EventDelegate.ScreenChangeEvent += EventDelegate_ScreenChangeEvent;
 
                 _qrScannerManager.Open();
-
-                // 起動時の更新確認
-                UpdateExeHelper.UpdateFindEvent += UpdateExeHelper_UpdateFindEvent;
-                UpdateExeHelper.UpdateErrorEvent += UpdateExeHelper_UpdateErrorEvent;
-                UpdateExeHelper.CheckAndUpdateNotify();
 
                 _contentManager = new ContentManager(
                     ucHeaderMenu,
@@ -134,6 +130,11 @@ namespace DosingChecker
 
                 ucHeaderMenu.Click += UcHeaderMenu_Click;
 
+                // 起動時の更新確認
+                UpdateExeHelper.UpdateFindEvent += UpdateExeHelper_UpdateFindEvent;
+                UpdateExeHelper.UpdateErrorEvent += UpdateExeHelper_UpdateErrorEvent;
+                UpdateExeHelper.CheckAndUpdateNotify();
+
                 await ScreenChangeAsync(ScreenMode.None);
             }
             catch (Exception ex)
@@ -145,6 +146,7 @@ namespace DosingChecker
 
         private void DosingCheckerMain_FormClosed(object sender, FormClosedEventArgs e)
         {
+            LogOutput.GetInstance().LogWriteEvent -= messageLabel.LogOutputEvent;
             EventDelegate.ParentLockEvent -= EventDelegate_ParentLockEvent;
             EventDelegate.ParentUnlockEvent -= EventDelegate_ParentUnlockEvent;
             EventDelegate.ScreenChangeEvent -= EventDelegate_ScreenChangeEvent;

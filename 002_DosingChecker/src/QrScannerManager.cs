@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Text;
 using Common;
 using Velnelin.Common.SerialControl;
 using Velnelin.Common.Tools;
@@ -29,7 +30,8 @@ namespace DosingChecker
             {
                 serial.NotifyRecvEvent += EventDelegate.OnReceiveQrCodeEvent;
                 serial.NotifyErrorEvent += Serial_NotifyErrorEvent;
-                serial.Open(param.qrComPort);
+                // JAHIS QR text is written in Shift-JIS; other codes read by the reader are ASCII
+                serial.Open(param.qrComPort, param.isQrReaderJahisMode ? Encoding.GetEncoding("Shift-JIS") : Encoding.ASCII);
                 _serial = serial;
             }
             catch (Exception ex)

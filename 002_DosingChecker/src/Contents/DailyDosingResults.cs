@@ -41,6 +41,7 @@ namespace DosingChecker.Contents
         private ucCommandButton SaveButton;
 
         public ScreenMode ScreenKind => ScreenMode.DailyPlan;
+        protected override string ThisName => "服薬予定日別";
 
         public DailyDosingResults(IContentProgress progress, ISharedFacilitySelector facilitySelector) : base(progress, facilitySelector)
         {

@@ -22,6 +22,8 @@ namespace DosingChecker.Contents
     {
         private readonly IQrScannerManager _qrScannerManager;
         private readonly IDiagnosticsRepository _repository;
+        private readonly WatchStoppingBehavior _echoBehavior;
+        private readonly IDiagnosticsRepository _echoRepository;
         private readonly IDosingResultListRepository _dosingResultListRepository;
 
         private System.ComponentModel.IContainer components;
@@ -51,6 +53,7 @@ namespace DosingChecker.Contents
         private ucCommandButton SendClientLogButton;
 
         public ScreenMode ScreenKind => ScreenMode.Diagnostics;
+        protected override string ThisName => "システム情報";
 
         public DiagnosticsControl(IQrScannerManager qrScannerManager, IContentProgress progress, ISharedFacilitySelector facilitySelector) : base(progress, facilitySelector)
         {
@@ -58,6 +61,8 @@ namespace DosingChecker.Contents
             ControlHelper.InitializeDefault(readQrGrid);
             _qrScannerManager = qrScannerManager;
             _repository = new DiagnosticsRepository(new BffIllegalHttpStatusCodeNotifyMessageBoxBehavior(this));
+            _echoBehavior = new WatchStoppingBehavior(new BffIllegalHttpStatusCodeNotifyMessageBoxBehavior(this));
+            _echoRepository = new DiagnosticsRepository(_echoBehavior);
             _dosingResultListRepository = new DosingResultListRepository(new BffIllegalHttpStatusCodeNotifyMessageBoxBehavior(this));
         }
 
@@ -209,12 +214,33 @@ namespace DosingChecker.Contents
         {
             delayEchoResultLabel.Text = string.Empty;
             VisibleToProcessing();
-            var watch = Stopwatch.StartNew();
-            var result = await _repository.DelayEchoAsync((int)delayUpDown.Value, (int)responseCodeUpDown.Value, CancellationToken.None);
+            var watch = _echoBehavior.Watch;
+            watch.Restart();
+            var result = await _echoRepository.DelayEchoAsync((int)delayUpDown.Value, (int)responseCodeUpDown.Value, CancellationToken.None);
             watch.Stop();
             delayEchoResultLabel.Text = result.IsSuccessfulStatusCode
                 ? $"応答あり サーバー時刻 {result.Result.Now:yyyy/MM/dd HH:mm:ss} ({watch.ElapsedMilliseconds} ms)"
                 : $"応答コード {(int?)result.StatusCode} ({watch.ElapsedMilliseconds} ms)";
+        }
+
+        /// <summary>The screens' notices for an answer other than 2xx, with the echo's watch stopped first, so the time shown leaves out the reading of the notice.</summary>
+        private sealed class WatchStoppingBehavior : WebService.Rest.Config.IIllegalHttpStatusCodeBehavior
+        {
+            private readonly WebService.Rest.Config.IIllegalHttpStatusCodeBehavior _notice;
+
+            public WatchStoppingBehavior(WebService.Rest.Config.IIllegalHttpStatusCodeBehavior notice) => _notice = notice;
+
+            public Stopwatch Watch { get; } = new Stopwatch();
+
+            public void BadRequest400(string message) { Watch.Stop(); _notice.BadRequest400(message); }
+            public void Unauthorized401(string message) { Watch.Stop(); _notice.Unauthorized401(message); }
+            public void Forbidden403(string message) { Watch.Stop(); _notice.Forbidden403(message); }
+            public void NotFound404(string message) { Watch.Stop(); _notice.NotFound404(message); }
+            public void InternalServerError500(string message) { Watch.Stop(); _notice.InternalServerError500(message); }
+            public void ServiceUnavailable503(string message) { Watch.Stop(); _notice.ServiceUnavailable503(message); }
+            public void OtherBadStatusCode(int statusCode, string message) { Watch.Stop(); _notice.OtherBadStatusCode(statusCode, message); }
+            public void TimeoutFailed(string message) { Watch.Stop(); _notice.TimeoutFailed(message); }
+            public void RequestFailed(string message) { Watch.Stop(); _notice.RequestFailed(message); }
         }
         #endregion
 

@@ -71,6 +71,7 @@ namespace DosingChecker.Contents
         private DosingResultSearchConditionNewControl.DosingResultSearchNewCondition _lastSearchCondition;
 
         public ScreenMode ScreenKind => ScreenMode.DosingResult;
+        protected override string ThisName => "服薬実績一覧";
 
 
         public DosingResultsNewApiControl(IContentProgress progress, ISharedFacilitySelector facilitySelector) : base(progress, facilitySelector)

@@ -52,6 +52,7 @@ namespace DosingChecker.Contents
         private bool _manyCodeSupportCaches;
 
         public ScreenMode ScreenKind => ScreenMode.TakingPointMaster;
+        protected override string ThisName => "服薬時間設定";
 
         #region バインド側クラス
         /// <summary>

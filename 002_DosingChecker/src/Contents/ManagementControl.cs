@@ -33,6 +33,7 @@ namespace DosingChecker.Contents
         private Panel contentPanel;
 
         public ScreenMode ScreenKind => ScreenMode.Management;
+        protected override string ThisName => "マスタ管理";
 
         public ManagementControl(IContentProgress progress, ISharedFacilitySelector facilitySelector) : base(progress, facilitySelector)
         {

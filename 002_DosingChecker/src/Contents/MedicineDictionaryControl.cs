@@ -40,6 +40,7 @@ namespace DosingChecker.Contents
         /// 画面の表示モード
         /// </summary>
         public new ScreenMode ScreenKind => ScreenMode.MedicineDictionary;
+        protected override string ThisName => "お薬辞典";
 
         /// <summary>
         /// Parameterless constructor leaves _repository null, so searches cannot run from an

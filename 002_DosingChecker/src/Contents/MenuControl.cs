@@ -34,6 +34,7 @@ namespace DosingChecker.Contents
         private FlowLayoutPanel screenButtonPanel;
 
         public ScreenMode ScreenKind => ScreenMode.None;
+        protected override string ThisName => "メニュー";
 
         public MenuControl(IContentProgress progress, ISharedFacilitySelector facilitySelector) : base(progress, facilitySelector)
         {
@@ -49,20 +50,22 @@ namespace DosingChecker.Contents
         {
             FacilityChangeCleanup(facilityId);
             ContentFacilityId = facilityId;
+            AddFacilityChangeEvent(FacilityChangedAsync);
             await DisplayReFleshAsync();
             return true;
         }
 
         public async Task<bool> AllowHidden()
         {
+            RemoveFacilityChangeEvent(FacilityChangedAsync);
             return await Task.FromResult(true);
         }
 
-        /// <summary>The messages and the agreement are the account's, not a facility's, so nothing reloads.</summary>
+        /// <summary>The messages and the agreement are the account's, not a facility's; 再表示 loads them again.</summary>
         public async Task FacilityChangedAsync(object sender, FacilityEventArgs e)
         {
             ContentFacilityId = e.Facility.FacilityId;
-            await Task.FromResult(true);
+            await DisplayReFleshAsync();
         }
 
         public bool AllowGlobalFacilitySelector => true;

@@ -58,6 +58,7 @@ namespace DosingChecker.Contents
         private ucCommandButton MachineRemoveButton;
 
         public ScreenMode ScreenKind => ScreenMode.PharmacyMaster;
+        protected override string ThisName => "薬局設定";
 
         public PharmacyControl(IContentProgress progress, ISharedFacilitySelector facilitySelector) : base(progress, facilitySelector)
         {

@@ -1,4 +1,4 @@
-using System.Windows.Forms;
+﻿using System.Windows.Forms;
 
 namespace DosingChecker.Contents
 {
@@ -318,8 +318,8 @@ namespace DosingChecker.Contents
             // 
             // panel10
             // 
-            this.panel10.Controls.Add(this.panel9);
             this.panel10.Controls.Add(this.flowLayoutPanel1);
+            this.panel10.Controls.Add(this.panel9);
             this.panel10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel10.Name = "panel10";
             this.panel10.TabIndex = 0;

@@ -24,6 +24,7 @@ namespace DosingChecker.Contents
     {
         private const string NumberColumnName = "NUMBER_COLUMN";
         public ScreenMode ScreenKind => ScreenMode.PlanByResident;
+        protected override string ThisName => "服薬予定";
 
         private bool _gridEditPermission = false;
         private readonly WebService.Rest.Repository.IPlanRepository _repository;

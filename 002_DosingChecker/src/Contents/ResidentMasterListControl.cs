@@ -98,6 +98,7 @@ namespace DosingChecker.Contents
         /// 画面種類を返却
         /// </summary>
         public ScreenMode ScreenKind => ScreenMode.ResidentMaster;
+        protected override string ThisName => "入居者設定";
 
         /// <summary>現在選択している表示モデル</summary>
         public GridBindModel CurrentBindingItem => gridBindingSource.Current as GridBindModel; //NOTE:dataGridViewよりBindingsourceの方が信用できる

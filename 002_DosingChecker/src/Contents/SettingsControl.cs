@@ -53,6 +53,7 @@ namespace DosingChecker.Contents
         private ucCommandButton SaveButton;
 
         public ScreenMode ScreenKind => ScreenMode.Settings;
+        protected override string ThisName => "設定";
 
         public SettingsControl(IContentProgress progress, ISharedFacilitySelector facilitySelector) : base(progress, facilitySelector)
         {

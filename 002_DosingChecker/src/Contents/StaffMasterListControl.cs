@@ -58,6 +58,7 @@ namespace DosingChecker.Contents
         /// コンテンツの画面モードを取得する
         /// </summary>
         public ScreenMode ScreenKind => ScreenMode.StaffMaster;
+        protected override string ThisName => "職員設定";
 
         /// <summary>
         /// 現在の施設が管理している施設設定取得

@@ -30,6 +30,7 @@ public class SummaryControl : BaseContentControl, IFacilitySelector, IContentCon
     private Common.ucCommandButton ClipBoardButton;
 
     public ScreenMode ScreenKind => ScreenMode.Summary;
+    protected override string ThisName => "サマリー情報";
 
     private readonly IDictionary<TreeNode, SummaryKind> _summaryDictionary = new Dictionary<TreeNode, SummaryKind>();
     private readonly IDictionary<SummaryKind, ISummaryControl> _summaryControlCache = new Dictionary<SummaryKind, ISummaryControl>();

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Every Form and UserControl of 001, 002 and 011 builds its layout (InitializeComponent), the
+    /// pictures and settings of its .resx read as the types its Designer code casts them to.
+    /// </summary>
+    public class FormsTests
+    {
+        [Fact]
+        public void EveryFormAndUserControl_BuildsItsLayout()
+        {
+            var failures = new List<string>();
+            var assemblies = new[] { typeof(Common.BaseClass).Assembly, typeof(DosingChecker.DosingCheckerMain).Assembly, typeof(Prescribe.JahisLite.View.Register.JahisLiteRegisterForm).Assembly };
+            var types = assemblies.SelectMany(a => a.GetTypes())
+                .Where(t => !t.IsAbstract && !t.ContainsGenericParameters && (typeof(Form).IsAssignableFrom(t) || typeof(UserControl).IsAssignableFrom(t)))
+                .ToArray();
+            foreach (var type in types)
+            {
+                try
+                {
+                    Build(type);
+                }
+                catch (Exception ex)
+                {
+                    var inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                    failures.Add($"{type.FullName}: {inner.GetType().Name} {inner.Message}");
+                }
+            }
+
+            Assert.True(types.Length > 100, $"only {types.Length} types found");
+            Assert.Empty(failures);
+        }
+
+        /// <summary>
+        /// The parameterless constructor where there is one; else the nearest base constructor
+        /// without parameters on an empty object, then the type's own InitializeComponent, so a
+        /// constructor's other arguments are not needed.
+        /// </summary>
+        private static void Build(Type type)
+        {
+            if (type.GetConstructor(Type.EmptyTypes) != null)
+            {
+                ((IDisposable)Activator.CreateInstance(type)).Dispose();
+                return;
+            }
+
+            const BindingFlags Instance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            var control = FormatterServices.GetUninitializedObject(type);
+            var baseType = type.BaseType;
+            while (baseType.GetConstructor(Instance, null, Type.EmptyTypes, null) == null)
+            {
+                baseType = baseType.BaseType;
+            }
+            baseType.GetConstructor(Instance, null, Type.EmptyTypes, null).Invoke(control, null);
+            type.GetMethod("InitializeComponent", Instance | BindingFlags.DeclaredOnly)?.Invoke(control, null);
+        }
+    }
+}
