@@ -15,7 +15,7 @@ namespace BffServer
     {
         /// <summary>
         /// The residents and taking points of the facility and the plans of the day (query date=yyyy-MM-dd).
-        /// Residents belong to no group here, so a groupRowNo leaves none.
+        /// Only the residents of the group when the query names one (groupRowNo).
         /// </summary>
         [Route("GET", Api + "facilities/{facilityId}/plans/daily/trigger/initializeRev2")]
         private PlanByDailyInitializeRev2RestOutDto PlanByDailyInitialize(BffRequest request)
@@ -26,10 +26,8 @@ namespace BffServer
             {
                 throw new BffException(HttpStatusCode.BadRequest, "日付が正しくありません。");
             }
-            var inGroup = request.Query["groupRowNo"] == null;
-
             var residents = _store.Residents
-                .Where(r => r.FacilityId == facility.FacilityId && inGroup)
+                .Where(r => r.FacilityId == facility.FacilityId && r.IsAlive && InQueryGroup(request, r))
                 .OrderBy(r => r.Room).ThenBy(r => r.LastNamePhonetic).ThenBy(r => r.FirstNamePhonetic)
                 .ToArray();
             var takingPoints = _store.TakingPoints
@@ -72,7 +70,7 @@ namespace BffServer
                     Name = r.LastName + " " + r.FirstName,
                     NamePhonetic = r.LastNamePhonetic + " " + r.FirstNamePhonetic,
                     Birthday = r.Birthday,
-                    GroupRowNoes = Array.Empty<long>(),
+                    GroupRowNoes = _store.GroupRowNoesOf(r),
                 }).ToArray(),
                 TakeTimings = takingPoints.Select(t =>
                 {

@@ -16,17 +16,15 @@ namespace BffServer
     internal sealed partial class BffServer
     {
         /// <summary>
-        /// The facility's residents, by room (sort=room) or by name (sort=name). Residents belong to
-        /// no group here, so a groupRowNo leaves none and the facility has no group masters.
+        /// The facility's residents, by room (sort=room) or by name (sort=name), only those of the
+        /// group when the query names one (groupRowNo).
         /// </summary>
         [Route("GET", Api + "facilities/{facilityId}/masters/residents/trigger/load")]
         private ResidentMastersLoadRestOutDto ResidentMastersLoad(BffRequest request)
         {
             var facility = ApprovedFacility(request);
             RequirePermission(request, PermissionIds.WinResidentBaseMasterFormIsRead);
-            var inGroup = request.Query["groupRowNo"] == null;
-
-            var residents = _store.Residents.Where(r => r.FacilityId == facility.FacilityId && inGroup);
+            var residents = _store.Residents.Where(r => r.FacilityId == facility.FacilityId && r.IsAlive && InQueryGroup(request, r));
             residents = request.Query["sort"] == "name"
                 ? residents.OrderBy(r => r.LastNamePhonetic).ThenBy(r => r.FirstNamePhonetic).ThenBy(r => r.Room)
                 : residents.OrderBy(r => r.Room).ThenBy(r => r.LastNamePhonetic).ThenBy(r => r.FirstNamePhonetic);
@@ -42,7 +40,7 @@ namespace BffServer
                 FirstName = r.FirstName,
                 LastNamePhonetic = r.LastNamePhonetic,
                 FirstNamePhonetic = r.FirstNamePhonetic,
-                AllocationGroupRowNoes = Array.Empty<long>(),
+                AllocationGroupRowNoes = _store.GroupRowNoesOf(r),
             }).ToArray();
 
             var write = HasPermission(request, PermissionIds.WinResidentBaseMasterFormIsWrite);
@@ -53,7 +51,7 @@ namespace BffServer
                 CareNoteSyncStatus = ResidentMastersLoadRestOutDto.CareNoteSyncStatusKind.None,
                 RegisterCount = items.Length,
                 Residents = items,
-                GroupMasters = Array.Empty<ResidentMastersLoadRestOutDto.GroupMaster>(),
+                GroupMasters = _store.GroupsOf(facility.FacilityId).Select(g => new ResidentMastersLoadRestOutDto.GroupMaster { RowNo = g.RowNo, GroupName = g.GroupName, SortOrder = g.SortOrder }).ToArray(),
                 Permission = new ResidentMastersLoadRestOutDto.PermissionStatus
                 {
                     CanCreate = write,
@@ -101,7 +99,7 @@ namespace BffServer
                 CareNoteOption = facility.CareNoteOption,
                 CareNoteSyncStatus = StaffMastersLoadRestOutDto.CareNoteSyncStatusKind.None,
                 Staffs = _store.Staffs
-                    .Where(s => s.FacilityId == facility.FacilityId)
+                    .Where(s => s.FacilityId == facility.FacilityId && s.IsAlive)
                     .OrderBy(s => s.RowNo)
                     .Select(s => new StaffMastersLoadRestOutDto.StaffItem
                     {

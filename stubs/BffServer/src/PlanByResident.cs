@@ -17,17 +17,15 @@ namespace BffServer
     {
         /// <summary>
         /// The residents and taking points of the facility, with what the account may do on the screen.
-        /// Residents belong to no group here, so a groupRowNo leaves none. No one is in hospital.
+        /// Only the residents of the group when the query names one (groupRowNo). No one is in hospital.
         /// </summary>
         [Route("GET", Api + "facilities/{facilityId}/plans/residents/trigger/initializeRev2")]
         private PlanByResidentInitializeRestOutDto PlanByResidentInitialize(BffRequest request)
         {
             var facility = ApprovedFacility(request);
             RequirePermission(request, PermissionIds.WinPlanFormIsRead);
-            var inGroup = request.Query["groupRowNo"] == null;
-
             var residents = _store.Residents
-                .Where(r => r.FacilityId == facility.FacilityId && inGroup)
+                .Where(r => r.FacilityId == facility.FacilityId && r.IsAlive && InQueryGroup(request, r))
                 .OrderBy(r => r.Room).ThenBy(r => r.LastNamePhonetic).ThenBy(r => r.FirstNamePhonetic)
                 .ToArray();
             var takingPoints = _store.TakingPoints
@@ -48,7 +46,7 @@ namespace BffServer
                     Name = r.LastName + " " + r.FirstName,
                     NamePhonetic = r.LastNamePhonetic + " " + r.FirstNamePhonetic,
                     Birthday = r.Birthday,
-                    GroupRowNoes = Array.Empty<long>(),
+                    GroupRowNoes = _store.GroupRowNoesOf(r),
                 }).ToArray(),
                 HospitalizationResidents = Array.Empty<PlanByResidentInitializeRestOutDto.Hospitalization>(),
                 TakeTimings = takingPoints.Select(t =>

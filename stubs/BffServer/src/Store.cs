@@ -134,6 +134,9 @@ namespace BffServer
     {
         public long RowNo { get; set; }
 
+        /// <summary>False once removed: no longer listed, still named by its plans and results.</summary>
+        public bool IsAlive { get; set; } = true;
+
         public Guid StaffId { get; set; }
 
         public Guid FacilityId { get; set; }
@@ -152,6 +155,9 @@ namespace BffServer
     internal sealed class Resident
     {
         public long RowNo { get; set; }
+
+        /// <summary>False once removed: no longer listed, still named by its plans and results.</summary>
+        public bool IsAlive { get; set; } = true;
 
         public Guid ResidentId { get; set; }
 
