@@ -39,6 +39,38 @@ namespace Tests
             Assert.Empty(failures);
         }
 
+        [Fact]
+        public void ADialogClosedWhileItsProgressLockDisablesIt_Closes()
+        {
+            using (var dialog = new ClosingWhileLockedDialog())
+            using (var timeout = new Timer { Interval = 10000 })
+            {
+                timeout.Tick += (s, e) => dialog.Dispose();
+                timeout.Start();
+                dialog.ShowDialog();
+                Assert.True(dialog.ClosedByItself);
+            }
+        }
+
+        /// <summary>A dialog whose first load fails while the lock is on: it closes before unlocking.</summary>
+        private sealed class ClosingWhileLockedDialog : Common.BaseClass
+        {
+            public bool ClosedByItself { get; private set; }
+
+            protected override void OnShown(EventArgs e)
+            {
+                base.OnShown(e);
+                VisibleToProgressLock();
+                Close();
+            }
+
+            protected override void OnFormClosed(FormClosedEventArgs e)
+            {
+                ClosedByItself = !IsDisposed;
+                base.OnFormClosed(e);
+            }
+        }
+
         /// <summary>
         /// The parameterless constructor where there is one; else the nearest base constructor
         /// without parameters on an empty object, then the type's own InitializeComponent, so a

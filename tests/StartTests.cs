@@ -38,6 +38,7 @@ namespace Tests
             public Queue<(string LoginId, string Secret)> Logins = new Queue<(string, string)>();
             public List<string> Messages = new List<string>();
             public Dictionary<string, bool> HeaderButtons;
+            public string MessageBar;
             public string BaseAddress;
 
             private readonly HashSet<Form> _seen = new HashSet<Form>();
@@ -80,6 +81,7 @@ namespace Tests
                         case DosingCheckerMain main when main.Controls.Find("informationGrid", true).OfType<DataGridView>().Any(x => x.Rows.Count > 0):
                             HeaderButtons = Get<Control>(main, "ucHeaderMenu").Controls.Find("menuFlowLayoutPanel", true).Single()
                                 .Controls.OfType<ucImageButton>().ToDictionary(x => x.Name, x => x.Visible);
+                            MessageBar = main.Controls.Find("messageLabel", false).Single().Text;
                             Application.Exit();
                             return;
                     }
@@ -150,6 +152,8 @@ namespace Tests
             Assert.True(user.HeaderButtons["ucImageButton_Management"]);
             Assert.False(user.HeaderButtons["ucImageButton_Param"]);
             Assert.False(user.HeaderButtons["ucImageButton_Diagnostics"]);
+            // The log's warnings reach the main window's message bar (the update check finds no updater here).
+            Assert.Contains("[更新確認]", user.MessageBar);
         }
 
         [Fact]
