@@ -54,6 +54,8 @@ namespace DosingChecker
             InitializeComponent();
 
             _screenPrintExecutor = new ScreenPrintExecutor(this, this);
+            // Disposed also when Mono's Application.Exit ends the program, where FormClosed is not raised
+            Disposed += (s, e) => LogOutput.GetInstance().LogWriteEvent -= messageLabel.LogOutputEvent;
         }
 
         #region ISharedFacilitySelector
@@ -146,7 +148,6 @@ namespace DosingChecker
 
         private void DosingCheckerMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            LogOutput.GetInstance().LogWriteEvent -= messageLabel.LogOutputEvent;
             EventDelegate.ParentLockEvent -= EventDelegate_ParentLockEvent;
             EventDelegate.ParentUnlockEvent -= EventDelegate_ParentUnlockEvent;
             EventDelegate.ScreenChangeEvent -= EventDelegate_ScreenChangeEvent;
