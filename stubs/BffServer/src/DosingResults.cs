@@ -1,7 +1,7 @@
 // Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
-// The routes of the dosing results screen (DosingResultListRepository.InitializeAsync and
-// GetLegacySearchAsync): what the account may do there, and the plans of the chosen facilities and
-// days with their results, judged from the stored plan and what was read.
+// The routes of the dosing results screen (DosingResultListRepository): what the account may do
+// there, the taking points to choose from, and the plans of the chosen facilities and days with
+// their results, judged from the stored plan and what was read.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -51,7 +51,7 @@ namespace BffServer
         /// The plans of the facilities facility_id[n] (each one the account may use) planned from
         /// from_date to to_date, filtered by resident_id, staff_id, take_timing_row_no[n], group_row_no,
         /// check_result_status and confirm_status, sorted by sort_condition, sort_facility_grouping and
-        /// sort_resident. No stored plan is confirmed or approved, and residents belong to no group.
+        /// sort_resident: with "…の降順" the newest come first.
         /// </summary>
         [Route("GET", Api + "dosingResults/search/legacy")]
         private LegacySearchResponseDto DosingResultListSearch(BffRequest request)
@@ -69,10 +69,10 @@ namespace BffServer
             var facilityGrouping = !bool.TryParse(q["sort_facility_grouping"], out var grouping) || grouping;
             var facilities = QueryList(request, "facility_id").Select(x => ApprovedFacility(request, QueryGuid(x))).Distinct().ToArray();
             var takeTimingRowNoes = QueryList(request, "take_timing_row_no").Select(x => long.TryParse(x, NumberStyles.Integer, CultureInfo.InvariantCulture, out var n) ? n : throw new BffException(HttpStatusCode.BadRequest)).ToArray();
-            var inGroup = q["group_row_no"] == null;
+            var groupRowNo = q["group_row_no"] == null ? (long?)null : long.TryParse(q["group_row_no"], out var g) ? g : throw new BffException(HttpStatusCode.BadRequest);
 
             var rows = _store.Dosings
-                .Where(d => facilities.Any(f => f.FacilityId == d.FacilityId) && d.PlanDate.Date >= from && d.PlanDate.Date <= to && inGroup)
+                .Where(d => facilities.Any(f => f.FacilityId == d.FacilityId) && d.PlanDate.Date >= from && d.PlanDate.Date <= to)
                 .Where(d => residentId == Guid.Empty || d.ResidentId == residentId)
                 .Where(d => staffId == Guid.Empty || d.Result?.StaffId == staffId)
                 .Select(d => new
@@ -83,6 +83,7 @@ namespace BffServer
                     TakingPoint = _store.TakingPoints.SingleOrDefault(t => t.TakingPointId == d.TakingPointId),
                 })
                 .Where(x => x.Resident != null && x.TakingPoint != null)
+                .Where(x => groupRowNo == null || _store.GroupRowNoesOf(x.Resident).Contains(groupRowNo.Value))
                 .Where(x => !takeTimingRowNoes.Any() || takeTimingRowNoes.Contains(x.TakingPoint.RowNo))
                 .Select(x => new { x.Dosing, x.Facility, x.Resident, x.TakingPoint, Error = Judge(x.Dosing, x.TakingPoint) })
                 .Where(x => resultStatus == DosingResultSearchResultStatusFilterKind.All
@@ -90,7 +91,9 @@ namespace BffServer
                     || (resultStatus.HasFlag(DosingResultSearchResultStatusFilterKind.ResultIsOk) && x.Error == DosingResultErrorKind.Success)
                     || (resultStatus.HasFlag(DosingResultSearchResultStatusFilterKind.ResultIsNg) && x.Error != null && x.Error != DosingResultErrorKind.Success))
                 .Where(x => confirmStatus == DosingResultSearchConfirmStatusFilterKind.All
-                    || confirmStatus.HasFlag(DosingResultSearchConfirmStatusFilterKind.NotConfirm))
+                    || (confirmStatus.HasFlag(DosingResultSearchConfirmStatusFilterKind.NotConfirm) && x.Dosing.Confirm == null && x.Dosing.Approval == null)
+                    || (confirmStatus.HasFlag(DosingResultSearchConfirmStatusFilterKind.Confirmed) && x.Dosing.Confirm != null && x.Dosing.Approval == null)
+                    || (confirmStatus.HasFlag(DosingResultSearchConfirmStatusFilterKind.Approved) && x.Dosing.Approval != null))
                 .ToArray();
 
             var sorted = facilityGrouping
@@ -101,10 +104,10 @@ namespace BffServer
             switch (sortKind)
             {
                 case DosingResultSearchSortKind.ResultAt:
-                    sorted = sorted.ThenBy(x => x.Dosing.Result == null).ThenBy(x => x.Dosing.Result?.ResultDateTime).ThenBy(x => x.Dosing.PlanDate).ThenBy(x => x.TakingPoint.SortOrder);
+                    sorted = sorted.ThenBy(x => x.Dosing.Result == null).ThenByDescending(x => x.Dosing.Result?.ResultDateTime).ThenByDescending(x => x.Dosing.PlanDate).ThenBy(x => x.TakingPoint.SortOrder);
                     break;
                 case DosingResultSearchSortKind.PlanAtThenResident:
-                    sorted = sorted.ThenBy(x => x.Dosing.PlanDate).ThenBy(x => residentKey1(x.Resident)).ThenBy(x => residentKey2(x.Resident)).ThenBy(x => x.TakingPoint.SortOrder);
+                    sorted = sorted.ThenByDescending(x => x.Dosing.PlanDate).ThenBy(x => residentKey1(x.Resident)).ThenBy(x => residentKey2(x.Resident)).ThenBy(x => x.TakingPoint.SortOrder);
                     break;
                 default:
                     sorted = sorted.ThenBy(x => x.Dosing.PlanDate).ThenBy(x => x.TakingPoint.SortOrder).ThenBy(x => x.Dosing.Result?.ResultDateTime ?? DateTime.MaxValue).ThenBy(x => residentKey1(x.Resident));
@@ -117,10 +120,22 @@ namespace BffServer
                 return r == null ? null : r.LastName + " " + r.FirstName;
             }
 
+            string StaffName(Guid? id)
+            {
+                var s = _store.Staffs.SingleOrDefault(x => x.StaffId == id);
+                return s == null ? null : s.LastName + " " + s.FirstName;
+            }
+
+            string GroupNames(Guid? id)
+            {
+                var r = _store.Residents.SingleOrDefault(x => x.ResidentId == id);
+                return r == null ? null : string.Join("、", _store.GroupsOf(r.FacilityId).Where(g => g.ResidentIds.Contains(r.ResidentId)).Select(g => g.GroupName));
+            }
+
             var items = sorted.ThenBy(x => x.Dosing.RowNo).Select(x =>
             {
                 var result = x.Dosing.Result;
-                var staff = result?.StaffId == null ? null : _store.Staffs.SingleOrDefault(s => s.StaffId == result.StaffId);
+                var reason = _store.ReasonMasters.SingleOrDefault(r => r.Id == x.Dosing.ReasonId);
                 return new LegacySearchResponseDto.LegacySearchResponseItem
                 {
                     DosingRowNo = x.Dosing.RowNo,
@@ -132,16 +147,23 @@ namespace BffServer
                     PlanResidentRowNo = x.Resident.RowNo,
                     PlanResidentFullName = FullName(x.Resident.ResidentId),
                     MedicationResidentFullName = FullName(result?.MedicationResidentId),
-                    StaffFullName = staff == null ? null : staff.LastName + " " + staff.FirstName,
-                    IsConfirm = false,
-                    IsApproval = false,
+                    StaffFullName = StaffName(result?.StaffId),
+                    IsConfirm = x.Dosing.Confirm != null,
+                    ConfirmStaffFullName = StaffName(x.Dosing.Confirm?.StaffId),
+                    IsApproval = x.Dosing.Approval != null,
+                    ApprovalStaffFullName = StaffName(x.Dosing.Approval?.StaffId),
+                    ReasonRowNo = reason?.Row,
+                    ReasonName = reason?.Name,
+                    Remarks = x.Dosing.Remarks,
+                    ResidentGroupNames = GroupNames(x.Resident.ResidentId),
+                    MedicationResidentGroupNames = GroupNames(result?.MedicationResidentId),
                     PlanMemo = x.Dosing.PlanMemo,
                     PlanDateDisplay = x.Dosing.PlanDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture),
                     DosingAtDisplay = result?.ResultDateTime.ToString("yyyy/MM/dd HH:mm", CultureInfo.InvariantCulture),
                     PlanFlagDisplay = "○",
                     ResultFlagDisplay = result == null ? string.Empty : "○",
                     ResultDisplay = x.Error?.GetContainsErrorNamesToJoin("、", "正常"),
-                    ConfirmStatusDisplay = "未確認",
+                    ConfirmStatusDisplay = x.Dosing.Approval != null ? "承認済" : x.Dosing.Confirm != null ? "確認済" : "未確認",
                     PlanDateCsvOutputText = x.Dosing.PlanDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture),
                     DosingAtCsvOutputText = result?.ResultDateTime.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture),
                     GridBackColor = x.Error == null || x.Error == DosingResultErrorKind.Success ? ResultBackColor : ResultNgBackColor,
@@ -155,6 +177,44 @@ namespace BffServer
                 Items = items,
                 Permissions = DosingResultListPermissions(request),
             };
+        }
+
+        /// <summary>
+        /// The taking points of the 服用時点 choice: those of the facility of areaCode and facilityCode,
+        /// of every facility of the area when facilityCode is 0, of every facility when both are 0;
+        /// only the facilities the account may use.
+        /// </summary>
+        [Route("GET", Api + "dosingResults/conditions/takingPoints")]
+        private TakingPointSearchListRestOutDto DosingResultTakingPoints(BffRequest request)
+        {
+            RequirePermission(request, PermissionIds.WinDosingResultFormIsRead);
+            int Code(string name) => int.TryParse(request.Query[name], out var code) ? code : throw new BffException(HttpStatusCode.BadRequest);
+            var areaCode = Code("areaCode");
+            var facilityCode = Code("facilityCode");
+            var items =
+                from f in _store.Facilities
+                where request.Account.ApprovedFacilityIds.Contains(f.FacilityId)
+                    && (areaCode == 0 || f.AreaCode == areaCode) && (facilityCode == 0 || f.FacilityCode == facilityCode)
+                from t in _store.TakingPoints
+                where t.FacilityId == f.FacilityId
+                let p = _store.Pharmacies.SingleOrDefault(x => x.PharmacyId == t.PharmacyId)
+                orderby f.AreaCode, f.FacilityCode, p?.Order, t.SortOrder
+                select new TakingPointSearchListRestOutDto.TakingPointSearchListRestItem
+                {
+                    AreaCode = f.AreaCode,
+                    FacilityCode = f.FacilityCode,
+                    FacilityId = f.FacilityId,
+                    FacilityName = f.FacilityName,
+                    PharmacyRowNo = p?.RowNo ?? 0,
+                    PharmacyName = p?.PharmacyName,
+                    PharmacySortOrder = p?.Order ?? 0,
+                    TakingPointRowNo = t.RowNo,
+                    TakingPointName = t.Name,
+                    SortOrder = t.SortOrder,
+                    IsVisible = t.IsVisible,
+                    IsTimeSet = t.TimeSettingKind == DosingTimeSettingKind.TimeSet,
+                };
+            return new TakingPointSearchListRestOutDto { Items = items.ToArray() };
         }
 
         /// <summary>

@@ -150,6 +150,14 @@ namespace BffServer
         public string LastNamePhonetic { get; set; }
 
         public string FirstNamePhonetic { get; set; }
+
+        /// <summary>The secret (暗証番号) the staff enters to confirm or approve results without a staff account.</summary>
+        public string ConfirmSecret { get; set; }
+
+        /// <summary>Whether the staff may confirm results and take a confirmation back; IsApproval, approve them.</summary>
+        public bool IsConfirm { get; set; }
+
+        public bool IsApproval { get; set; }
     }
 
     internal sealed class Resident

@@ -119,7 +119,7 @@ namespace BffServer
         public bool IsVisible { get; set; } = true;
     }
 
-    internal sealed class Dosing
+    internal sealed partial class Dosing
     {
         public long RowNo { get; set; }
 
