@@ -817,7 +817,7 @@ namespace DosingChecker.Contents
                 VisibleToProcessing();
                 if (IsStaffAccount())
                 {
-                    await InternalConfirmApprovalAsync(ConfirmDialog.Mode.Approval, GetConfirmRecords());
+                    await InternalConfirmApprovalAsync(ConfirmDialog.Mode.Approval, GetApprovalRecords());
                     return;
                 }
                 await ConfirmApprovalCommonNonStaffAccountExecute(ConfirmDialog.Mode.Approval,
@@ -841,7 +841,7 @@ namespace DosingChecker.Contents
                 VisibleToProcessing();
                 if (IsStaffAccount())
                 {
-                    await InternalConfirmApprovalAsync(ConfirmDialog.Mode.ConfirmCancel, GetConfirmRecords());
+                    await InternalConfirmApprovalAsync(ConfirmDialog.Mode.ConfirmCancel, GetConfirmCancelRecords());
                     return;
                 }
                 await ConfirmApprovalCommonNonStaffAccountExecute(ConfirmDialog.Mode.ConfirmCancel,

@@ -15,11 +15,14 @@ namespace DosingChecker.Contents
 {
     /// <summary>
     /// Facility settings: the notify settings of the current facility (the notify switches, the
-    /// notify time and the mail addresses), with a test mail to the chosen address.
+    /// notify time and the mail addresses), with a test mail to the chosen address; and the reasons
+    /// (理由) the results screen's reason allocation offers, where the account may set them.
     /// </summary>
     public class SettingsControl : BaseContentControl, IContentControl
     {
         private readonly ISettingsRepository _repository;
+
+        private readonly IReasonMastersV2Repository _reasonRepository;
 
         /// <summary>The loaded settings; the switches this screen does not show are sent back as loaded.</summary>
         private NotifySettingsLoadRestOutDto _loaded;
@@ -51,6 +54,14 @@ namespace DosingChecker.Contents
         private ucCommandButton MailRemoveButton;
         private ucCommandButton TestMailButton;
         private ucCommandButton SaveButton;
+        private Label reasonTitleLabel;
+        private Panel reasonPanel;
+        private ListBox reasonListBox;
+        private TextBox reasonNameTextBox;
+        private ucCommandButton ReasonAddButton;
+        private ucCommandButton ReasonRemoveButton;
+        private ucCommandButton ReasonUpButton;
+        private ucCommandButton ReasonDownButton;
 
         public ScreenMode ScreenKind => ScreenMode.Settings;
         protected override string ThisName => "設定";
@@ -60,6 +71,7 @@ namespace DosingChecker.Contents
             InitializeComponent();
             ControlHelper.InitializeDefault(mailGrid);
             _repository = new SettingsRepository(new BffIllegalHttpStatusCodeNotifyMessageBoxBehavior(this));
+            _reasonRepository = new ReasonMastersV2Repository(new BffIllegalHttpStatusCodeNotifyMessageBoxBehavior(this));
         }
 
         public override async Task<bool> ActiveAsync(Guid facilityId)
@@ -132,6 +144,7 @@ namespace DosingChecker.Contents
             var canSave = initialize.Result.CanNotifyMailRead && initialize.Result.CanNotifyMailSave;
             SaveButton.Visible = MailAddButton.Visible = MailRemoveButton.Visible = canSave;
             mailGrid.ReadOnly = !canSave;
+            await ReFleshReasonsAsync(initialize.Result.CanReasonAny);
             if (!initialize.Result.CanNotifyMailRead)
             {
                 return;
@@ -166,6 +179,101 @@ namespace DosingChecker.Contents
             {
                 var index = mailGrid.Rows.Add(m.MailAddress, m.Remarks, m.EnabledDosingLimit, m.EnabledDosingResult);
                 mailGrid.Rows[index].Tag = m;
+            }
+        }
+
+        /// <summary>理由設定: the facility's reasons in their order, shown where the account may set them.</summary>
+        private async Task ReFleshReasonsAsync(bool canReasonAny)
+        {
+            reasonTitleLabel.Visible = reasonPanel.Visible = canReasonAny;
+            reasonListBox.DataSource = null;
+            if (!canReasonAny)
+            {
+                return;
+            }
+            var result = await _reasonRepository.LoadAsync(ContentFacilityId, CancellationToken.None);
+            if (!result.IsSuccessfulStatusCode)
+            {
+                return;
+            }
+            reasonListBox.DisplayMember = nameof(ReasonMastersV2LoadRestOutDto.ReasonMastersV2LoadRestItem.Name);
+            reasonListBox.DataSource = result.Result.Items ?? Array.Empty<ReasonMastersV2LoadRestOutDto.ReasonMastersV2LoadRestItem>();
+            ReasonAddButton.Visible = reasonNameTextBox.Visible = result.Result.CanCreate;
+            ReasonRemoveButton.Visible = result.Result.CanRemove;
+            ReasonUpButton.Visible = ReasonDownButton.Visible = result.Result.CanChangeOrder;
+        }
+
+        private async void ReasonButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                VisibleToProcessing();
+                if (sender == ReasonAddButton)
+                {
+                    await AddReasonAsync(reasonNameTextBox.Text);
+                }
+                else if (sender == ReasonRemoveButton)
+                {
+                    await RemoveReasonAsync();
+                }
+                else
+                {
+                    await MoveReasonAsync(sender == ReasonUpButton ? -1 : 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogError(ex, MethodBase.GetCurrentMethod(), ErrorMessageResource.RegistButtonClickError);
+            }
+            finally
+            {
+                InvisibleToProcessing();
+            }
+        }
+
+        /// <summary>理由追加: the name goes as typed; the server refuses an empty or repeated one.</summary>
+        protected async Task AddReasonAsync(string name)
+        {
+            var result = await _reasonRepository.CreateAsync(ContentFacilityId, new ReasonMastersV2CreateRestInDto { Name = name }, CancellationToken.None);
+            if (!result.IsSuccessfulStatusCode)
+            {
+                return;
+            }
+            reasonNameTextBox.Clear();
+            LogGuidance(ProcessingMessageResource.RegistCompleted);
+            await ReFleshReasonsAsync(true);
+        }
+
+        /// <summary>理由削除 of the chosen reason; the plans that have it keep its name.</summary>
+        protected async Task RemoveReasonAsync()
+        {
+            if (!(reasonListBox.SelectedItem is ReasonMastersV2LoadRestOutDto.ReasonMastersV2LoadRestItem reason)
+                || !ShowOkCancelDialog($"理由「{reason.Name}」を削除しますか？"))
+            {
+                return;
+            }
+            var result = await _reasonRepository.RemoveAsync(ContentFacilityId, reason.Id, new ReasonMastersV2RemoveRestInDto(), CancellationToken.None);
+            if (result.IsSuccessfulStatusCode)
+            {
+                await ReFleshReasonsAsync(true);
+            }
+        }
+
+        /// <summary>Moves the chosen reason up (-1) or down (1) and stores the new order.</summary>
+        protected async Task MoveReasonAsync(int offset)
+        {
+            var ids = reasonListBox.Items.Cast<ReasonMastersV2LoadRestOutDto.ReasonMastersV2LoadRestItem>().Select(x => x.Id).ToList();
+            var index = reasonListBox.SelectedIndex;
+            if (index < 0 || index + offset < 0 || index + offset >= ids.Count)
+            {
+                return;
+            }
+            ids.Reverse(Math.Min(index, index + offset), 2);
+            var result = await _reasonRepository.ChangeOrderAsync(ContentFacilityId, new ReasonMastersV2ChangeOrderRestInDto { Ids = ids.ToArray() }, CancellationToken.None);
+            if (result.IsSuccessfulStatusCode)
+            {
+                await ReFleshReasonsAsync(true);
+                reasonListBox.SelectedIndex = index + offset;
             }
         }
 
@@ -401,6 +509,15 @@ namespace DosingChecker.Contents
             this.TestMailButton = CreateButton("TestMailButton", "テスト送信", ucCommandButton.BackgroundColorType.Gray, 262);
             this.SaveButton = CreateButton("SaveButton", "更新", ucCommandButton.BackgroundColorType.Blue, 1216);
             this.MailAddButton.Anchor = this.MailRemoveButton.Anchor = this.TestMailButton.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            this.reasonTitleLabel = new Label();
+            this.reasonPanel = new Panel();
+            this.reasonListBox = new ListBox { Font = new System.Drawing.Font("メイリオ", 10F), IntegralHeight = false, Location = new System.Drawing.Point(10, 6), Name = "reasonListBox", Size = new System.Drawing.Size(400, 150) };
+            this.reasonNameTextBox = new TextBox { Font = new System.Drawing.Font("メイリオ", 10F), Location = new System.Drawing.Point(430, 14), Name = "reasonNameTextBox", Size = new System.Drawing.Size(250, 28) };
+            this.ReasonAddButton = CreateButton("ReasonAddButton", "理由追加", ucCommandButton.BackgroundColorType.Green, 690);
+            this.ReasonRemoveButton = CreateButton("ReasonRemoveButton", "理由削除", ucCommandButton.BackgroundColorType.Red, 430);
+            this.ReasonUpButton = CreateButton("ReasonUpButton", "上へ", ucCommandButton.BackgroundColorType.Gray, 556);
+            this.ReasonDownButton = CreateButton("ReasonDownButton", "下へ", ucCommandButton.BackgroundColorType.Gray, 682);
+            this.ReasonRemoveButton.Top = this.ReasonUpButton.Top = this.ReasonDownButton.Top = 60;
             this.tableLayoutPanel.SuspendLayout();
             this.notifyPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.mailGrid)).BeginInit();
@@ -415,15 +532,19 @@ namespace DosingChecker.Contents
             this.tableLayoutPanel.Controls.Add(this.notifyPanel, 0, 1);
             this.tableLayoutPanel.Controls.Add(this.mailGrid, 0, 2);
             this.tableLayoutPanel.Controls.Add(this.footerPanel, 0, 3);
+            this.tableLayoutPanel.Controls.Add(this.reasonTitleLabel, 0, 4);
+            this.tableLayoutPanel.Controls.Add(this.reasonPanel, 0, 5);
             this.tableLayoutPanel.Dock = DockStyle.Fill;
             this.tableLayoutPanel.Name = "tableLayoutPanel";
             this.tableLayoutPanel.Size = new System.Drawing.Size(1366, 769);
             this.tableLayoutPanel.Padding = new Padding(10);
-            this.tableLayoutPanel.RowCount = 4;
+            this.tableLayoutPanel.RowCount = 6;
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 41F));
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 200F));
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 56F));
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 41F));
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 170F));
             // 
             // titleLabel
             // 
@@ -436,6 +557,29 @@ namespace DosingChecker.Contents
             this.titleLabel.Padding = new Padding(10, 0, 0, 0);
             this.titleLabel.Text = "通知設定";
             this.titleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // reasonTitleLabel
+            // 
+            this.reasonTitleLabel.BackColor = System.Drawing.Color.Green;
+            this.reasonTitleLabel.Dock = DockStyle.Fill;
+            this.reasonTitleLabel.Font = new System.Drawing.Font("MS UI Gothic", 15.75F, System.Drawing.FontStyle.Bold);
+            this.reasonTitleLabel.ForeColor = System.Drawing.Color.White;
+            this.reasonTitleLabel.Margin = new Padding(0);
+            this.reasonTitleLabel.Name = "reasonTitleLabel";
+            this.reasonTitleLabel.Padding = new Padding(10, 0, 0, 0);
+            this.reasonTitleLabel.Text = "理由設定";
+            this.reasonTitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // reasonPanel
+            // 
+            foreach (var button in new[] { this.ReasonAddButton, this.ReasonRemoveButton, this.ReasonUpButton, this.ReasonDownButton })
+            {
+                button.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                button.Click += new EventHandler(this.ReasonButton_Click);
+            }
+            this.reasonPanel.Controls.AddRange(new Control[] { this.reasonListBox, this.reasonNameTextBox, this.ReasonAddButton, this.ReasonRemoveButton, this.ReasonUpButton, this.ReasonDownButton });
+            this.reasonPanel.Dock = DockStyle.Fill;
+            this.reasonPanel.Name = "reasonPanel";
             // 
             // notifyPanel
             // 
