@@ -276,7 +276,7 @@ namespace Tests
 
         #region the screens' surroundings
         /// <summary>A screen with the facility selector and progress of a main window showing facility 1.</summary>
-        private sealed class Screen<T> : ISharedFacilitySelector, IContentProgress where T : BaseContentControl
+        internal sealed class Screen<T> : ISharedFacilitySelector, IContentProgress where T : BaseContentControl
         {
             public Screen(Func<Screen<T>, T> create)
             {
