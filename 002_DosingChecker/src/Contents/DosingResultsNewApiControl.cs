@@ -29,7 +29,7 @@ namespace DosingChecker.Contents
         private IDosingResultListRepository _dosingResultListRepository;
 
         private DosingResultListPermissionRestItem _initializePermission;
-        private ResultItem[] _resultList;
+        private ResultItem[] _resultList = Array.Empty<ResultItem>();
         /// <summary>
         /// CSV header order must match the field order built in ExecuteOutputCsv, since rows are
         /// joined positionally. There are 20 headers for 20 fields, and the group columns shown in
