@@ -660,6 +660,11 @@ namespace DosingChecker.Contents
                                 .ThenBy(x => x.LastNamePhonetic)
                                 .ThenBy(x => x.FirstNamePhonetic)
                                 .ToArray();
+            // 入院中・入院予定の入居者に入院アイコンを設定する
+            foreach (var hospitalization in hospitalizations)
+            {
+                resArray.FirstOrDefault(x => x.ResidentId == hospitalization.ResidentId)?.SetHospitalization(true, hospitalization.In.Date, hospitalization.Out?.Date);
+            }
             // Setting null first makes the binding source rebind even if the same array is
             // assigned again.
             residentBindingSource.DataSource = null;

@@ -1,7 +1,8 @@
 // Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
 // The read routes of the plan screen (服薬予定) when it opens and shows a resident
 // (PlanRepository.PlanByResidentInitializeAsync and PlanByResidentReFleshAsync): a facility's
-// residents and taking points, and one resident's plans per day and taking point.
+// residents, their hospital stays and taking points, and one resident's plans per day and taking
+// point with the resident's auto batch settings and hospital stay.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -17,7 +18,8 @@ namespace BffServer
     {
         /// <summary>
         /// The residents and taking points of the facility, with what the account may do on the screen.
-        /// Only the residents of the group when the query names one (groupRowNo). No one is in hospital.
+        /// Only the residents of the group when the query names one (groupRowNo). The hospital stays
+        /// not yet ended, only where the facility keeps them (EnabledHospitalization).
         /// </summary>
         [Route("GET", Api + "facilities/{facilityId}/plans/residents/trigger/initializeRev2")]
         private PlanByResidentInitializeRestOutDto PlanByResidentInitialize(BffRequest request)
@@ -48,27 +50,11 @@ namespace BffServer
                     Birthday = r.Birthday,
                     GroupRowNoes = _store.GroupRowNoesOf(r),
                 }).ToArray(),
-                HospitalizationResidents = Array.Empty<PlanByResidentInitializeRestOutDto.Hospitalization>(),
-                TakeTimings = takingPoints.Select(t =>
-                {
-                    var pharmacy = _store.Pharmacies.SingleOrDefault(p => p.PharmacyId == t.PharmacyId);
-                    return new PlanTakeTimingRestItem
-                    {
-                        RowNo = t.RowNo,
-                        TakeTimingId = t.TakingPointId,
-                        TakeTimingName = t.Name,
-                        TimeSettingKind = t.TimeSettingKind,
-                        SortOrder = t.SortOrder,
-                        BarColor = t.BarColor,
-                        IsVisible = t.IsVisible,
-                        PharmacyRowNo = pharmacy?.RowNo ?? 0,
-                        PharmacyId = t.PharmacyId,
-                        PharmacyCode = pharmacy?.PharmacyCode,
-                        PharmacyName = pharmacy?.PharmacyName,
-                        HighPriorityMachineId = t.HighPriorityMachineId,
-                        HighPriorityDosingKind = t.HighPriorityDosingKind,
-                    };
-                }).ToArray(),
+                HospitalizationResidents = _store.HospitalStays
+                    .Where(h => facility.EnabledHospitalization && (h.Out == null || h.Out >= DateTime.Today) && residents.Any(r => r.ResidentId == h.ResidentId))
+                    .Select(h => new PlanByResidentInitializeRestOutDto.Hospitalization { ResidentId = h.ResidentId, In = h.In, Out = h.Out })
+                    .ToArray(),
+                TakeTimings = takingPoints.Select(PlanTakeTiming).ToArray(),
                 CanEditPlanGrid = HasPermission(request, PermissionIds.WinPlanFormIsWrite),
                 CanPlanSave = HasPermission(request, PermissionIds.WinPlanFormIsWrite),
                 CanWriteMemo = HasPermission(request, PermissionIds.WinPlanFormPlanMemoIsWrite),
@@ -77,6 +63,9 @@ namespace BffServer
                 CanQrPrint = HasPermission(request, PermissionIds.WinPlanFormQrPrint),
                 CanShowPlanHistorySubView = HasPermission(request, PermissionIds.WinPlanHistoryFormIsRead),
                 CanAutoBatch = HasPermission(request, PermissionIds.WinAutoBatchConditionsSettingsIsRead),
+                CanProofit = HasPermission(request, PermissionIds.WinProofitPlanReceiveIsRead),
+                EnabledHospitalization = facility.EnabledHospitalization,
+                CanHospitalizationButton = facility.EnabledHospitalization && HasPermission(request, PermissionIds.WinPlanFormIsWrite),
                 CanJahisStandard = facility.JahisOption == JahisOptionKind.Standard && HasPermission(request, PermissionIds.WinLegacyJahisStandardIsUse),
                 CanJahisLiteRegistered = facility.JahisOption == JahisOptionKind.Lite && HasPermission(request, PermissionIds.WinLegacyJahisLiteIsUse),
                 CanJahisLiteHistory = facility.JahisOption == JahisOptionKind.Lite && HasPermission(request, PermissionIds.WinLegacyJahisLiteIsUse),
@@ -92,8 +81,9 @@ namespace BffServer
 
         /// <summary>
         /// The plans of one resident from "from" to "to" (query yyyy/MM/dd, both days included).
-        /// A resident not of the facility is refused, so the screen reloads its list. No auto batch
-        /// settings and no hospital stay are kept here.
+        /// A resident not of the facility is refused, so the screen reloads its list. With
+        /// requiredAutoBatchSettings the resident's running auto batch settings first register what is
+        /// due, and the settings come back when the account may read them.
         /// </summary>
         [Route("GET", Api + "facilities/{facilityId}/plans/residents/{residentId}/reFlesh")]
         private PlanByResidentRestResponseDto PlanByResidentReFlesh(BffRequest request)
@@ -108,6 +98,15 @@ namespace BffServer
             if (resident == null)
             {
                 return new PlanByResidentRestResponseDto { IsSuccess = false, UserMessage = "入居者が見つかりません。最新の情報を表示してください。" };
+            }
+
+            var required = request.Query["requiredAutoBatchSettings"] == bool.TrueString;
+            if (required)
+            {
+                foreach (var setting in _store.AutoBatchSettings.Where(a => a.ResidentId == resident.ResidentId).ToArray())
+                {
+                    RegisterDueAutoBatchPlans(setting);
+                }
             }
 
             var takingPoints = _store.TakingPoints.Where(t => t.FacilityId == facility.FacilityId).ToArray();
@@ -130,11 +129,24 @@ namespace BffServer
                 })
                 .ToArray();
 
+            var stay = _store.HospitalStays.SingleOrDefault(h => facility.EnabledHospitalization && h.ResidentId == resident.ResidentId);
+            var autoBatch = required && HasPermission(request, PermissionIds.WinAutoBatchConditionsSettingsIsRead);
             return new PlanByResidentRestResponseDto
             {
                 IsSuccess = true,
                 Plans = plans,
-                AutoBatchKind = PlanByResidentRestResponseDto.PlanAutoBatchSettingsKind.Ignore,
+                HospitalizationSettings = stay == null ? null : new PlanByResidentRestResponseDto.Hospitalization { In = stay.In, Out = stay.Out },
+                AutoBatchKind = autoBatch ? PlanByResidentRestResponseDto.PlanAutoBatchSettingsKind.Success : PlanByResidentRestResponseDto.PlanAutoBatchSettingsKind.Ignore,
+                AutoBatchSettings = !autoBatch ? Array.Empty<PlanByResidentRestResponseDto.PlanAutoBatchSettingsRestItem>() : _store.AutoBatchSettings
+                    .Where(a => a.ResidentId == resident.ResidentId)
+                    .Select(a => new PlanByResidentRestResponseDto.PlanAutoBatchSettingsRestItem
+                    {
+                        ResidentId = a.ResidentId,
+                        TakeTimingId = a.TakingPointId,
+                        IsAliveFuture = IsAliveFuture(a),
+                        Day = a.Condition.Quantity,
+                    })
+                    .ToArray(),
             };
         }
 
@@ -147,6 +159,28 @@ namespace BffServer
                 throw new BffException(HttpStatusCode.BadRequest, "日付が正しくありません。");
             }
             return date;
+        }
+
+        /// <summary>A taking point of the store as the plan screen's rows and QR labels read it.</summary>
+        private PlanTakeTimingRestItem PlanTakeTiming(TakingPoint t)
+        {
+            var pharmacy = _store.Pharmacies.SingleOrDefault(p => p.PharmacyId == t.PharmacyId);
+            return new PlanTakeTimingRestItem
+            {
+                RowNo = t.RowNo,
+                TakeTimingId = t.TakingPointId,
+                TakeTimingName = t.Name,
+                TimeSettingKind = t.TimeSettingKind,
+                SortOrder = t.SortOrder,
+                BarColor = t.BarColor,
+                IsVisible = t.IsVisible,
+                PharmacyRowNo = pharmacy?.RowNo ?? 0,
+                PharmacyId = t.PharmacyId,
+                PharmacyCode = pharmacy?.PharmacyCode,
+                PharmacyName = pharmacy?.PharmacyName,
+                HighPriorityMachineId = t.HighPriorityMachineId,
+                HighPriorityDosingKind = t.HighPriorityDosingKind,
+            };
         }
     }
 

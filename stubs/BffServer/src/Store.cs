@@ -107,7 +107,7 @@ namespace BffServer
         public string AreaName { get; set; }
     }
 
-    internal sealed class Facility
+    internal sealed partial class Facility
     {
         public Guid FacilityId { get; set; }
 
