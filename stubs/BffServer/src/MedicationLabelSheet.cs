@@ -77,7 +77,7 @@ namespace BffServer
             const int Dots = 8;
             var wide = widthMm >= heightMm * 2;
             var qrMm = wide ? heightMm - 2 : Math.Min(widthMm - 4, heightMm * 0.6f);
-            using (var bitmap = new Bitmap((int)(widthMm * Dots), (int)(heightMm * Dots)))
+            using (var bitmap = new Bitmap((int)(widthMm * Dots), (int)(heightMm * Dots), PixelFormat.Format24bppRgb))
             {
                 using (var g = Graphics.FromImage(bitmap))
                 using (var bar = new SolidBrush(Color.FromArgb(label.BarColor)))
