@@ -145,6 +145,23 @@ namespace Tests
         }
 
         [Fact]
+        public async Task PatientCodeSettings_StoreTheCodeThatThePlansLabelsThenCarry()
+        {
+            var settings = new ResidentIdDialog(Facility, 3, "加藤 正夫");
+            await (Task)CallPrivate(typeof(ResidentIdDialog), settings, "Init");
+            var grid = Find<DataGridView>(settings, "grid");
+            grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["packingMachineIdColumn"].Value == "M01").Cells["residentIdColumn"].Value = "K0003";
+            CallPrivate(typeof(ResidentIdDialog), settings, "SaveButton_Click", null, EventArgs.Empty);
+            await WaitAsync(() => settings.DialogResult == DialogResult.OK);
+            CallPrivate(typeof(ResidentIdDialog), settings, "Clean");
+
+            var screen = await OpenAsync(3, Dec15, Dec15);
+            PlanCell(screen, "就寝前", Dec15).Selected = true;
+            var labels = await screen.Call<Task<IList<QrPrintDataClass>>>("GetPatientCodeModeQrPrintDataAsync", false);
+            Assert.Equal("3,P001,M01,K0003,20261215,04", labels.Single().qrData);
+        }
+
+        [Fact]
         public async Task GroupSelect_ListsOnlyTheResidentsOfTheGroup()
         {
             var screen = await OpenAsync(1, Dec15, Dec15);

@@ -123,33 +123,29 @@ namespace BffServer
             var req = request.Body<PlanRegisterBlockAutoRestInDto>() ?? throw new BffException(HttpStatusCode.BadRequest);
             var from = ReadMedicationQr(facility, req.FromQr, out var failedReason);
             var to = from == null ? null : ReadMedicationQr(facility, req.ToQr, out failedReason);
-            var result = new PlanRegisterBlockAutoRestOutDto();
-            if (to != null && (from.Resident != to.Resident || from.TakingPoint != to.TakingPoint))
+            var dates = Array.Empty<DateTime>();
+            if (to != null)
             {
-                failedReason = "開始日と終了日のQRコードで入居者または服用時点が異なります。";
+                failedReason = from.Resident != to.Resident || from.TakingPoint != to.TakingPoint ? "開始日と終了日のQRコードで入居者または服用時点が異なります。"
+                    : from.Date == null || to.Date == null ? "週間QRコードでは一括登録できません。"
+                    : TryPlanDates(() => PrescribeCommon.PlanDateHelper.CalcQuantity(from.Date.Value, to.Date.Value, req.IntervalDay) == req.Quantity
+                        ? PrescribeCommon.PlanDateHelper.CalcPlanDates(from.Date.Value, req.Quantity, req.IntervalDay)
+                        : throw new ArgumentException("服用期間と日数(日分)が一致しません。"), out dates);
             }
-            else if (to != null && (from.Date == null || to.Date == null))
+            if (failedReason != null)
             {
-                failedReason = "週間QRコードでは一括登録できません。";
+                return new PlanRegisterBlockAutoRestOutDto { IsSuccess = false, UserMessage = failedReason };
             }
-            else if (to != null)
+            return new PlanRegisterBlockAutoRestOutDto
             {
-                failedReason = TryPlanDates(() => PrescribeCommon.PlanDateHelper.CalcQuantity(from.Date.Value, to.Date.Value, req.IntervalDay) == req.Quantity
-                    ? PrescribeCommon.PlanDateHelper.CalcPlanDates(from.Date.Value, req.Quantity, req.IntervalDay)
-                    : throw new ArgumentException("服用期間と日数(日分)が一致しません。"), out var dates);
-                if (failedReason == null)
-                {
-                    result.UserMessage = BlockRegistered(facility, from, dates, req.IntervalDay, true, request);
-                    result.IsSuccess = true;
-                    result.ResidentRowNo = from.Resident.RowNo;
-                    result.ResidentName = ResidentName(from.Resident);
-                    result.TakeTimingRowNo = from.TakingPoint.RowNo;
-                    result.TakeTimingName = from.TakingPoint.Name;
-                    result.VisibleChange = !from.TakingPoint.IsVisible;
-                }
-            }
-            result.UserMessage = result.IsSuccess ? result.UserMessage : failedReason;
-            return result;
+                IsSuccess = true,
+                UserMessage = BlockRegistered(facility, from, dates, req.IntervalDay, true, request),
+                ResidentRowNo = from.Resident.RowNo,
+                ResidentName = ResidentName(from.Resident),
+                TakeTimingRowNo = from.TakingPoint.RowNo,
+                TakeTimingName = from.TakingPoint.Name,
+                VisibleChange = !from.TakingPoint.IsVisible,
+            };
         }
 
         /// <summary>The plans of Quantity days from the day of the start QR, every IntervalDay+1 days.</summary>
@@ -407,13 +403,17 @@ namespace BffServer
             return registered == dates.Length ? null : $"登録済みの{dates.Length - registered}日分を除いて登録しました。";
         }
 
-        /// <summary>Adds the plans of the days not yet planned and logs the registration; the count of plans added.</summary>
+        /// <summary>Adds the plans of the days not yet planned and logs a registration that added any; the count of plans added.</summary>
         private int RegisterPlans(Facility facility, Resident resident, TakingPoint takingPoint, DateTime[] dates, int intervalDay, bool fromQr, BffRequest request)
         {
             var added = dates
                 .Where(date => !_store.Dosings.Any(d => d.ResidentId == resident.ResidentId && d.TakingPointId == takingPoint.TakingPointId && d.PlanDate.Date == date))
                 .Select(date => AddPlan(facility.FacilityId, resident.ResidentId, takingPoint, date, null))
                 .Count();
+            if (added == 0)
+            {
+                return 0;
+            }
             _store.PlanRegisterHistories.Add(new PlanRegisterHistory
             {
                 LogRowNo = _store.PlanRegisterHistories.Select(h => h.LogRowNo).DefaultIfEmpty(0).Max() + 1,
