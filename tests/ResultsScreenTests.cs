@@ -183,7 +183,7 @@ namespace Tests
             DateTime Dec(int day) => new DateTime(2026, 12, day);
 
             var plans = await Export(new UmtCustomPlanResidentCountSummaryControl(), Dec(10), Dec(12));
-            Assert.Equal(",さくら苑 合計,,6,3,6,3,※各用法の合計が表示されます。", plans.Last());
+            Assert.Equal(",さくら苑 合計,,6,3,6,3,0,0,※各用法の合計が表示されます。", plans.Last());
             var daily = await Export(new DailyTakeTimingDosingResultCountSummaryControl(), Dec(10), Dec(12));
             Assert.Equal(new[] { "No,施設名,服薬予定日,予定入居者数,延べ予定数,服薬済,服薬無・理由有,服薬無・理由無,理由無割合(%),正常,正常以外,入居者間違い,日付間違い,時間範囲外", ",合計,,3,18,16,2,0,0,14,2,1,0,1" }, new[] { daily.First(), daily.Last() });
             var byFacility = (await Export(new MonthlyDosingResultFacilitySummaryControl(), Dec(1), Dec(1))).Select(l => l.Split(',')).ToArray();
