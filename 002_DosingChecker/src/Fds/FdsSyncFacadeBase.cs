@@ -27,7 +27,15 @@ namespace DosingChecker.Fds
         /// <param name="fdsUrl"></param>
         protected FdsSyncFacadeBase(string fdsUrl)
         {
-            FdsRepository = FdsSoapClientCreator.Create(fdsUrl);
+            // 施設固有URLが空ならFDS共通 連携サーバーURL (どちらも空なら ValidateStatusAndLoadSettingsAsync が警告する)
+            if (string.IsNullOrEmpty(fdsUrl))
+            {
+                fdsUrl = SecurityTool.Decrypt(Parameters.GetInstance().param.fdsCoopUrl);
+            }
+            if (!string.IsNullOrEmpty(fdsUrl))
+            {
+                FdsRepository = FdsSoapClientCreator.Create(fdsUrl);
+            }
         }
 
         /// <summary>

@@ -105,9 +105,10 @@ namespace DosingChecker.Fds
                 return FdsHelper.LoadStaffByXml(this);
             }
 
-            var staffs = await FdsRepository.GetStaffBelongInfoDataSetDTAsync(
-                Settings.UserIdDec, Settings.CorpCd, Settings.OfficeCd, BaseJst.DateTime, true);
-            var jobs = await FdsRepository.GetShokushuInfoDataSetAsync(Settings.UserIdDec, string.Empty);
+            // 同期版の操作を別スレッドで呼ぶ (Mono の WCF では Task を返す操作が完了しない)
+            var staffs = await Task.Run(() => FdsRepository.GetStaffBelongInfoDataSetDT(
+                Settings.UserIdDec, Settings.CorpCd, Settings.OfficeCd, BaseJst.DateTime, true));
+            var jobs = await Task.Run(() => FdsRepository.GetShokushuInfoDataSet(Settings.UserIdDec, string.Empty));
             return (staffs != null && jobs != null, staffs, jobs);
         }
 
@@ -116,8 +117,8 @@ namespace DosingChecker.Fds
         /// </summary>
         protected async Task<DataSet> LoadFdsResidentsAsync()
         {
-            return await FdsRepository.GetRiyoshaBelongInfoDataSetDTAsync(
-                Settings.UserIdDec, Settings.CorpCd, Settings.OfficeCd, BaseJst.DateTime, true);
+            return await Task.Run(() => FdsRepository.GetRiyoshaBelongInfoDataSetDT(
+                Settings.UserIdDec, Settings.CorpCd, Settings.OfficeCd, BaseJst.DateTime, true));
         }
 
         /// <summary>

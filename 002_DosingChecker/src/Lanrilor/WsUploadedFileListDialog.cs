@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DosingChecker.Config;
@@ -51,6 +53,7 @@ namespace DosingChecker.Lanrilor
 		private DataGridView grid;
 		private ucCommandButton ReFleshButton;
 		private ucCommandButton FileSelectButton;
+		private ucCommandButton SendFileButton;
 		private ucCommandButton CloseButton;
 		private BindingSource bindingSource;
 		private DataGridViewTextBoxColumn KindTextColumn;
@@ -304,6 +307,70 @@ namespace DosingChecker.Lanrilor
 		}
 
 		/// <summary>
+		/// ファイル送信ボタンクリック：選んだJSONファイルを種別の送信先へ送り、一覧を再表示する
+		/// </summary>
+		/// <param name="sender">Sender</param>
+		/// <param name="e">イベント引数</param>
+		private async void SendFileButton_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				var file = this.ChooseSendFile();
+				if (file == null)
+				{
+					return;
+				}
+
+				this.VisibleToProgressLock();
+
+				var cx = System.Threading.CancellationToken.None;
+				var request = new WsRev2ImportJsonUploadRestRequestDto { FileName = file.Value.FileName, JsonText = file.Value.Text };
+				var sent = this._fileKind == FileKind.Resident ? (await this._repository.ImportResidentsJsonUploadAsync(this._facilityId, request, cx)).IsSuccessfulStatusCode
+					: this._fileKind == FileKind.Staff ? (await this._repository.ImportStaffsJsonUploadAsync(this._facilityId, request, cx)).IsSuccessfulStatusCode
+					: (await this._repository.ImportZikikanManyJsonFileUploadAsync(new WsRev2ImportZikikanManyJsonFileUploadRestRequestDto { FileName = request.FileName, JsonText = request.JsonText }, cx)).IsSuccessfulStatusCode;
+				if (sent)
+				{
+					await this.ReFleshInternalAsync();
+				}
+			}
+			catch (Exception ex)
+			{
+				string message = "ファイル送信処理でエラーが発生しました。";
+				this.LogError(ex, System.Reflection.MethodBase.GetCurrentMethod(), message);
+				this.ShowErrorDialog(message);
+			}
+			finally
+			{
+				this.InvisibleToProgressUnlock();
+			}
+		}
+
+		/// <summary>
+		/// 送信するJSONファイルを選ぶ(選ばなければnull)
+		/// </summary>
+		protected virtual (string FileName, string Text)? ChooseSendFile()
+		{
+			return ChooseJsonFile(this);
+		}
+
+		/// <summary>
+		/// JSONファイルを選んで読む(選ばなければnull)
+		/// </summary>
+		/// <param name="owner">オーナーウィンドウ</param>
+		/// <returns>ファイル名と内容</returns>
+		internal static (string FileName, string Text)? ChooseJsonFile(IWin32Window owner)
+		{
+			using (var dialog = new OpenFileDialog { Filter = "JSONファイル(*.json)|*.json|すべてのファイル(*.*)|*.*", Title = "送信ファイル選択", CheckFileExists = true, RestoreDirectory = true })
+			{
+				if (dialog.ShowDialog(owner) != DialogResult.OK)
+				{
+					return null;
+				}
+				return (Path.GetFileName(dialog.FileName), File.ReadAllText(dialog.FileName, Encoding.UTF8));
+			}
+		}
+
+		/// <summary>
 		/// 閉じるボタンクリック
 		/// </summary>
 		/// <param name="sender">Sender</param>
@@ -414,6 +481,7 @@ namespace DosingChecker.Lanrilor
 			this.bindingSource = new BindingSource(this.components);
 			this.ReFleshButton = new ucCommandButton();
 			this.FileSelectButton = new ucCommandButton();
+			this.SendFileButton = new ucCommandButton();
 			this.CloseButton = new ucCommandButton();
 			this.groupBox2.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)this.grid).BeginInit();
@@ -624,6 +692,22 @@ namespace DosingChecker.Lanrilor
 			this.FileSelectButton.UseVisualStyleBackColor = true;
 			this.FileSelectButton.Click += this.FileSelectButton_Click;
 
+			// SendFileButton
+			this.SendFileButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.SendFileButton.BackgroundCustomImage = ucCommandButton.BackgroundColorType.Green;
+			this.SendFileButton.BackgroundImageLayout = ImageLayout.Stretch;
+			this.SendFileButton.CustomIcon = ucCommandButton.IconType.None;
+			this.SendFileButton.FlatAppearance.BorderSize = 0;
+			this.SendFileButton.FlatStyle = FlatStyle.Flat;
+			this.SendFileButton.Font = new System.Drawing.Font("メイリオ", 12F);
+			this.SendFileButton.ForeColor = System.Drawing.Color.White;
+			this.SendFileButton.Location = new System.Drawing.Point(21, 479);
+			this.SendFileButton.Name = "SendFileButton";
+			this.SendFileButton.Size = new System.Drawing.Size(130, 47);
+			this.SendFileButton.TabIndex = 12;
+			this.SendFileButton.Text = "ファイル送信";
+			this.SendFileButton.Click += this.SendFileButton_Click;
+
 			// CloseButton
 			this.CloseButton.ActiveBackgroundImage = (System.Drawing.Bitmap)resources.GetObject("CloseButton.ActiveBackgroundImage");
 			this.CloseButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
@@ -654,6 +738,7 @@ namespace DosingChecker.Lanrilor
 			this.BackColor = System.Drawing.Color.FromArgb(239, 246, 253);
 			this.ClientSize = new System.Drawing.Size(1073, 536);
 			this.Controls.Add(this.FileSelectButton);
+			this.Controls.Add(this.SendFileButton);
 			this.Controls.Add(this.CloseButton);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.facilityNameTextBox);

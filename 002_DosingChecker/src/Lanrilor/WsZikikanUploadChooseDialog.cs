@@ -202,6 +202,53 @@ namespace DosingChecker.Lanrilor
 		}
 
 		/// <summary>
+		/// ファイル送信ボタン押下時の処理：選んだ自機関ファイルを送り、一覧を再表示する
+		/// </summary>
+		private async void SendFileButton_Click( object sender, EventArgs e )
+		{
+			try
+			{
+				var file = this.ChooseSendFile();
+				if ( file == null )
+				{
+					return;
+				}
+
+				// 画面クリック禁止
+				this.VisibleToProgressLock();
+
+				var response = await this._repository.ImportZikikanManyJsonFileUploadAsync( new WsRev2ImportZikikanManyJsonFileUploadRestRequestDto
+				{
+					FileName = file.Value.FileName,
+					JsonText = file.Value.Text
+				}, CancellationToken.None );
+				if ( response.IsSuccessfulStatusCode )
+				{
+					await ReFleshAsync();
+				}
+			}
+			catch ( Exception ex )
+			{
+				var message = "ファイル送信処理でエラーが発生しました。";
+				this.LogError( ex, MethodBase.GetCurrentMethod(), message );
+				ShowErrorDialog( message );
+			}
+			finally
+			{
+				// 画面クリック許可
+				this.InvisibleToProgressUnlock();
+			}
+		}
+
+		/// <summary>
+		/// 送信する自機関ファイル(1行に1件のJSON)を選ぶ(選ばなければnull)
+		/// </summary>
+		protected virtual (string FileName, string Text)? ChooseSendFile()
+		{
+			return WsUploadedFileListDialog.ChooseJsonFile( this );
+		}
+
+		/// <summary>
 		/// 閉じるボタン押下時の処理
 		/// </summary>
 		private void CloseButton_Click( object sender, EventArgs e )
@@ -297,6 +344,7 @@ namespace DosingChecker.Lanrilor
 		private Common.ucCommandButton ReFleshButton;
 		private Common.ucCommandButton CloseButton;
 		private Common.ucCommandButton SelectButton;
+		private Common.ucCommandButton SendFileButton;
 		private System.Windows.Forms.DataGridViewTextBoxColumn uploadItemIdDataGridViewTextBoxColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn uploadIdDataGridViewTextBoxColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn fkTenantIdDataGridViewTextBoxColumn;
@@ -355,6 +403,7 @@ namespace DosingChecker.Lanrilor
 			this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
 			this.CloseButton = new Common.ucCommandButton();
 			this.SelectButton = new Common.ucCommandButton();
+			this.SendFileButton = new Common.ucCommandButton();
 			this.groupBox1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
@@ -683,6 +732,23 @@ namespace DosingChecker.Lanrilor
 			this.SelectButton.UseVisualStyleBackColor = true;
 			this.SelectButton.Click += new System.EventHandler(this.SelectButton_Click);
 			// 
+			// SendFileButton
+			// 
+			this.SendFileButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.SendFileButton.BackgroundCustomImage = Common.ucCommandButton.BackgroundColorType.Green;
+			this.SendFileButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.SendFileButton.CustomIcon = Common.ucCommandButton.IconType.None;
+			this.SendFileButton.FlatAppearance.BorderSize = 0;
+			this.SendFileButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.SendFileButton.Font = new System.Drawing.Font("メイリオ", 12F);
+			this.SendFileButton.ForeColor = System.Drawing.Color.White;
+			this.SendFileButton.Location = new System.Drawing.Point(12, 507);
+			this.SendFileButton.Name = "SendFileButton";
+			this.SendFileButton.Size = new System.Drawing.Size(140, 42);
+			this.SendFileButton.TabIndex = 12;
+			this.SendFileButton.Text = "ファイル送信";
+			this.SendFileButton.Click += new System.EventHandler(this.SendFileButton_Click);
+			// 
 			// WsZikikanUploadChooseDialog
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -690,6 +756,7 @@ namespace DosingChecker.Lanrilor
 			this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(239)))), ((int)(((byte)(246)))), ((int)(((byte)(253)))));
 			this.ClientSize = new System.Drawing.Size(1154, 561);
 			this.Controls.Add(this.SelectButton);
+			this.Controls.Add(this.SendFileButton);
 			this.Controls.Add(this.CloseButton);
 			this.Controls.Add(this.groupBox1);
 			this.Name = "WsZikikanUploadChooseDialog";

@@ -99,6 +99,8 @@ namespace BffServer
             _routes = typeof(BffServer)
                 .GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .SelectMany(m => m.GetCustomAttributes<RouteAttribute>().Select(a => new RouteEntry(a, m)))
+                // a path's written segment wins over a {name} segment (zikikan/summaries over {facilityId}/{uploadId})
+                .OrderBy(r => r.ValueSegmentCount)
                 .ToList();
         }
 
@@ -234,6 +236,8 @@ namespace BffServer
             public string Method { get; }
 
             public bool Anonymous { get; }
+
+            public int ValueSegmentCount => _segments.Count(s => s.StartsWith("{"));
 
             public bool TryMatch(string path, out IDictionary<string, string> values)
             {

@@ -44,11 +44,12 @@ namespace BffServer
             }).ToArray();
 
             var write = HasPermission(request, PermissionIds.WinResidentBaseMasterFormIsWrite);
+            var careNote = CareNoteSyncStatus<ResidentMastersLoadRestOutDto.CareNoteSyncStatusKind>(facility, staff: false);
             return new ResidentMastersLoadRestOutDto
             {
                 FacilityId = facility.FacilityId,
                 CareNoteOption = facility.CareNoteOption,
-                CareNoteSyncStatus = ResidentMastersLoadRestOutDto.CareNoteSyncStatusKind.None,
+                CareNoteSyncStatus = careNote,
                 RegisterCount = items.Length,
                 Residents = items,
                 GroupMasters = _store.GroupsOf(facility.FacilityId).Select(g => new ResidentMastersLoadRestOutDto.GroupMaster { RowNo = g.RowNo, GroupName = g.GroupName, SortOrder = g.SortOrder }).ToArray(),
@@ -62,6 +63,11 @@ namespace BffServer
                     CanImageView = HasPermission(request, PermissionIds.WinResidentImageIsRead),
                     CanReadPatientCodeDialog = HasPermission(request, PermissionIds.WinResidentPharmacyIdFormIsRead),
                     CanCustomQr = write,
+                    CanFdsFirstSync = CanCareNoteStep(request, careNote, "FdsFirstSync", PermissionIds.WinFdsResidentSyncIsExecute),
+                    CanFdsSync = CanCareNoteStep(request, careNote, "FdsSync", PermissionIds.WinFdsResidentSyncIsExecute),
+                    CanBeeFirstSync = CanCareNoteStep(request, careNote, "BeeFirstSync", PermissionIds.WinBeeResidentSyncIsExecute),
+                    CanBeeSync = CanCareNoteStep(request, careNote, "BeeSync", PermissionIds.WinBeeResidentSyncIsExecute),
+                    CanLanrilorAllocation = _store.LanrilorSettingOf(facility)?.IsResidentAllocationUi == true && HasPermission(request, PermissionIds.WinLanrilorResidentAllocationIsExecute),
                 },
             };
         }
@@ -93,11 +99,12 @@ namespace BffServer
             RequirePermission(request, PermissionIds.WinStaffBaseMasterFormIsRead);
             var write = HasPermission(request, PermissionIds.WinStaffBaseMasterFormIsWrite);
             var qrPrint = HasPermission(request, PermissionIds.WinStaffQrPrintIsExecute);
+            var careNote = CareNoteSyncStatus<StaffMastersLoadRestOutDto.CareNoteSyncStatusKind>(facility, staff: true);
             return new StaffMastersLoadRestOutDto
             {
                 FacilityId = facility.FacilityId,
                 CareNoteOption = facility.CareNoteOption,
-                CareNoteSyncStatus = StaffMastersLoadRestOutDto.CareNoteSyncStatusKind.None,
+                CareNoteSyncStatus = careNote,
                 Staffs = _store.Staffs
                     .Where(s => s.FacilityId == facility.FacilityId && s.IsAlive)
                     .OrderBy(s => s.RowNo)
@@ -123,6 +130,11 @@ namespace BffServer
                     CanNextScreenTransitionPrint = qrPrint,
                     VisibleCanConfirmField = true,
                     VisibleCanApprovalField = true,
+                    CanFdsFirstSync = CanCareNoteStep(request, careNote, "FdsFirstSync", PermissionIds.WinFdsStaffSyncIsExecute),
+                    CanFdsSync = CanCareNoteStep(request, careNote, "FdsSync", PermissionIds.WinFdsStaffSyncIsExecute),
+                    CanBeeFirstSync = CanCareNoteStep(request, careNote, "BeeFirstSync", PermissionIds.WinBeeStaffSyncIsExecute),
+                    CanBeeSync = CanCareNoteStep(request, careNote, "BeeSync", PermissionIds.WinBeeStaffSyncIsExecute),
+                    CanLanrilorAllocation = _store.LanrilorSettingOf(facility)?.IsStaffAllocationUi == true && HasPermission(request, PermissionIds.WinLanrilorStaffAllocationIsExecute),
                 },
             };
         }
