@@ -60,6 +60,7 @@ namespace Tests
     /// screens open them, each test against a BFF stand-in of its own (the syncs change its residents
     /// and staff) and the FDS stand-in, the program's FDS address setting pointing at it.
     /// </summary>
+    [Collection("Screens")]
     public class CareNoteLinkageTests : IClassFixture<FdsStandInFixture>, IDisposable
     {
         private static readonly ShortFacility Sakura = new ShortFacility { AreaCode = 1, FacilityCode = 1, FacilityId = BffStandInFixture.FacilityId, FacilityName = "さくら苑" };
