@@ -649,6 +649,8 @@ namespace DosingChecker.Contents
             // The full, unfiltered list is kept here so that name search can narrow bindingSource
             // and later widen it again without a server call.
             _rawBindModels = sources ?? Array.Empty<GridBindModel>();
+            // Back to the first row first: Mono's grid throws when a new list ends above its current row.
+            bindingSource.Position = 0;
             bindingSource.DataSource = sources;
         }
 
@@ -876,6 +878,7 @@ namespace DosingChecker.Contents
 
                 // Only the bound list is replaced. _rawBindModels stays whole, so a later search
                 // or a clear can restore hidden rows.
+                bindingSource.Position = 0;
                 bindingSource.DataSource = cacheArrays;
             }
             finally

@@ -14,8 +14,9 @@ using WebService.Rest.Repository;
 namespace DosingChecker.Contents
 {
     /// <summary>
-    /// Pharmacy master: the list of pharmacies, the code and name of the chosen one, and its
-    /// packaging machines. Pharmacies are not a facility's, so the facility selector is hidden.
+    /// Pharmacy master: the list of pharmacies, the code and name of the chosen one, its
+    /// packaging machines and the facilities it serves. Pharmacies are not a facility's, so the
+    /// facility selector is hidden.
     /// </summary>
     public class PharmacyControl : BaseContentControl, IContentControl
     {
@@ -56,6 +57,12 @@ namespace DosingChecker.Contents
         private ucCommandButton MachineCreateButton;
         private ucCommandButton MachineSaveButton;
         private ucCommandButton MachineRemoveButton;
+        private TableLayoutPanel facilityPanel;
+        private DataGridView facilityGrid;
+        private DataGridViewTextBoxColumn FacilityNameColumn;
+        private DataGridViewCheckBoxColumn IsAllocationColumn;
+        private DataGridViewCheckBoxColumn ResidentFilterColumn;
+        private ucCommandButton FacilityAllocationSaveButton;
 
         public ScreenMode ScreenKind => ScreenMode.PharmacyMaster;
         protected override string ThisName => "薬局設定";
@@ -65,6 +72,7 @@ namespace DosingChecker.Contents
             InitializeComponent();
             ControlHelper.InitializeDefault(pharmacyGrid);
             ControlHelper.InitializeDefault(machineGrid);
+            ControlHelper.InitializeDefault(facilityGrid);
             _repository = new PharmacyMasterRepository(new BffIllegalHttpStatusCodeNotifyMessageBoxBehavior(this));
         }
 
@@ -154,12 +162,13 @@ namespace DosingChecker.Contents
             await SelectPharmacyAsync(select);
         }
 
-        /// <summary>Shows the code and name of a pharmacy and its packaging machines; null clears them.</summary>
+        /// <summary>Shows the code and name of a pharmacy, its packaging machines and facilities; null clears them.</summary>
         protected async Task SelectPharmacyAsync(Guid? pharmacyId)
         {
             _currentPharmacyId = null;
             pharmacyCodeTextBox.Text = pharmacyNameTextBox.Text = string.Empty;
             SetMachineRows(null);
+            SetFacilityRows(null);
             if (pharmacyId == null)
             {
                 return;
@@ -180,6 +189,7 @@ namespace DosingChecker.Contents
             pharmacyNameTextBox.Text = settings.Result.PharmacyName;
 
             await ReFleshMachinesAsync();
+            await ReFleshFacilityAllocationsAsync();
         }
 
         private async Task ReFleshMachinesAsync()
@@ -385,6 +395,72 @@ namespace DosingChecker.Contents
         }
         #endregion
 
+        #region 施設割当
+        private async Task ReFleshFacilityAllocationsAsync()
+        {
+            var allocations = await _repository.PharmacyAllocationFacilitySettingsLoadAsync(_currentPharmacyId.Value, CancellationToken.None);
+            if (!allocations.IsSuccessfulStatusCode)
+            {
+                return;
+            }
+            SetFacilityRows(allocations.Result);
+        }
+
+        /// <summary>The facilities with whether the pharmacy serves each and sees only the residents approved for it.</summary>
+        private void SetFacilityRows(PharmacyAllowFacilitySettingsLoadRestOutDto allocations)
+        {
+            FacilityAllocationSaveButton.Visible = allocations?.CanSave ?? false;
+            IsAllocationColumn.ReadOnly = ResidentFilterColumn.ReadOnly = !FacilityAllocationSaveButton.Visible;
+            facilityGrid.Rows.Clear();
+            foreach (var a in allocations?.Allocations ?? Array.Empty<PharmacyAllowFacilitySettingsLoadRestOutDto.PharmacyAllowFacilitySettingsLoadRestItem>())
+            {
+                var index = facilityGrid.Rows.Add(a.FacilityName, a.IsAllocation, a.ResidentFilter);
+                facilityGrid.Rows[index].Tag = a;
+            }
+        }
+
+        private async void FacilityAllocationSaveButton_Click(object sender, EventArgs e) => await RunAsync(SaveFacilityAllocationsAsync);
+
+        /// <summary>施設割当保存: each facility whose ticks changed; a refused one is shown and the rest are not sent.</summary>
+        protected async Task SaveFacilityAllocationsAsync()
+        {
+            facilityGrid.EndEdit();
+            var changes = facilityGrid.Rows.Cast<DataGridViewRow>()
+                .Select(r => new { Loaded = (PharmacyAllowFacilitySettingsLoadRestOutDto.PharmacyAllowFacilitySettingsLoadRestItem)r.Tag, IsAllocation = (bool)r.Cells[IsAllocationColumn.Index].Value, ResidentFilter = (bool)r.Cells[ResidentFilterColumn.Index].Value })
+                .Where(x => x.IsAllocation != x.Loaded.IsAllocation || x.ResidentFilter != x.Loaded.ResidentFilter)
+                .ToArray();
+            if (_currentPharmacyId == null || !changes.Any())
+            {
+                ShowWarningDialog("施設割当が変更されていません.");
+                return;
+            }
+            if (!ShowOkCancelDialog($"薬局[{pharmacyNameTextBox.Text}]の施設割当を保存しますか？"))
+            {
+                return;
+            }
+            VisibleToProcessing();
+            foreach (var change in changes)
+            {
+                var result = await _repository.PharmacyAllocationFacilitySettingsSaveAsync(
+                    change.Loaded.FacilityId,
+                    _currentPharmacyId.Value,
+                    new PharmacyAllowFacilitySettingsSaveRestInDto { IsAllocation = change.IsAllocation, ResidentFilter = change.ResidentFilter },
+                    CancellationToken.None);
+                if (!result.IsSuccessfulStatusCode)
+                {
+                    return;
+                }
+                if (!result.Result.IsSuccess)
+                {
+                    ShowWarningDialog(result.Result.UserMessage);
+                    break;
+                }
+            }
+            LogGuidance(ProcessingMessageResource.RegistCompleted);
+            await ReFleshFacilityAllocationsAsync();
+        }
+        #endregion
+
         private async Task RunAsync(Func<Task> action)
         {
             try
@@ -462,6 +538,12 @@ namespace DosingChecker.Contents
             this.MachineCreateButton = CreateButton("MachineCreateButton", "追加", ucCommandButton.BackgroundColorType.Green, 100, 80);
             this.MachineSaveButton = CreateButton("MachineSaveButton", "更新", ucCommandButton.BackgroundColorType.Blue, 206, 80);
             this.MachineRemoveButton = CreateButton("MachineRemoveButton", "削除", ucCommandButton.BackgroundColorType.Red, 312, 80);
+            this.facilityPanel = new TableLayoutPanel();
+            this.facilityGrid = new DataGridView();
+            this.FacilityNameColumn = new DataGridViewTextBoxColumn { HeaderText = "割当施設", Name = "FacilityNameColumn", ReadOnly = true, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill };
+            this.IsAllocationColumn = new DataGridViewCheckBoxColumn { HeaderText = "割当", Name = "IsAllocationColumn", Width = 60 };
+            this.ResidentFilterColumn = new DataGridViewCheckBoxColumn { HeaderText = "入居者絞込", Name = "ResidentFilterColumn", Width = 100 };
+            this.FacilityAllocationSaveButton = CreateButton("FacilityAllocationSaveButton", "割当保存", ucCommandButton.BackgroundColorType.Blue, 0, 0);
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pharmacyGrid)).BeginInit();
             this.detailPanel.SuspendLayout();
@@ -479,13 +561,16 @@ namespace DosingChecker.Contents
             this.tableLayoutPanel.SetColumnSpan(this.titleLabel, 2);
             this.tableLayoutPanel.Controls.Add(this.pharmacyGrid, 0, 1);
             this.tableLayoutPanel.Controls.Add(this.detailPanel, 1, 1);
+            this.tableLayoutPanel.SetRowSpan(this.detailPanel, 2);
+            this.tableLayoutPanel.Controls.Add(this.facilityPanel, 0, 2);
             this.tableLayoutPanel.Dock = DockStyle.Fill;
             this.tableLayoutPanel.Name = "tableLayoutPanel";
             this.tableLayoutPanel.Size = new System.Drawing.Size(1366, 769);
             this.tableLayoutPanel.Padding = new Padding(10);
-            this.tableLayoutPanel.RowCount = 2;
+            this.tableLayoutPanel.RowCount = 3;
             this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 41F));
-            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 55F));
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 45F));
             // 
             // titleLabel
             // 
@@ -560,6 +645,32 @@ namespace DosingChecker.Contents
             this.MachineCreateButton.Click += new EventHandler(this.MachineCreateButton_Click);
             this.MachineSaveButton.Click += new EventHandler(this.MachineSaveButton_Click);
             this.MachineRemoveButton.Click += new EventHandler(this.MachineRemoveButton_Click);
+            // 
+            // facilityPanel
+            // 
+            this.facilityPanel.ColumnCount = 1;
+            this.facilityPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.facilityPanel.Controls.Add(this.facilityGrid, 0, 0);
+            this.facilityPanel.Controls.Add(this.FacilityAllocationSaveButton, 0, 1);
+            this.facilityPanel.Dock = DockStyle.Fill;
+            this.facilityPanel.Name = "facilityPanel";
+            this.facilityPanel.RowCount = 2;
+            this.facilityPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.facilityPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 50F));
+            this.FacilityAllocationSaveButton.Anchor = AnchorStyles.Right;
+            this.FacilityAllocationSaveButton.Click += new EventHandler(this.FacilityAllocationSaveButton_Click);
+            // 
+            // facilityGrid
+            // 
+            this.facilityGrid.AllowUserToAddRows = false;
+            this.facilityGrid.AllowUserToDeleteRows = false;
+            this.facilityGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.facilityGrid.Columns.AddRange(new DataGridViewColumn[] { this.FacilityNameColumn, this.IsAllocationColumn, this.ResidentFilterColumn });
+            this.facilityGrid.Dock = DockStyle.Fill;
+            this.facilityGrid.MultiSelect = false;
+            this.facilityGrid.Name = "facilityGrid";
+            this.facilityGrid.RowHeadersVisible = false;
+            this.facilityGrid.RowTemplate.Height = 30;
             // 
             // PharmacyControl
             // 

@@ -129,7 +129,8 @@ namespace BffServer
 
         /// <summary>
         /// The facility's taking points, by pharmacy and sort order; pharmacyFilter keeps those of one
-        /// pharmacy. A taking point of time setting carries its From and To, one of interval setting its Interval.
+        /// pharmacy. A taking point of time setting carries its From and To, one of interval setting its Interval;
+        /// each counts the machines of its pharmacy and those that print a code for it.
         /// </summary>
         [Route("GET", Api + "facilities/{facilityId}/masters/takingPoints/trigger/load")]
         private TakingPointMasterSettingsLoadRestOutDto TakingPointMastersLoad(BffRequest request)
@@ -165,6 +166,11 @@ namespace BffServer
                         Order = x.TakingPoint.SortOrder,
                         Color = x.TakingPoint.BarColor,
                         Visible = x.TakingPoint.IsVisible,
+                        CodeSummary = _store.CodeSummaryOf(x.TakingPoint),
+                        MachineCount = x.Pharmacy?.Machines.Count ?? 0,
+                        CodeMachineCount = _store.CodesOf(x.TakingPoint).Select(c => c.MachineId).Distinct().Count(),
+                        TimingId = x.TakingPoint.TimingId,
+                        TimingName = _store.Timings.SingleOrDefault(t => t.TimingId == x.TakingPoint.TimingId)?.Name,
                     };
                 })
                 .ToArray();
@@ -173,14 +179,14 @@ namespace BffServer
             var timingMaster = HasPermission(request, PermissionIds.WinTimingMasterMenuFormIsRead);
             return new TakingPointMasterSettingsLoadRestOutDto
             {
-                ManyCodeAllocationSupport = false,
+                ManyCodeAllocationSupport = facility.ManyCodeAllocationSupport,
                 Masters = masters,
                 Permission = new TakingPointMasterSettingsLoadRestOutDto.TakingPointMasterPermissionItem
                 {
                     Import = HasPermission(request, PermissionIds.WinDosingTimeKindFormCsvImportIsExecute),
-                    Export = true,
-                    Proofit = HasPermission(request, PermissionIds.WinProofitTimingCompareIsRead)
-                        && _store.Pharmacies.Any(p => p.ProofitLink && masters.Any(m => m.PharmacyId == p.PharmacyId)),
+                    Export = write,
+                    Proofit = HasPermission(request, PermissionIds.WinProofitTimingLatestStatusIsRead)
+                        && _store.PharmaciesOf(facility.FacilityId).Any(p => p.ProofitLink),
                     Registered = write,
                     Modified = write,
                     Remove = write,

@@ -169,7 +169,7 @@ namespace BffServer
             return new PackagingMachineUpdateRestOutDto(true, null);
         }
 
-        /// <summary>Removes a machine; one that is locked (in use) stays.</summary>
+        /// <summary>Removes a machine and the taking point codes it prints; one that is locked (in use) stays.</summary>
         [Route("DELETE", Api + "facilities/masters/pharmacies/{pharmacyId}/packagingMachines/settings/trigger/remove")]
         private PackagingMachineRemoveRestOutDto PackagingMachineRemove(BffRequest request)
         {
@@ -186,6 +186,7 @@ namespace BffServer
                 return new PackagingMachineRemoveRestOutDto(false, $"分包機[{machine.MachineCode}]は使用中のため削除できません。");
             }
             p.Machines.Remove(machine);
+            _store.TakingPointCodes.RemoveAll(c => c.MachineId == machine.MachineId);
             return new PackagingMachineRemoveRestOutDto(true, null);
         }
 

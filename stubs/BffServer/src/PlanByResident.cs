@@ -80,6 +80,7 @@ namespace BffServer
                 CanJahisStandard = facility.JahisOption == JahisOptionKind.Standard && HasPermission(request, PermissionIds.WinLegacyJahisStandardIsUse),
                 CanJahisLiteRegistered = facility.JahisOption == JahisOptionKind.Lite && HasPermission(request, PermissionIds.WinLegacyJahisLiteIsUse),
                 CanJahisLiteHistory = facility.JahisOption == JahisOptionKind.Lite && HasPermission(request, PermissionIds.WinLegacyJahisLiteIsUse),
+                CanProofit = HasPermission(request, PermissionIds.WinProofitPlanReceiveIsRead) && _store.PharmaciesOf(facility.FacilityId).Any(p => p.ProofitLink),
                 PlanStatusSubView = new PlanByResidentInitializeRestOutDto.PlanStatusSubViewPermission
                 {
                     CanSubViewHistoryRead = HasPermission(request, PermissionIds.WinPlanHistoryFormIsRead),

@@ -128,6 +128,9 @@ namespace BffServer
         public bool DosingCheckIgnoreNotPlan { get; set; }
 
         public CareNoteOptionKind CareNoteOption { get; set; }
+
+        /// <summary>Whether a packing machine may print several codes for one taking point (分包機ID等情報複数サポート).</summary>
+        public bool ManyCodeAllocationSupport { get; set; }
     }
 
     internal sealed class Staff

@@ -38,6 +38,7 @@ namespace DosingChecker.Controls.TakingPointRegistered
             this.fromTimePicker = new System.Windows.Forms.DateTimePicker();
             this.toLabel = new System.Windows.Forms.Label();
             this.toTimePicker = new System.Windows.Forms.DateTimePicker();
+            this.timeRangeShortCutButton = new System.Windows.Forms.Button();
             this.intervalLabel = new System.Windows.Forms.Label();
             this.intervalNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.colorLabel = new System.Windows.Forms.Label();
@@ -159,6 +160,17 @@ namespace DosingChecker.Controls.TakingPointRegistered
             this.toTimePicker.Name = "toTimePicker";
             this.toTimePicker.TabIndex = 9;
             // 
+            // timeRangeShortCutButton
+            // 
+            this.timeRangeShortCutButton.Font = new System.Drawing.Font("MS UI Gothic", 12F);
+            this.timeRangeShortCutButton.Location = new System.Drawing.Point(270, 112);
+            this.timeRangeShortCutButton.Name = "timeRangeShortCutButton";
+            this.timeRangeShortCutButton.Size = new System.Drawing.Size(160, 55);
+            this.timeRangeShortCutButton.TabIndex = 22;
+            this.timeRangeShortCutButton.Text = "中央時間から指定";
+            this.timeRangeShortCutButton.UseVisualStyleBackColor = true;
+            this.timeRangeShortCutButton.Click += new System.EventHandler(this.TimeRangeShortCutButton_Click);
+            // 
             // intervalLabel
             // 
             this.intervalLabel.AutoSize = true;
@@ -167,7 +179,7 @@ namespace DosingChecker.Controls.TakingPointRegistered
             this.intervalLabel.Name = "intervalLabel";
             this.intervalLabel.Size = new System.Drawing.Size(100, 16);
             this.intervalLabel.TabIndex = 10;
-            this.intervalLabel.Text = "間隔(日)";
+            this.intervalLabel.Text = "間隔(時間)";
             // 
             // intervalNumericUpDown
             // 
@@ -310,6 +322,7 @@ namespace DosingChecker.Controls.TakingPointRegistered
             this.Controls.Add(this.fromTimePicker);
             this.Controls.Add(this.toLabel);
             this.Controls.Add(this.toTimePicker);
+            this.Controls.Add(this.timeRangeShortCutButton);
             this.Controls.Add(this.intervalLabel);
             this.Controls.Add(this.intervalNumericUpDown);
             this.Controls.Add(this.colorLabel);
@@ -342,6 +355,7 @@ namespace DosingChecker.Controls.TakingPointRegistered
         private System.Windows.Forms.DateTimePicker fromTimePicker;
         private System.Windows.Forms.Label toLabel;
         private System.Windows.Forms.DateTimePicker toTimePicker;
+        private System.Windows.Forms.Button timeRangeShortCutButton;
         private System.Windows.Forms.Label intervalLabel;
         private System.Windows.Forms.NumericUpDown intervalNumericUpDown;
         private System.Windows.Forms.Label colorLabel;

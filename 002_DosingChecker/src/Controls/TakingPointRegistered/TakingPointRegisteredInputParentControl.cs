@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DosingChecker.SubView;
 using static DosingChecker.SubView.TakingPointRegisteredDialog;
 
 namespace DosingChecker.Controls.TakingPointRegistered
@@ -44,7 +45,7 @@ namespace DosingChecker.Controls.TakingPointRegistered
 
             pharmacyValueLabel.Text = pharmacy.Name;
             kindValueLabel.Text = isTimeSet ? "時間帯" : "間隔";
-            fromLabel.Visible = fromTimePicker.Visible = toLabel.Visible = toTimePicker.Visible = isTimeSet;
+            fromLabel.Visible = fromTimePicker.Visible = toLabel.Visible = toTimePicker.Visible = timeRangeShortCutButton.Visible = isTimeSet;
             intervalLabel.Visible = intervalNumericUpDown.Visible = !isTimeSet;
             addCodeButton.Visible = manyCodeSupport;
 
@@ -116,6 +117,24 @@ namespace DosingChecker.Controls.TakingPointRegistered
             if (colorDialog.ShowDialog(this) == DialogResult.OK)
             {
                 colorButton.BackColor = colorDialog.Color;
+            }
+        }
+
+        /// <summary>
+        /// 時間範囲ショートカット: the range picked around a middle time (TimeRangeShortCutMedianDialog)
+        /// becomes the start and end time.
+        /// </summary>
+        private void TimeRangeShortCutButton_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new TimeRangeShortCutMedianDialog())
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                fromTimePicker.Value = DateTime.Today + dialog.From;
+                toTimePicker.Value = DateTime.Today + dialog.To;
+                fromTimePicker.Checked = toTimePicker.Checked = true;
             }
         }
 

@@ -312,7 +312,7 @@ namespace DosingChecker.SubView.TimingAllocations
             // 
             // allocationTimingColumn
             // 
-            this.allocationTimingColumn.DataPropertyName = "TimingId";
+            this.allocationTimingColumn.DataPropertyName = "TimingName";
             this.allocationTimingColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.allocationTimingColumn.HeaderText = "服用タイミング";
             this.allocationTimingColumn.Name = "allocationTimingColumn";

@@ -23,6 +23,9 @@ namespace DosingChecker.SubView.TimingAllocations
         /// <summary>未割当を表す服用タイミングID</summary>
         private static readonly Guid NotAllocatedId = Guid.Empty;
 
+        /// <summary>未割当を表す服用タイミング名</summary>
+        private const string NotAllocatedName = "(未割当)";
+
         /// <summary>施設</summary>
         private readonly ShortFacility _facility;
 
@@ -31,6 +34,9 @@ namespace DosingChecker.SubView.TimingAllocations
 
         /// <summary>割当一覧</summary>
         private BindingList<AllocationBindModel> _allocations = new BindingList<AllocationBindModel>();
+
+        /// <summary>割当の選択肢: 服用タイミング名ごとのID (名前は施設で一意)</summary>
+        private System.Collections.Generic.Dictionary<string, Guid> _timingIds = new System.Collections.Generic.Dictionary<string, Guid>();
 
         /// <summary>登録・変更・削除・割当保存を行ったか</summary>
         public bool IsChanged { get; set; }
@@ -99,14 +105,16 @@ namespace DosingChecker.SubView.TimingAllocations
             var timings = (dto.Timings ?? Array.Empty<TimingMasterRestSharedItem>())
                 .Select(x => new TimingBindModel { Id = x.Id, Name = x.Name, From = x.From, To = x.To })
                 .ToArray();
+            // Back to the first row first: Mono's grid throws when a new list ends above its current row.
+            timingBindingSource.Position = 0;
             timingBindingSource.DataSource = timings;
 
-            // The combo offers every timing plus the "not allocated" entry.
-            allocationTimingColumn.DataSource = new[] { new TimingBindModel { Id = NotAllocatedId, Name = "(未割当)" } }
+            // The combo offers every timing by name plus the "not allocated" entry (Mono's combo
+            // cell maps no value member to a display member, so the cell holds the name).
+            _timingIds = new[] { new TimingBindModel { Id = NotAllocatedId, Name = NotAllocatedName } }
                 .Concat(timings)
-                .ToArray();
-            allocationTimingColumn.ValueMember = nameof(TimingBindModel.Id);
-            allocationTimingColumn.DisplayMember = nameof(TimingBindModel.Name);
+                .ToDictionary(x => x.Name, x => x.Id);
+            allocationTimingColumn.DataSource = _timingIds.Keys.ToArray();
 
             _allocations = new BindingList<AllocationBindModel>(
                 (dto.Allocations ?? Array.Empty<TimingAllocationSettingsLoadRestOutDto.AllocationRestItem>())
@@ -117,7 +125,7 @@ namespace DosingChecker.SubView.TimingAllocations
                     From = x.From,
                     To = x.To,
                     // An allocation to a timing that is no longer listed is shown as not allocated.
-                    TimingId = x.TimingId.HasValue && timings.Any(t => t.Id == x.TimingId.Value) ? x.TimingId.Value : NotAllocatedId,
+                    TimingName = timings.FirstOrDefault(t => t.Id == x.TimingId)?.Name ?? NotAllocatedName,
                     OriginalTimingId = x.TimingId ?? NotAllocatedId,
                 })
                 .ToList());
@@ -136,7 +144,7 @@ namespace DosingChecker.SubView.TimingAllocations
 
         /// <summary>割当の未保存の変更があるか</summary>
         private bool HasAllocationChanges()
-            => _allocations.Any(x => x.TimingId != x.OriginalTimingId);
+            => _allocations.Any(x => _timingIds[x.TimingName] != x.OriginalTimingId);
 
         /// <summary>割当の未保存の変更を破棄してよいか確認する</summary>
         private bool ConfirmDiscardAllocationChanges()
@@ -234,7 +242,7 @@ namespace DosingChecker.SubView.TimingAllocations
             allocationGrid.EndEdit();
             allocationBindingSource.EndEdit();
 
-            var changed = _allocations.Where(x => x.TimingId != x.OriginalTimingId).ToArray();
+            var changed = _allocations.Where(x => _timingIds[x.TimingName] != x.OriginalTimingId).ToArray();
             if (!changed.Any())
             {
                 ShowInfoDialog("割当の変更はありません。");
@@ -246,11 +254,11 @@ namespace DosingChecker.SubView.TimingAllocations
             var req = new TimingAllocationSettingsSaveRestInDto
             {
                 Allocations = changed
-                    .Where(x => x.TimingId != NotAllocatedId)
-                    .Select(x => new TimingAllocationSettingsSaveRestInDto.SaveAllocationRestItem { TakingPointId = x.TakingPointId, TimingId = x.TimingId })
+                    .Where(x => _timingIds[x.TimingName] != NotAllocatedId)
+                    .Select(x => new TimingAllocationSettingsSaveRestInDto.SaveAllocationRestItem { TakingPointId = x.TakingPointId, TimingId = _timingIds[x.TimingName] })
                     .ToArray(),
                 Removes = changed
-                    .Where(x => x.TimingId == NotAllocatedId)
+                    .Where(x => _timingIds[x.TimingName] == NotAllocatedId)
                     .Select(x => new TimingAllocationSettingsSaveRestInDto.SaveAllocationRestItem { TakingPointId = x.TakingPointId, TimingId = x.OriginalTimingId })
                     .ToArray(),
             };
@@ -335,8 +343,8 @@ namespace DosingChecker.SubView.TimingAllocations
 
             public TimeSpan To { get; set; }
 
-            /// <summary>選択中の服用タイミングID(未割当はGuid.Empty)</summary>
-            public Guid TimingId { get; set; }
+            /// <summary>選択中の服用タイミング名(未割当は"(未割当)")</summary>
+            public string TimingName { get; set; }
 
             /// <summary>読込時の服用タイミングID(未割当はGuid.Empty)</summary>
             public Guid OriginalTimingId { get; set; }
