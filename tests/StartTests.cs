@@ -80,6 +80,9 @@ namespace Tests
                         case DosingCheckerMain main when main.Controls.Find("informationGrid", true).OfType<DataGridView>().Any(x => x.Rows.Count > 0):
                             HeaderButtons = Get<Control>(main, "ucHeaderMenu").Controls.Find("menuFlowLayoutPanel", true).Single()
                                 .Controls.OfType<ucImageButton>().ToDictionary(x => x.Name, x => x.Visible);
+                            // Mono's Exit raises no FormClosed, where the window leaves the log that
+                            // the other tests write; it is raised as Windows' Exit does.
+                            typeof(Form).GetMethod("OnFormClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { new FormClosedEventArgs(CloseReason.ApplicationExitCall) });
                             Application.Exit();
                             return;
                     }

@@ -140,6 +140,8 @@ namespace DosingChecker.SubView
 
             var allocations = Convert(dtoResult.Result);
 
+            // Back to the first row first: Mono's grid throws when a new list ends above its current row.
+            bindingSource.Position = 0;
             bindingSource.DataSource = allocations;
 
             return true;

@@ -87,6 +87,8 @@ namespace DosingChecker.SubView.Proofit
                 return false;
             }
 
+            // Back to the first row first: Mono's grid throws when a new list ends above its current row.
+            bindingSource.Position = 0;
             bindingSource.DataSource = (restOut.Result.ReceiveList ?? Array.Empty<ReceiveItem>())
                 .OrderBy(x => x.ReceiveJst)
                 .Select(x => new BindModel

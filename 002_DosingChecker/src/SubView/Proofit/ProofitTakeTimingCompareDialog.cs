@@ -143,6 +143,8 @@ namespace DosingChecker.SubView.Proofit
             // Rows marked ExistsMatch are kept in _models but never shown, so the grid lists only
             // rows that still need an action.
             var ts = _models.Where(x => x.CompareStatus != CompareDisplayKind.ExistsMatch).ToArray();
+            // Back to the first row first: Mono's grid throws when a new list ends above its current row.
+            bindingSource.Position = 0;
             bindingSource.DataSource = ts;
 
             // Whether the import is complete is taken from the server's EmptyMargeItems flag, not
