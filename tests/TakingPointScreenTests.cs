@@ -115,12 +115,7 @@ namespace Tests
                 Codes = new TakingPointMasterCreateRestInDto.TakeTimingMasterCreateCodeRestItem[0],
             }, CancellationToken.None);
             var screen = await OpenTakingPoints(Facility2);
-            Answer<SecretConfirmDialog>(d =>
-            {
-                Get<TextBox>(d, "inputTextBox").Text = Get<Label>(d, "passCodeLabel").Text;
-                Call(d, "OkButton_Click", null, EventArgs.Empty);
-                return true;
-            });
+            Answer<SecretConfirmDialog>(EnterTheConfirmCode);
 
             // 朝食後 has plans, so the server refuses and nothing is removed.
             Rows(screen).Single(x => x.TakeTimingName == "朝食後").IsSelect = true;
@@ -131,12 +126,7 @@ namespace Tests
 
             screen = await OpenTakingPoints(Facility2);
             Rows(screen).Single(x => x.Id == created.Result.NewId).IsSelect = true;
-            Answer<SecretConfirmDialog>(d =>
-            {
-                Get<TextBox>(d, "inputTextBox").Text = Get<Label>(d, "passCodeLabel").Text;
-                Call(d, "OkButton_Click", null, EventArgs.Empty);
-                return true;
-            });
+            Answer<SecretConfirmDialog>(EnterTheConfirmCode);
             await Click(screen, "Button_Delete_Click");
             Assert.DoesNotContain(Rows(screen), x => x.Id == created.Result.NewId);
         }
@@ -359,6 +349,16 @@ namespace Tests
             public override void OperationCompleted() => Interlocked.Decrement(ref _count);
         }
 
+        /// <summary>Types the confirm code the dialog shows and presses its button.</summary>
+        private static bool EnterTheConfirmCode(SecretConfirmDialog dialog)
+        {
+            var code = Get<Label>(dialog, "passCodeLabel").Text;
+            if (string.IsNullOrEmpty(code)) return false;
+            Get<TextBox>(dialog, "inputTextBox").Text = code;
+            Call(dialog, "OkButton_Click", null, EventArgs.Empty);
+            return true;
+        }
+
         private static bool Click(Button button)
         {
             button.PerformClick();
@@ -371,14 +371,19 @@ namespace Tests
             Assert.True(done());
         }
 
-        /// <summary>The user's answer to the modal window of type T once it shows, from a timer of its modal loop; tried until it returns true.</summary>
+        /// <summary>
+        /// The user's answer to the modal window of type T, from a timer of its modal loop: from the
+        /// tick after the window was first seen (when it has loaded), until the answer returns true.
+        /// </summary>
         private static void Answer<T>(Func<T, bool> answer) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var seen = false;
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (form != null && answer(form)) timer.Dispose();
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.IsHandleCreated);
+                if (form != null && seen && answer(form)) timer.Dispose();
+                seen = form != null;
             };
             timer.Start();
         }
