@@ -66,7 +66,7 @@ namespace Tests
         [Fact]
         public async Task Create_ThroughThePharmacyKindAndInputControls_StoresTheTakingPointWithItsCode()
         {
-            var dialog = new TestTakingPointRegisteredDialog(this, Facility2);
+            var dialog = new TestTakingPointRegisteredDialog(Facility2);
             await Click(dialog, "TakingPointRegisteredDialog_Load");
             var select = All<TakingPointRegisteredSelectControl>(dialog).Single();
             Find<ComboBox>(select, "pharmacyComboBox").SelectedIndex = 1;
@@ -150,7 +150,7 @@ namespace Tests
             await Click(input, "SaveButton_Click");
             Assert.Equal(new[] { "0003", "0033" }, await Codes(takingPoint.Id));
 
-            var modified = new TestCodeModifiedDialog(this, config, "0033", "夜");
+            var modified = new TakingPointAllocationV2CodeModifiedDialog(config, Machine11, "M11", "0033", "夜");
             await Click(modified, "TakingPointAllocationV2CodeModifiedDialog_Load");
             Get<TextBox>(modified, "codeTextBox").Text = "0034";
             await Click(modified, "SaveButton_Click");
@@ -171,14 +171,14 @@ namespace Tests
         public async Task Csv_AnExportedFileWithAnAddedRowImportsBack()
         {
             var path = Path.Combine(Path.GetTempPath(), "takingpoints" + Guid.NewGuid().ToString("N") + ".csv");
-            var export = new TestCsvExportDialog(this, Facility2);
+            var export = new TestCsvExportDialog(Facility2);
             Get<TextBox>(export, "savePathTextBox").Text = path;
             await Click(export, "ExportButton_Click");
             var lines = File.ReadAllLines(path, Encoding.GetEncoding(932));
             Assert.Contains(lines, x => x.StartsWith("P002,0001,朝食後,0,M11,07:00,09:00,,1,1,"));
 
             File.AppendAllLines(path, new[] { "P002,0040,昼食前,0,M11,11:00,12:00,,5,1,-23296" }, Encoding.GetEncoding(932));
-            var import = new TestCsvImportDialog(this, Facility2);
+            var import = new TestCsvImportDialog(Facility2);
             Get<TextBox>(import, "csvPathTextBox").Text = path;
             await Click(import, "ImportButton_Click");
             Assert.Equal(DialogResult.OK, import.DialogResult);
@@ -429,7 +429,7 @@ namespace Tests
 
         private sealed class TestTakingPointRegisteredDialog : TakingPointRegisteredDialog
         {
-            public TestTakingPointRegisteredDialog(TakingPointScreenTests t, Guid facilityId) : base(facilityId, false) { }
+            public TestTakingPointRegisteredDialog(Guid facilityId) : base(facilityId, false) { }
             protected override void ShowInfoDialog(string message) { }
         }
 
@@ -440,20 +440,15 @@ namespace Tests
             protected override void ShowWarningDialog(string message) => _messages.Add(message);
         }
 
-        private sealed class TestCodeModifiedDialog : TakingPointAllocationV2CodeModifiedDialog
-        {
-            public TestCodeModifiedDialog(TakingPointScreenTests t, TakingPointAllocationConfig config, string code, string alias) : base(config, Machine11, "M11", code, alias) { }
-        }
-
         private sealed class TestCsvExportDialog : TakeTimingCsvExportDialog
         {
-            public TestCsvExportDialog(TakingPointScreenTests t, Guid facilityId) : base(facilityId, "ひまわり荘") { }
+            public TestCsvExportDialog(Guid facilityId) : base(facilityId, "ひまわり荘") { }
             protected override void ShowInfoDialog(string message) { }
         }
 
         private sealed class TestCsvImportDialog : TakeTimingCsvImportDialog
         {
-            public TestCsvImportDialog(TakingPointScreenTests t, Guid facilityId) : base(facilityId) { }
+            public TestCsvImportDialog(Guid facilityId) : base(facilityId) { }
             protected override void ShowInfoDialog(string message) { }
         }
 
