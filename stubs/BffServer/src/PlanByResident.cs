@@ -63,12 +63,12 @@ namespace BffServer
                 CanQrPrint = HasPermission(request, PermissionIds.WinPlanFormQrPrint),
                 CanShowPlanHistorySubView = HasPermission(request, PermissionIds.WinPlanHistoryFormIsRead),
                 CanAutoBatch = HasPermission(request, PermissionIds.WinAutoBatchConditionsSettingsIsRead),
-                CanProofit = HasPermission(request, PermissionIds.WinProofitPlanReceiveIsRead),
                 EnabledHospitalization = facility.EnabledHospitalization,
                 CanHospitalizationButton = facility.EnabledHospitalization && HasPermission(request, PermissionIds.WinPlanFormIsWrite),
                 CanJahisStandard = facility.JahisOption == JahisOptionKind.Standard && HasPermission(request, PermissionIds.WinLegacyJahisStandardIsUse),
                 CanJahisLiteRegistered = facility.JahisOption == JahisOptionKind.Lite && HasPermission(request, PermissionIds.WinLegacyJahisLiteIsUse),
                 CanJahisLiteHistory = facility.JahisOption == JahisOptionKind.Lite && HasPermission(request, PermissionIds.WinLegacyJahisLiteIsUse),
+                CanProofit = HasPermission(request, PermissionIds.WinProofitPlanReceiveIsRead) && _store.PharmaciesOf(facility.FacilityId).Any(p => p.ProofitLink),
                 PlanStatusSubView = new PlanByResidentInitializeRestOutDto.PlanStatusSubViewPermission
                 {
                     CanSubViewHistoryRead = HasPermission(request, PermissionIds.WinPlanHistoryFormIsRead),
