@@ -144,8 +144,8 @@ namespace DosingChecker.Contents
                 //　無条件でDataMartのタブ表示を残す
                 this._jahisOption = LoginInfo.GetInstance().IsAnyFacilityJahisOptionEnabled;
                 dataMartTabPage.Visible = true;
-                // The usage tab page stays; only its content is shown, and only when the facility
-                // option is Availability.
+                // The usage tab page stays; only its content is shown, and only when a facility's
+                // JAHIS option is Lite.
                 effectSummaryForLiteControl.Visible = this._jahisOption == JahisOptionKind.Lite;
 
                 // Log, View and Repository must be set on the usage control before any selection
@@ -450,18 +450,20 @@ namespace DosingChecker.Contents
         /// </summary>
         private async void SearchKeywordTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
+            // Only Enter ('\r') starts a search. Other keys return before the finally block, whose
+            // progress hiding pumps the message queue and would let the keys typed after this one
+            // reach the box before it.
+            if (e.KeyChar != '\r')
+            {
+                return;
+            }
+
             try
             {
-                // Only Enter ('\r') starts a search, but the finally block runs for every key
-                // press, so each keystroke also hides the progress display and re-enables the
-                // buttons.
-                if (e.KeyChar == '\r')
-                {
-                    this.Lock();
-                    this.VisibleToProcessing();
+                this.Lock();
+                this.VisibleToProcessing();
 
-                    await this.Search(DataMartDrugSearchType.Keyword, this.searchKeywordTextBox.Text);
-                }
+                await this.Search(DataMartDrugSearchType.Keyword, this.searchKeywordTextBox.Text);
             }
             finally
             {
@@ -497,17 +499,18 @@ namespace DosingChecker.Contents
         /// </summary>
         private async void IdentifyingCodeTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
+            // Same as the keyword box: only Enter searches.
+            if (e.KeyChar != '\r')
+            {
+                return;
+            }
+
             try
             {
-                // Same as the keyword box: only Enter searches, and every key press passes through
-                // the finally block.
-                if (e.KeyChar == '\r')
-                {
-                    this.VisibleToProcessing();
-                    this.Lock();
+                this.VisibleToProcessing();
+                this.Lock();
 
-                    await this.Search(DataMartDrugSearchType.Code, this.identifyingCodeTextBox.Text);
-                }
+                await this.Search(DataMartDrugSearchType.Code, this.identifyingCodeTextBox.Text);
             }
             finally
             {
@@ -676,7 +679,7 @@ namespace DosingChecker.Contents
 
         private async void Tab_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Nothing to refresh unless the facility option is Availability.
+            // Nothing to refresh unless a facility's JAHIS option is Lite.
             if (this._jahisOption != JahisOptionKind.Lite)
             {
                 return;

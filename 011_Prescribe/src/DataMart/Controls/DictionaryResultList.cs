@@ -39,6 +39,9 @@ namespace Prescribe.DataMart.Controls
         {
             _grid.Columns.Add(new DataGridViewTextBoxColumn { Name = nameof(DrugListViewModel.DrugName), DataPropertyName = nameof(DrugListViewModel.DrugName), HeaderText = "薬品名称", FillWeight = 75 });
             _grid.Columns.Add(new DataGridViewTextBoxColumn { Name = nameof(DrugListViewModel.YjCode), DataPropertyName = nameof(DrugListViewModel.YjCode), HeaderText = "YJコード", FillWeight = 25 });
+            // The list is typed before the grid binds to it; under Mono a grid first bound to an
+            // untyped list shows no values in its bound columns afterwards.
+            _bindingSource.DataSource = typeof(DrugListViewModel);
             _grid.DataSource = _bindingSource;
             _grid.CellClick += Grid_CellClick;
             Controls.Add(_grid);
@@ -58,7 +61,7 @@ namespace Prescribe.DataMart.Controls
         /// </summary>
         public void Clear()
         {
-            _bindingSource.DataSource = new DrugListViewModel[0];
+            _bindingSource.DataSource = typeof(DrugListViewModel);
         }
 
         private void Grid_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -599,8 +599,7 @@ namespace Prescribe.JahisLite.View.Register
                             };
                             break;
                         default:
-                            // Only LiteQrRead and LiteManual are accepted; any other value, including
-                            // one cast from the initial setting parameter, throws here.
+                            // Only LiteQrRead and LiteManual are accepted; any other value throws here.
                             throw new ArgumentOutOfRangeException(nameof(value), value, null);
                     }
                     OnPropertyChanged(nameof(CurrentRegisterType));

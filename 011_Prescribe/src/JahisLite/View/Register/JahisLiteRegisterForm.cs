@@ -323,6 +323,10 @@ namespace Prescribe.JahisLite.View.Register
                 historyBindingSource.DataSource = _viewModel.FilterHistories;
                 historyBindingSource.ResetBindings(false);
             }
+
+            // Mono's BindingSource does not pass the view model's PropertyChanged on to the
+            // controls bound to it, so their values are read again, after the lists are rebound.
+            bindingSource.ResetBindings(false);
         }
 
         private async void JahisLiteRegisterForm_Shown(object sender, EventArgs e)
@@ -708,7 +712,9 @@ namespace Prescribe.JahisLite.View.Register
         private void UsageBindingSource_PositionChanged(object sender, EventArgs e)
         {
             // When there is no current usage, the previous medicine binding is left as it is.
-            if (!(usageBindingSource.Current is JahisLiteRegisterUsageItemViewModel usage)) return;
+            // CurrentUsageItem reads Current safely while the position is out of step with a
+            // list that is being reset.
+            if (!(CurrentUsageItem() is JahisLiteRegisterUsageItemViewModel usage)) return;
             medicationBindingSource.DataSource = usage.MedicineList;
         }
 

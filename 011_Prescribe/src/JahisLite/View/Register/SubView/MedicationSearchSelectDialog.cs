@@ -63,6 +63,8 @@ namespace Prescribe.JahisLite.View.Register.SubView
 
             _grid.Columns.Add(new DataGridViewTextBoxColumn { Name = nameof(DataMartDrugList.YjCode), DataPropertyName = nameof(DataMartDrugList.YjCode), HeaderText = "YJコード", FillWeight = 30 });
             _grid.Columns.Add(new DataGridViewTextBoxColumn { Name = nameof(DataMartDrugList.DrugName), DataPropertyName = nameof(DataMartDrugList.DrugName), HeaderText = "薬品名称", FillWeight = 70 });
+            // Typed before the grid binds to it, as DictionaryResultList does.
+            _bindingSource.DataSource = typeof(DataMartDrugList);
             _grid.DataSource = _bindingSource;
             _grid.CellDoubleClick += Grid_CellDoubleClick;
 

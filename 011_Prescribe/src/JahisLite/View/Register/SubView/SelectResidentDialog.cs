@@ -57,6 +57,8 @@ namespace Prescribe.JahisLite.View.Register.SubView
             AddColumn(nameof(GetResidentMastersResponseDto.ResidentItem.FullName), "氏名");
             AddColumn(nameof(GetResidentMastersResponseDto.ResidentItem.FullNamePhonetic), "フリガナ");
             AddColumn(nameof(GetResidentMastersResponseDto.ResidentItem.Room), "部屋");
+            // Typed before the grid binds to it, as DictionaryResultList does.
+            _bindingSource.DataSource = typeof(GetResidentMastersResponseDto.ResidentItem);
             _grid.DataSource = _bindingSource;
             _grid.CellDoubleClick += Grid_CellDoubleClick;
 
