@@ -114,13 +114,13 @@ namespace Tests
             var vm = new ViewModel();
             vm.SetRegisteredCallMode(Lite);
             vm.Initialize(new Parameters.JahisLiteParameter { InitialRegisterType = (int)RegisterType.LiteManual }, _repository, null, view);
-            foreach (var (usage, drug) in new[] { ("朝食後", "マグミット錠330mg"), ("夕食後", "ムコスタ錠100mg") })
+            foreach (var (usage, drug, yj) in new[] { ("朝食後", "マグミット錠330mg", "2344009F1041"), ("夕食後", "ムコスタ錠100mg", "2329021F1021") })
             {
                 await vm.ExecuteSearchResident(5);
                 view.UsageDialog = (true, usage, 7, "日分");
                 vm.ExecuteAddUsageManualInput();
                 view.CurrentUsage = vm.UsageList.Single();
-                view.DrugDialog = (true, "2344009F1041", drug, 1m, "錠");
+                view.DrugDialog = (true, yj, drug, 1m, "錠");
                 vm.ExecuteAddMedicationManualInput();
                 vm.ExecuteEditDispense("ひまわり薬局", DateTime.Today);
                 await vm.ExecuteSave();
@@ -133,7 +133,6 @@ namespace Tests
             {
                 Answer = form => form.GetType().Name == "ExpireAllocationSettingsForm"
                     && (User.Find<RadioButton>(form, "stateDisableRaditButton").Checked = true)
-
                     && User.Click(form, "SaveButton"),
             };
             var shown = new List<string[]>();
