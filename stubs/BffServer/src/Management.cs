@@ -1,8 +1,10 @@
 // Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
 // The routes of the management screen (ManagementRepository): which management pages the account
 // has, and a facility's mobile device parameters, mobile permissions, mobile modes and devices.
-// The permission ids hold no mobile entries, so the mobile pages follow the management menu's
-// permission (win.form.management.base.read), for reading and saving alike.
+// The permission ids hold no mobile entries, so the mobile pages are read with the management
+// menu's permission (win.form.management.base.read). A mobile device signs in as an account of the
+// role kind モバイル端末: its parameters, modes, name and approval are written with the account
+// master's update permission, the permissions its facility allows with the role master's.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,7 +44,7 @@ namespace BffServer
             var facility = MobileManagedFacility(request);
             var stored = _store.MobileParameters.SingleOrDefault(x => x.FacilityId == facility.FacilityId);
             var settings = Store.Copy(stored?.Settings ?? _store.MobileParameterDefault);
-            settings.CanSave = true;
+            settings.CanSave = HasPermission(request, PermissionIds.WinManagementAccountMasterEditFormIsUpdate);
             return settings;
         }
 
@@ -53,7 +55,7 @@ namespace BffServer
         [Route("PUT", Api + "facilities/{facilityId}/managements/nextMobile/deviceParameter/trigger/save")]
         private MobileFacilityDeviceParameterSaveRestOutDto MobileFacilityParameterSave(BffRequest request)
         {
-            var facility = MobileManagedFacility(request);
+            var facility = MobileManagedFacility(request, PermissionIds.WinManagementAccountMasterEditFormIsUpdate);
             var req = request.Body<MobileFacilityDeviceParameterSaveRestInDto>() ?? throw new BffException(HttpStatusCode.BadRequest);
             var stored = _store.MobileParameters.SingleOrDefault(x => x.FacilityId == facility.FacilityId);
             var s = Store.Copy(stored?.Settings ?? _store.MobileParameterDefault);
@@ -137,7 +139,7 @@ namespace BffServer
             return new MobileFacilityAllocationPermissionsRestOutDto
             {
                 FacilityId = facility.FacilityId,
-                CanSave = true,
+                CanSave = HasPermission(request, PermissionIds.WinManagementRoleMasterEditFormIsUpdate),
                 Categories = _store.MobilePermissionCategories.Select(c => new MobileFacilityAllocationPermissionsRestOutDto.CategoryRestItem
                 {
                     Name = c.Name,
@@ -155,7 +157,7 @@ namespace BffServer
         [Route("PUT", Api + "facilities/{facilityId}/managements/nextMobile/facilityPermissions/trigger/save")]
         private MobileFacilityAllocationPermissionsSaveRestOutDto MobileFacilityPermissionsSave(BffRequest request)
         {
-            var facility = MobileManagedFacility(request);
+            var facility = MobileManagedFacility(request, PermissionIds.WinManagementRoleMasterEditFormIsUpdate);
             var req = request.Body<MobileFacilityAllocationPermissionsSaveRestInDto>() ?? throw new BffException(HttpStatusCode.BadRequest);
             var allow = req.AllowPermissions ?? Array.Empty<Guid>();
             var deny = req.DenyPermissions ?? Array.Empty<Guid>();
@@ -181,7 +183,7 @@ namespace BffServer
             var mode = _store.MobileFacilityModes.SingleOrDefault(x => x.FacilityId == facility.FacilityId);
             return new MobileFacilityModeSettingsLoadRestOutDto
             {
-                CanSave = true,
+                CanSave = HasPermission(request, PermissionIds.WinManagementAccountMasterEditFormIsUpdate),
                 Auth = mode?.Auth ?? NextMobileAuthMode.StaffQrAllocate,
                 Check = mode?.Check ?? NextMobileCheckMode.Remote,
             };
@@ -190,7 +192,7 @@ namespace BffServer
         [Route("PUT", Api + "facilities/{facilityId}/managements/nextMobile/facilityMode/trigger/save")]
         private MobileFacilityModeSettingsSaveRestOutDto MobileFacilityModeSave(BffRequest request)
         {
-            var facility = MobileManagedFacility(request);
+            var facility = MobileManagedFacility(request, PermissionIds.WinManagementAccountMasterEditFormIsUpdate);
             var req = request.Body<MobileFacilityModeSettingsSaveRestInDto>() ?? throw new BffException(HttpStatusCode.BadRequest);
             if (!Enum.IsDefined(typeof(NextMobileAuthMode), req.Auth) || !Enum.IsDefined(typeof(NextMobileCheckMode), req.Check))
             {
@@ -206,11 +208,12 @@ namespace BffServer
         private MobileFacilityDevicesRestOutDto MobileFacilityDevicesLoad(BffRequest request)
         {
             var facility = MobileManagedFacility(request);
+            var update = HasPermission(request, PermissionIds.WinManagementAccountMasterEditFormIsUpdate);
             return new MobileFacilityDevicesRestOutDto
             {
-                CanChangeName = true,
-                CanAllow = true,
-                CanDeny = true,
+                CanChangeName = update,
+                CanAllow = update,
+                CanDeny = update,
                 Devices = _store.MobileDevices
                     .Where(x => x.FacilityId == facility.FacilityId)
                     .OrderBy(x => x.CreateJst)
@@ -230,7 +233,7 @@ namespace BffServer
         [Route("PUT", Api + "facilities/{facilityId}/managements/nextMobile/devices/{deviceId}/trigger/name")]
         private MobileFacilityDeviceNameSaveRestOutDto MobileFacilityDeviceNameSave(BffRequest request)
         {
-            var facility = MobileManagedFacility(request);
+            var facility = MobileManagedFacility(request, PermissionIds.WinManagementAccountMasterEditFormIsUpdate);
             var deviceId = PathGuid(request, "deviceId");
             var device = _store.MobileDevices.SingleOrDefault(x => x.DeviceId == deviceId && x.FacilityId == facility.FacilityId)
                 ?? throw new BffException(HttpStatusCode.NotFound, "端末が見つかりません。");
@@ -244,11 +247,15 @@ namespace BffServer
             return new MobileFacilityDeviceNameSaveRestOutDto();
         }
 
-        /// <summary>The path's facility, for an account with the management menu; else 403.</summary>
-        private Facility MobileManagedFacility(BffRequest request)
+        /// <summary>The path's facility, for an account with the management menu (and the write permission given); else 403.</summary>
+        private Facility MobileManagedFacility(BffRequest request, string writePermission = null)
         {
             var facility = ApprovedFacility(request);
             RequirePermission(request, PermissionIds.WinManagementBaseFormIsRead);
+            if (writePermission != null)
+            {
+                RequirePermission(request, writePermission);
+            }
             return facility;
         }
 

@@ -206,7 +206,7 @@ namespace BffServer
         public AccountPolicyRestOutDto AccountPolicy { get; set; } = new AccountPolicyRestOutDto();
     }
 
-    internal sealed class Role
+    internal sealed partial class Role
     {
         public Guid Id { get; set; }
 

@@ -130,7 +130,7 @@ namespace BffServer
         public CareNoteOptionKind CareNoteOption { get; set; }
     }
 
-    internal sealed class Staff
+    internal sealed partial class Staff
     {
         public long RowNo { get; set; }
 
