@@ -122,6 +122,14 @@ namespace DosingChecker.Contents
             AddNode("モバイル動作モード", ManagementKind.NextMobileFacilityModeSettings, p.NextMobileFacilityModeSettings);
             AddNode("モバイル端末一覧", ManagementKind.NextMobileFacilityDevices, p.NextMobileFacilityDevices);
             menuTreeView.Nodes.Add(new TreeNode("モバイル管理", nodes.ToArray()));
+            nodes.Clear();
+            AddNode("ロール", ManagementKind.RoleList, p.RoleMaster);
+            AddNode("アカウント", ManagementKind.AccountList, p.AccountMaster);
+            AddNode("職種マスタ", ManagementKind.JobMaster, p.JobMaster);
+            AddNode("Lanrilor 連携設定", ManagementKind.LanrilorSettings, p.SystemLinkLanrilorSettings);
+            // The initialize answer names no PROOFIT permission: the page's own load answers whether it may be read.
+            AddNode("PROOFIT 受信一覧", ManagementKind.ProofitTakeTimingMasterReceiveList, true);
+            menuTreeView.Nodes.Add(new TreeNode("マスタ・連携", nodes.ToArray()));
             menuTreeView.ExpandAll();
 
             var current = CurrentManagement();
@@ -186,6 +194,16 @@ namespace DosingChecker.Contents
                     return new MobileFacilityModeSettingsControl();
                 case ManagementKind.NextMobileFacilityDevices:
                     return new MobileFacilityDevicesControl();
+                case ManagementKind.RoleList:
+                    return new RoleListControl();
+                case ManagementKind.AccountList:
+                    return new AccountListControl();
+                case ManagementKind.JobMaster:
+                    return new JobMasterControl();
+                case ManagementKind.LanrilorSettings:
+                    return new LanrilorSettingsControl();
+                case ManagementKind.ProofitTakeTimingMasterReceiveList:
+                    return new ProofitTakeTimingMasterReceiveListControl();
                 default:
                     throw new ArgumentOutOfRangeException(nameof(kind), kind, null);
             }

@@ -161,7 +161,7 @@ namespace BffServer
         {
             if (string.IsNullOrWhiteSpace(hozinCode) || string.IsNullOrWhiteSpace(zikikanCode) || string.IsNullOrWhiteSpace(zikikanKbn))
             {
-                throw new BffException(HttpStatusCode.BadRequest, "法人コード・事業所コード・事業所区分を入力してください。");
+                throw new BffException(HttpStatusCode.BadRequest, "法人コード・自機関コード・自機関区分を入力してください。");
             }
             s.WsHozinCode = hozinCode.Trim();
             s.WsZikikanCode = zikikanCode.Trim();
