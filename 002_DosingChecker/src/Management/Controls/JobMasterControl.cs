@@ -76,6 +76,8 @@ namespace DosingChecker.Management.Controls
         {
             var job = Current<JobItem>(_grid);
             if (job == null || job.JobMasterRowNo == _selected?.JobMaster.JobMasterRowNo) return;
+            _selected = null;
+            SetButtons();
             var result = await _repository.LoadJobMasterAsync(job.JobMasterRowNo, CancellationToken.None);
             if (!Succeeded(result) || Current<JobItem>(_grid) != job) return;
             _selected = result.Result;

@@ -65,8 +65,8 @@ namespace DosingChecker.Management.Controls
             var result = await _repository.LoadRoleSettingsRev2Async(role.Id, CancellationToken.None);
             if (!result.IsSuccessfulStatusCode || Current<RoleItem>(_roleGrid) != role) return;
             _settings = result.Result;
-            _nameTextBox.Text = _settings.Item.Name;
             _permissionGrid.DataSource = _settings.Item.PermissionAllocations.OrderBy(x => x.CategorySortOrder).ThenBy(x => x.SortOrder).ToArray();
+            _nameTextBox.Text = _settings.Item.Name;
             _saveButton.Visible = _settings.CanEdit;
             _permissionGrid.Columns["IsAllocation"].ReadOnly = !_settings.CanEdit;
         }
