@@ -36,8 +36,10 @@ namespace Tests
             WindowsFormsSynchronizationContext.AutoInstall = false;
         }
 
+        /// <summary>The repositories are pointed at the stand-in again, for the tests that follow (the PROOFIT test moves them).</summary>
         public void Dispose()
         {
+            _fixture.UseStandIn();
             WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
