@@ -133,7 +133,7 @@ namespace BffServer
         public bool ManyCodeAllocationSupport { get; set; }
     }
 
-    internal sealed class Staff
+    internal sealed partial class Staff
     {
         public long RowNo { get; set; }
 
