@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
 using DosingChecker.Config;
+using DosingChecker.Lanrilor;
 using WebService.Rest.Dto;
 using WebService.Rest.Repository;
 using FacilityItem = WebService.Rest.Dto.WsRev2SettingsFacilityListRestResponseDto.FacilityItem;
@@ -26,6 +27,7 @@ namespace DosingChecker.Management.Controls
         private readonly Label _statusLabel;
         private readonly ucCommandButton _createButton;
         private readonly ucCommandButton _saveButton;
+        private readonly ucCommandButton _chooseZikikanButton;
         private FacilityItem _selected;
 
         public override ManagementKind Kind => ManagementKind.LanrilorSettings;
@@ -58,6 +60,7 @@ namespace DosingChecker.Management.Controls
 
             _saveButton = AddButton(CommandBar, "SaveButton", "保存", ucCommandButton.BackgroundColorType.Blue, SaveAsync, ErrorMessageResource.UpdateFailed);
             _createButton = AddButton(CommandBar, "CreateButton", "新規登録", ucCommandButton.BackgroundColorType.Green, CreateAsync, ErrorMessageResource.CreateFailed);
+            _chooseZikikanButton = AddButton(CommandBar, "ChooseZikikanButton", "自機関選択", ucCommandButton.BackgroundColorType.Gray, ChooseZikikanAsync, ErrorMessageResource.GetFailed);
             Initialize();
             _saveButton.Visible = _createButton.Visible = false;
             ShowSettings(null);
@@ -129,8 +132,29 @@ namespace DosingChecker.Management.Controls
                 ? "連携設定は未登録です。"
                 : $"暗号化自機関：{s.WsEncryptZikikanStatus}　服用実績の連携開始：{s.DosingResultLinkStartAt?.ToString("yyyy/MM/dd HH:mm") ?? "なし"}";
             _sysKbn.Enabled = _kbtKbn.Enabled = _kKikanCode.Enabled = _kKikanName.Enabled = _encryptZikikan.Enabled = creating;
-            _createButton.Enabled = creating && _selected != null;
+            _createButton.Enabled = _chooseZikikanButton.Enabled = creating && _selected != null;
             _saveButton.Enabled = !creating;
+        }
+
+        /// <summary>自機関選択: a zikikan of the uploaded zikikan files fills the codes of a creation.</summary>
+        private Task ChooseZikikanAsync()
+        {
+            using (var dialog = new WsZikikanUploadChooseDialog())
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK && dialog.SelectedItem != null)
+                {
+                    var z = dialog.SelectedItem;
+                    _hozinCode.Text = z.WsHozinCd;
+                    _zikikanCode.Text = z.WsZikikanCd;
+                    _zikikanKbn.Text = z.WsZikikanKbn;
+                    _sysKbn.Text = z.WsSysKbn;
+                    _kbtKbn.Text = z.WsKbtKbn;
+                    _kKikanCode.Text = z.WsKKikanCode;
+                    _kKikanName.Text = z.WsKikanName;
+                    _encryptZikikan.Text = z.WsEncrypt;
+                }
+            }
+            return Task.CompletedTask;
         }
 
         private async Task CreateAsync()
