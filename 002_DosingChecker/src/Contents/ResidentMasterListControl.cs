@@ -554,6 +554,9 @@ namespace DosingChecker.Contents
         /// <param name="bindModels"></param>
         private void SetBindingSource(GridBindModel[] bindModels)
         {
+            // Under Mono a shorter list set while the position lies past its end throws in
+            // DataGridView.MoveCurrentCell; the position handler moves back to the row afterwards.
+            gridBindingSource.Position = 0;
             gridBindingSource.DataSource = bindModels;
         }
 

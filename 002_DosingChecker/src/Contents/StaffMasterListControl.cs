@@ -252,6 +252,9 @@ namespace DosingChecker.Contents
                 }
 
                 var bindingModels = ConvertBindModels(response.Result.Staffs);
+                // Under Mono a shorter list set while the position lies past its end throws in
+                // DataGridView.MoveCurrentCell; the position handler moves back to the row afterwards.
+                gridBindingSource.Position = 0;
                 gridBindingSource.DataSource = bindingModels;
                 // This must be assigned before SetControlAuthorization, which reads permissions
                 // from _masterDto. If left null, every button and permission column would stay

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
 using DosingChecker.Share;
+using DosingChecker.SubView;
 using DosingChecker.SubView.Account;
 using Velnelin.Common.Tools;
 using WebService.Rest.Dto;
@@ -15,7 +16,7 @@ namespace DosingChecker.Controls
 {
     /// <summary>
     /// 職員マスタ編集
-    /// 職員の氏名・職種を登録、変更、削除する
+    /// 職員の氏名・職種・実績確認承認の権限を登録、変更、削除し、ログインアカウントを登録する
     /// </summary>
     public partial class StaffMasterEditControl
     {
@@ -37,6 +38,13 @@ namespace DosingChecker.Controls
 
         /// <summary>選択中の職種</summary>
         private long? _jobRowNo;
+
+        /// <summary>入力中の確認権限・承認権限・確認承認パスワード</summary>
+        private bool _isConfirm;
+
+        private bool _isApproval;
+
+        private string _confirmSecret;
 
         /// <summary>未保存の入力があるかどうか</summary>
         private bool _isEdited;
@@ -69,6 +77,9 @@ namespace DosingChecker.Controls
             SelectJobButton.Click += SelectJobButton_Click;
             editNameCheckBox.CheckedChanged += EditNameCheckBox_CheckedChanged;
             ucCommandButton2.Click += AccountSettingsButton_Click;
+            RegisterAccountButton.Click += RegisterAccountButton_Click;
+            ucCommandButton1.Click += ConfirmApprovalSettingsButton_Click;
+            AddSettingsButton();
             foreach (var textBox in new[] { lastNameTextBox, firstNameTextBox, lastNamePhoneticTextBox, firstNamePhoneticTextBox })
             {
                 textBox.TextChanged += (sender, e) => _isEdited = true;
@@ -121,7 +132,9 @@ namespace DosingChecker.Controls
             firstNamePhoneticTextBox.Text = _staff?.FirstNamePhonetic ?? string.Empty;
             _jobRowNo = _staff?.JobRowNo;
             jobNameValueLabel.Text = _staff?.JobName ?? string.Empty;
-            label3.Text = _staff?.Account == true ? _staff.LoginId : "未登録";
+            _isConfirm = _staff?.IsConfirm ?? false;
+            _isApproval = _staff?.IsApproval ?? false;
+            _confirmSecret = _staff?.ConfirmSecret;
 
             // 新規登録では氏名を入力できる。変更では編集有効化で入力できる
             editNameCheckBox.Visible = !isNew && _settings.CanNameFieldUpdate;
@@ -130,9 +143,8 @@ namespace DosingChecker.Controls
             SaveButton.Text = isNew ? "登録" : "更新";
             SaveButton.Enabled = isNew ? _settings.CanCreate : _settings.CanUpdate;
             RemoveButton.Visible = !isNew && _settings.CanRemove;
-            ucCommandButton2.Enabled = !isNew && _staff.Account == true;
-            RegisterAccountButton.Enabled = false;
-            ucCommandButton1.Enabled = false;
+            ShowAccount();
+            ucCommandButton1.Enabled = _settings.CanIsConfirmFieldView || _settings.CanIsApprovalFieldView || _settings.CanConfirmSecretFieldView;
 
             _isEdited = false;
         }
@@ -190,6 +202,9 @@ namespace DosingChecker.Controls
                         LastNamePhonetic = lastNamePhoneticTextBox.Text.Trim(),
                         FirstNamePhonetic = firstNamePhoneticTextBox.Text.Trim(),
                         JobRowNo = _jobRowNo,
+                        ConfirmSecret = _confirmSecret,
+                        IsConfirm = _isConfirm,
+                        IsApproval = _isApproval,
                     }, CancellationToken.None);
                     if (!result.IsSuccessfulStatusCode)
                     {
@@ -211,9 +226,9 @@ namespace DosingChecker.Controls
                         LastNamePhonetic = lastNamePhoneticTextBox.Text.Trim(),
                         FirstNamePhonetic = firstNamePhoneticTextBox.Text.Trim(),
                         JobRowNo = _jobRowNo,
-                        ConfirmSecret = _staff.ConfirmSecret,
-                        IsConfirm = _staff.IsConfirm,
-                        IsApproval = _staff.IsApproval,
+                        ConfirmSecret = _confirmSecret,
+                        IsConfirm = _isConfirm,
+                        IsApproval = _isApproval,
                     }, CancellationToken.None);
                     if (!result.IsSuccessfulStatusCode)
                     {
@@ -334,12 +349,144 @@ namespace DosingChecker.Controls
             }
 
             IsChanged = true;
+            await ReloadAccountAsync();
+        }
+
+        /// <summary>
+        /// アカウントの表示：ログインID、未登録の職員はアカウント登録、登録済みはアカウント管理
+        /// </summary>
+        private void ShowAccount()
+        {
+            var hasAccount = _staff?.Account == true;
+            label3.Text = hasAccount ? _staff.LoginId : "未登録";
+            ucCommandButton2.Enabled = hasAccount;
+            RegisterAccountButton.Enabled = _staff != null && !hasAccount && _settings.CanAccountCreate && _settings.EnabledStaffAccountFuture;
+        }
+
+        /// <summary>
+        /// 職員を読み直してアカウントの表示だけを更新する(入力中の項目はそのまま)
+        /// </summary>
+        private async Task ReloadAccountAsync()
+        {
             var staff = await _repository.StaffMastersSettingsLoadAsync(_facilityId, CurrentStaffId.Value, CancellationToken.None);
             if (staff.IsSuccessfulStatusCode)
             {
-                _staff = staff.Result;
-                label3.Text = _staff.Account == true ? _staff.LoginId : "未登録";
+                _staff.Account = staff.Result.Account;
+                _staff.LoginId = staff.Result.LoginId;
+                ShowAccount();
             }
+        }
+
+        /// <summary>
+        /// ログインアカウント登録：ポリシーとロールを取得し、入力されたアカウントを登録する
+        /// </summary>
+        private async void RegisterAccountButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                AccountPolicyRestOutDto policy;
+                StaffMasterAccountRolesRestItem[] roles;
+                try
+                {
+                    _progress.VisibleProgress();
+                    var policyResult = await _secretPolicyRepository.AccountPolicyAsync(_facilityId, CancellationToken.None);
+                    var rolesResult = await _repository.StaffMasterAccountRolesAsync(_facilityId, CancellationToken.None);
+                    if (!policyResult.IsSuccessfulStatusCode || !rolesResult.IsSuccessfulStatusCode)
+                    {
+                        MsgBox.Warn(this, "アカウントポリシーまたはロールを取得できませんでした。");
+                        return;
+                    }
+                    policy = policyResult.Result;
+                    roles = rolesResult.Result.Roles;
+                }
+                finally
+                {
+                    _progress.HiddenProgress();
+                }
+
+                using (var dialog = new StaffMasterInputAccountDialog(policy, roles, _settings.EnableManyRole))
+                {
+                    if (dialog.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return;
+                    }
+
+                    try
+                    {
+                        _progress.VisibleProgress();
+                        var result = await _repository.StaffMastersAccountCreateAsync(_facilityId, CurrentStaffId.Value, new StaffMasterAccountCrateRestInDto
+                        {
+                            LoginId = dialog.LoginId,
+                            Secret = dialog.Secret,
+                            RoleIds = dialog.RoleIds,
+                        }, CancellationToken.None);
+                        if (!result.IsSuccessfulStatusCode)
+                        {
+                            return;
+                        }
+                    }
+                    finally
+                    {
+                        _progress.HiddenProgress();
+                    }
+                }
+
+                IsChanged = true;
+                MsgBox.Info(this, "ログインアカウントを登録しました。");
+                await ReloadAccountAsync();
+            }
+            catch (Exception ex)
+            {
+                LogOutput.GetInstance().WriteException(ex, MethodBase.GetCurrentMethod());
+                MsgBox.Error(this, ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 実績確認・承認設定：入力した権限とパスワードは登録・更新で保存する
+        /// </summary>
+        private void ConfirmApprovalSettingsButton_Click(object sender, EventArgs e)
+        {
+            var canSave = _editMode == FormEditMode.New ? _settings.CanCreate : _settings.CanUpdate;
+            using (var dialog = new StaffConfirmApprovalSettingsDialog(_settings, canSave, _isConfirm, _isApproval, _confirmSecret))
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                _isConfirm = dialog.IsConfirm;
+                _isApproval = dialog.IsApproval;
+                _confirmSecret = dialog.ConfirmSecret;
+                _isEdited = true;
+            }
+        }
+
+        /// <summary>
+        /// 見出しの右端に職員編集画面設定(登録・更新後の動作)を開くボタンを置く
+        /// </summary>
+        private void AddSettingsButton()
+        {
+            var settingsButton = new ucCommandButton
+            {
+                Name = "SettingsButton",
+                Text = "設定",
+                BackgroundCustomImage = ucCommandButton.BackgroundColorType.Gray,
+                BackgroundImageLayout = ImageLayout.Stretch,
+                FlatStyle = FlatStyle.Flat,
+                Font = new System.Drawing.Font("メイリオ", 10F),
+                Size = new System.Drawing.Size(61, 32),
+                Anchor = AnchorStyles.Top | AnchorStyles.Right,
+            };
+            settingsButton.FlatAppearance.BorderSize = 0;
+            settingsButton.Location = new System.Drawing.Point(baseHeaderLabel.Width - settingsButton.Width - 8, (baseHeaderLabel.Height - settingsButton.Height) / 2);
+            settingsButton.Click += (sender, e) =>
+            {
+                using (var dialog = new StaffMasterEditSettingsDialog())
+                {
+                    dialog.ShowDialog(this);
+                }
+            };
+            baseHeaderLabel.Controls.Add(settingsButton);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace DosingChecker.SubView
 {
     /// <summary>
     /// グループマスタ一覧画面
-    /// 施設のグループを追加・名称変更・削除・並び替えする
+    /// 施設のグループを追加・名称変更・削除・並び替えし、入居者へ一括で割り当てる
     /// </summary>
     public class GroupMasterListDialog : BaseClass
     {
@@ -42,6 +42,7 @@ namespace DosingChecker.SubView
         private ucCommandButton RemoveButton;
         private ucCommandButton UpButton;
         private ucCommandButton DownButton;
+        private ucCommandButton BulkAllocationButton;
         private ucCommandButton CloseButton;
 
         /// <summary>
@@ -104,6 +105,8 @@ namespace DosingChecker.SubView
                 var groups = (rr.Result.GroupMasters ?? Array.Empty<GroupMastersLoadRestOutDto.GroupMasterLoadRestItem>())
                     .OrderBy(x => x.SortOrder)
                     .ToList();
+                // Under Mono a shorter list set while the position lies past its end throws in DataGridView.MoveCurrentCell
+                this.bindingSource.Position = 0;
                 this.bindingSource.DataSource = groups;
 
                 var index = groups.FindIndex(x => x.RowNo == selectRowNo);
@@ -309,6 +312,32 @@ namespace DosingChecker.SubView
         }
 
         /// <summary>
+        /// 一括割当ボタンクリック
+        /// </summary>
+        private async void BulkAllocationButton_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new GroupBulkAllocationDialog(this._facilityId, this._facilityName))
+            {
+                dialog.ShowDialog(this);
+                if (!dialog.IsChanged)
+                {
+                    return;
+                }
+            }
+
+            try
+            {
+                this.IsChanged = true;
+                await this.ReFleshAsync(this.CurrentGroup?.RowNo);
+            }
+            catch (Exception ex)
+            {
+                base.LogError(ex, MethodBase.GetCurrentMethod(), "グループの再表示でエラーが発生しました。");
+                base.ShowErrorDialog("グループの再表示でエラーが発生しました。");
+            }
+        }
+
+        /// <summary>
         /// 閉じるボタンクリック
         /// </summary>
         private void CloseButton_Click(object sender, EventArgs e)
@@ -362,6 +391,7 @@ namespace DosingChecker.SubView
             this.RemoveButton = new ucCommandButton();
             this.UpButton = new ucCommandButton();
             this.DownButton = new ucCommandButton();
+            this.BulkAllocationButton = new ucCommandButton();
             this.CloseButton = new ucCommandButton();
             ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
@@ -375,7 +405,7 @@ namespace DosingChecker.SubView
             this.titleLabel.ForeColor = Color.White;
             this.titleLabel.Name = "titleLabel";
             this.titleLabel.Padding = new Padding(10, 0, 0, 0);
-            this.titleLabel.Size = new Size(600, 40);
+            this.titleLabel.Size = new Size(696, 40);
             this.titleLabel.Text = "グループマスタ一覧";
             this.titleLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
@@ -403,9 +433,13 @@ namespace DosingChecker.SubView
             this.grid.BackgroundColor = Color.White;
             this.grid.Columns.AddRange(new DataGridViewColumn[] { this.groupNameColumn, this.registerCountColumn, this.updateAtColumn });
             this.grid.DataSource = this.bindingSource;
+            // 
+            // bindingSource
+            // 
+            this.bindingSource.DataSource = typeof(GroupMastersLoadRestOutDto.GroupMasterLoadRestItem);
             this.grid.Location = new Point(12, 88);
             this.grid.Name = "grid";
-            this.grid.Size = new Size(576, 310);
+            this.grid.Size = new Size(672, 310);
             this.grid.TabIndex = 0;
             // 
             // groupNameColumn
@@ -438,7 +472,8 @@ namespace DosingChecker.SubView
             SetupButton(this.RemoveButton, "RemoveButton", "削除", ucCommandButton.BackgroundColorType.Red, ucCommandButton.IconType.None, 204, 3, new EventHandler(this.RemoveButton_Click));
             SetupButton(this.UpButton, "UpButton", "▲ 上へ", ucCommandButton.BackgroundColorType.Gray, ucCommandButton.IconType.None, 300, 4, new EventHandler(this.UpButton_Click));
             SetupButton(this.DownButton, "DownButton", "▼ 下へ", ucCommandButton.BackgroundColorType.Gray, ucCommandButton.IconType.None, 396, 5, new EventHandler(this.DownButton_Click));
-            SetupButton(this.CloseButton, "CloseButton", "閉じる", ucCommandButton.BackgroundColorType.Gray, ucCommandButton.IconType.Close, 498, 6, new EventHandler(this.CloseButton_Click));
+            SetupButton(this.BulkAllocationButton, "BulkAllocationButton", "一括割当", ucCommandButton.BackgroundColorType.Orange, ucCommandButton.IconType.None, 492, 6, new EventHandler(this.BulkAllocationButton_Click));
+            SetupButton(this.CloseButton, "CloseButton", "閉じる", ucCommandButton.BackgroundColorType.Gray, ucCommandButton.IconType.Close, 594, 7, new EventHandler(this.CloseButton_Click));
             this.CloseButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             // 
             // GroupMasterListDialog
@@ -446,7 +481,7 @@ namespace DosingChecker.SubView
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(239, 246, 253);
-            this.ClientSize = new Size(600, 462);
+            this.ClientSize = new Size(696, 462);
             this.Controls.Add(this.titleLabel);
             this.Controls.Add(this.facilityNameLabel);
             this.Controls.Add(this.facilityNameTextBox);
@@ -456,6 +491,7 @@ namespace DosingChecker.SubView
             this.Controls.Add(this.RemoveButton);
             this.Controls.Add(this.UpButton);
             this.Controls.Add(this.DownButton);
+            this.Controls.Add(this.BulkAllocationButton);
             this.Controls.Add(this.CloseButton);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
 using DosingChecker.Config;
+using DosingChecker.Utils;
 using WebService.Rest.Dto;
 using WebService.Rest.Repository;
 
@@ -66,7 +67,7 @@ namespace DosingChecker.SubView
         private Label roomLabel;
         private TextBox roomTextBox;
         private Label birthdayLabel;
-        private DateTimePicker birthdayPicker;
+        private TextBox birthdayTextBox;
         private Label groupLabel;
         private CheckedListBox groupCheckedListBox;
         private GroupBox photoGroupBox;
@@ -180,11 +181,7 @@ namespace DosingChecker.SubView
             this.lastNamePhoneticTextBox.Text = this._resident?.LastNamePhonetic ?? string.Empty;
             this.firstNamePhoneticTextBox.Text = this._resident?.FirstNamePhonetic ?? string.Empty;
             this.roomTextBox.Text = this._resident?.Room ?? string.Empty;
-            this.birthdayPicker.Checked = this._resident?.Birthday != null;
-            if (this._resident?.Birthday != null)
-            {
-                this.birthdayPicker.Value = this._resident.Birthday.Value;
-            }
+            this.birthdayTextBox.Text = this._resident?.Birthday?.ToString("yyyy/MM/dd") ?? string.Empty;
 
             // グループ：新規は呼び出し元から渡されたグループ、変更は入居者の割当状態
             this.groupCheckedListBox.Items.Clear();
@@ -207,7 +204,7 @@ namespace DosingChecker.SubView
             var canSave = isNew ? this._settings.CanCreate : this._settings.CanUpdate;
             this.SetNameReadOnly(!canSave || (!isNew && !this._settings.CanNameFieldUpdate));
             this.roomTextBox.ReadOnly = !canSave || (!isNew && !this._settings.CanRoomFieldUpdate);
-            this.birthdayPicker.Enabled = canSave && (isNew || this._settings.CanBirthdayFieldUpdate);
+            this.birthdayTextBox.ReadOnly = !canSave || (!isNew && !this._settings.CanBirthdayFieldUpdate);
             this.groupCheckedListBox.Enabled = canSave;
             this.SelectPhotoButton.Enabled = canSave && this._settings.CanImageEdit;
             this.RemovePhotoButton.Enabled = canSave && this._settings.CanImageEdit;
@@ -295,12 +292,23 @@ namespace DosingChecker.SubView
                 return;
             }
 
+            // 生年月日は空欄(未登録)か、日付として読める入力(全角・yyyyMMdd も可)
+            var birthday = default(DateTime?);
+            if (!string.IsNullOrWhiteSpace(this.birthdayTextBox.Text))
+            {
+                if (!BirthdayHelper.ParseBirthday(this.birthdayTextBox.Text, out var parsed))
+                {
+                    this.ShowWarningDialog("生年月日を正しく入力してください。(例：1940/04/01、19400401)");
+                    return;
+                }
+                birthday = parsed.Date;
+            }
+
             var parameter = Parameters.GetInstance().param.ResidentMasterEditParameter;
             var isNew = this._editMode == FormEditMode.New;
             var groups = this.groupCheckedListBox.Items.Cast<GroupItem>()
                 .Select((x, index) => (item: x, isChecked: this.groupCheckedListBox.GetItemChecked(index)))
                 .ToArray();
-            var birthday = this.birthdayPicker.Checked ? this.birthdayPicker.Value.Date : default(DateTime?);
 
             try
             {
@@ -523,7 +531,7 @@ namespace DosingChecker.SubView
             this.roomLabel = new Label();
             this.roomTextBox = new TextBox();
             this.birthdayLabel = new Label();
-            this.birthdayPicker = new DateTimePicker();
+            this.birthdayTextBox = new TextBox();
             this.groupLabel = new Label();
             this.groupCheckedListBox = new CheckedListBox();
             this.photoGroupBox = new GroupBox();
@@ -569,18 +577,7 @@ namespace DosingChecker.SubView
             SetupLabel(this.roomLabel, "roomLabel", "居室", 220);
             this.SetupTextBox(this.roomTextBox, "roomTextBox", 120, 216, 170, 50, 4);
             SetupLabel(this.birthdayLabel, "birthdayLabel", "生年月日", 254);
-            // 
-            // birthdayPicker
-            // 
-            this.birthdayPicker.CustomFormat = "yyyy/MM/dd";
-            this.birthdayPicker.Font = new Font("MS UI Gothic", 11.25F);
-            this.birthdayPicker.Format = DateTimePickerFormat.Custom;
-            this.birthdayPicker.Location = new Point(120, 250);
-            this.birthdayPicker.Name = "birthdayPicker";
-            this.birthdayPicker.ShowCheckBox = true;
-            this.birthdayPicker.Size = new Size(170, 22);
-            this.birthdayPicker.TabIndex = 5;
-            this.birthdayPicker.ValueChanged += new EventHandler(this.Input_Changed);
+            this.SetupTextBox(this.birthdayTextBox, "birthdayTextBox", 120, 250, 170, 20, 5);
             // 
             // groupCheckedListBox
             // 
@@ -643,7 +640,7 @@ namespace DosingChecker.SubView
             this.Controls.Add(this.roomLabel);
             this.Controls.Add(this.roomTextBox);
             this.Controls.Add(this.birthdayLabel);
-            this.Controls.Add(this.birthdayPicker);
+            this.Controls.Add(this.birthdayTextBox);
             this.Controls.Add(this.groupLabel);
             this.Controls.Add(this.groupCheckedListBox);
             this.Controls.Add(this.photoGroupBox);

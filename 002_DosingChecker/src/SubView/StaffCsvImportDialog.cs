@@ -190,28 +190,21 @@ namespace DosingChecker.SubView
             // CSVの取得
             var csvText = File.ReadAllText(filePath, encoding);
 
-            // The whole decoded file goes to the backend as one raw string; header skipping and
-            // column parsing happen on the server, not here.
-            var dtoIn = new StaffMasterCsvImportRestInDto
-            {
-                LineRawString = csvText,
-            };
-
             // 職員マスタの取込
-            var result = await this._repository.StaffMastersCsvImportRev2Async(this._facilityId, dtoIn, CancellationToken.None);
+            var result = await this.SendCsvAsync(csvText);
 
             // A non-success HTTP status is already reported by the repository's notify behavior,
             // so no second dialog appears; true still closes the dialog with OK.
-            if (!result.IsSuccessfulStatusCode)
+            if (result == null)
             {
                 return true;
             }
 
             // The server replied but rejected the data; only the first message is shown, and an
             // empty or null message list gives an empty error dialog.
-            if (!result.Result.IsSuccess)
+            if (!result.Value.IsSuccess)
             {
-                this.ShowErrorDialog(result.Result.Messages?.FirstOrDefault() ?? string.Empty);
+                this.ShowErrorDialog(result.Value.Messages?.FirstOrDefault() ?? string.Empty);
                 // Returning true closes the dialog with OK even on a rejected import, so callers
                 // cannot tell failure from success by the result.
                 return true;
@@ -221,6 +214,24 @@ namespace DosingChecker.SubView
             this.ShowInfoDialog("CSVインポート処理が完了しました。");
 
             return true;
+        }
+
+        /// <summary>
+        /// CSVの内容をサーバへ送り取り込む。HTTPエラー(リポジトリの通知で表示済み)の場合はnull
+        /// </summary>
+        /// <param name="csvText"></param>
+        /// <returns></returns>
+        protected virtual async Task<(bool IsSuccess, string[] Messages)?> SendCsvAsync(string csvText)
+        {
+            // The whole decoded file goes to the backend as one raw string; header skipping and
+            // column parsing happen on the server, not here.
+            var dtoIn = new StaffMasterCsvImportRestInDto
+            {
+                LineRawString = csvText,
+            };
+
+            var result = await this._repository.StaffMastersCsvImportRev2Async(this._facilityId, dtoIn, CancellationToken.None);
+            return result.IsSuccessfulStatusCode ? (result.Result.IsSuccess, result.Result.Messages) : default((bool, string[])?);
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace BffServer
         }
     }
 
-    internal sealed class Group
+    internal sealed partial class Group
     {
         public long RowNo { get; set; }
 

@@ -40,6 +40,10 @@ namespace BffServer
                 FirstName = r.FirstName,
                 LastNamePhonetic = r.LastNamePhonetic,
                 FirstNamePhonetic = r.FirstNamePhonetic,
+                CustomQr = r.CustomQr,
+                HasNfc = r.HasNfc,
+                HasPhoto = r.PhotoBase64 != null,
+                HasAnyPatientCode = _store.PatientCodes.Any(c => c.ResidentId == r.ResidentId),
                 AllocationGroupRowNoes = _store.GroupRowNoesOf(r),
             }).ToArray();
 
@@ -66,7 +70,7 @@ namespace BffServer
             };
         }
 
-        /// <summary>The thumbnail of the facility's resident of residentRowNo; no stored photo gives no image.</summary>
+        /// <summary>The thumbnail (the stored photo) of the facility's resident of residentRowNo; no stored photo gives no image.</summary>
         [Route("GET", Api + "facilities/{facilityId}/masters/residents/photos/winThumbnail")]
         private ResidentWinThumbnailLoadRestOutDto ResidentWinThumbnailLoad(BffRequest request)
         {
@@ -82,10 +86,12 @@ namespace BffServer
             {
                 IsSuccess = true,
                 ResidentRowNo = resident.RowNo,
+                Format = resident.PhotoBase64 == null ? null : "jpeg",
+                Base64Image = resident.PhotoBase64,
             };
         }
 
-        /// <summary>The facility's staff, each with whether an account is linked to it.</summary>
+        /// <summary>The facility's staff, each with its job and whether an account is linked to it.</summary>
         [Route("GET", Api + "facilities/{facilityId}/masters/staffs/trigger/load")]
         private StaffMastersLoadRestOutDto StaffMastersLoad(BffRequest request)
         {
@@ -111,6 +117,11 @@ namespace BffServer
                         FirstName = s.FirstName,
                         LastNamePhonetic = s.LastNamePhonetic,
                         FirstNamePhonetic = s.FirstNamePhonetic,
+                        JobRowNo = s.JobRowNo,
+                        JobName = _store.JobName(s.JobRowNo),
+                        IsConfirm = s.IsConfirm,
+                        IsApproval = s.IsApproval,
+                        HasNfc = s.HasNfc,
                         Account = _store.Accounts.Any(a => a.StaffId == s.StaffId),
                     })
                     .ToArray(),
@@ -121,8 +132,8 @@ namespace BffServer
                     CanQrPrint = qrPrint,
                     CanCsvImport = HasPermission(request, PermissionIds.WinStaffCsvImportIsExecute),
                     CanNextScreenTransitionPrint = qrPrint,
-                    VisibleCanConfirmField = true,
-                    VisibleCanApprovalField = true,
+                    VisibleCanConfirmField = HasPermission(request, PermissionIds.WinDosingResultFormDoConfirmIsExecute),
+                    VisibleCanApprovalField = HasPermission(request, PermissionIds.WinDosingResultFormDoApprovalIsExecute),
                 },
             };
         }

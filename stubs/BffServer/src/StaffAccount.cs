@@ -23,9 +23,11 @@ namespace BffServer
             var read = HasPermission(request, PermissionIds.WinStaffBaseMasterFormIsRead);
             var write = HasPermission(request, PermissionIds.WinStaffBaseMasterFormIsWrite);
             var accountUpdate = HasPermission(request, PermissionIds.WinManagementAccountMasterEditFormIsUpdate);
+            var confirm = HasPermission(request, PermissionIds.WinDosingResultFormDoConfirmIsExecute);
+            var approval = HasPermission(request, PermissionIds.WinDosingResultFormDoApprovalIsExecute);
             return new StaffMasterSettingsInitializeRestOutDto
             {
-                JobMasters = Array.Empty<StaffMasterSettingsInitializeRestOutDto.JoMasterItem>(),
+                JobMasters = _store.JobsOf(facility.TenantId).Select(j => new StaffMasterSettingsInitializeRestOutDto.JoMasterItem(j.RowNo, j.JobName)).ToArray(),
                 CareNoteOption = facility.CareNoteOption,
                 CanView = read,
                 CanCreate = write,
@@ -33,18 +35,18 @@ namespace BffServer
                 CanRemove = write,
                 CanNameFieldUpdate = HasPermission(request, PermissionIds.WinStaffEditFormNameIsChangeWrite),
                 CanJobFieldUpdate = write,
-                CanConfirmSecretFieldView = read,
-                CanConfirmSecretFieldUpdate = write,
-                CanIsConfirmFieldView = read,
-                CanIsConfirmFieldUpdate = write,
-                CanIsApprovalFieldView = read,
-                CanIsApprovalFieldUpdate = write,
+                CanConfirmSecretFieldView = read && (confirm || approval),
+                CanConfirmSecretFieldUpdate = write && (confirm || approval),
+                CanIsConfirmFieldView = read && confirm,
+                CanIsConfirmFieldUpdate = write && confirm,
+                CanIsApprovalFieldView = read && approval,
+                CanIsApprovalFieldUpdate = write && approval,
                 CanAccountCreate = write && accountUpdate,
                 CanAccountLoginIdChange = HasPermission(request, PermissionIds.WinManagementAccountMasterEditFormIsChangeLoginId),
                 CanAccountSecretChange = HasPermission(request, PermissionIds.WinManagementAccountMasterEditFormIsChangeSecret),
                 CanAccountRoleChange = accountUpdate,
                 CanAccountLoginUnlock = accountUpdate,
-                EnabledStaffAccountFuture = true,
+                EnabledStaffAccountFuture = TenantOf(facility).EnabledStaffAccountFuture,
                 EnableManyRole = TenantOf(facility).EnableManyRole,
             };
         }
@@ -69,6 +71,11 @@ namespace BffServer
                 FirstName = staff.FirstName,
                 LastNamePhonetic = staff.LastNamePhonetic,
                 FirstNamePhonetic = staff.FirstNamePhonetic,
+                JobRowNo = staff.JobRowNo,
+                JobName = _store.JobName(staff.JobRowNo),
+                ConfirmSecret = ChangesConfirm(request) ? staff.ConfirmSecret : null,
+                IsConfirm = staff.IsConfirm,
+                IsApproval = staff.IsApproval,
                 Account = account != null,
                 LoginId = account?.LoginId,
                 AuthFailedLocked = account?.AuthFailedLocked ?? false,

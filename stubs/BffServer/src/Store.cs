@@ -98,6 +98,9 @@ namespace BffServer
 
         /// <summary>Whether an account of the tenant may be given more than one role.</summary>
         public bool EnableManyRole { get; set; }
+
+        /// <summary>Whether a staff member of the tenant may be given a login account of its own.</summary>
+        public bool EnabledStaffAccountFuture { get; set; }
     }
 
     internal sealed class Area
@@ -130,7 +133,7 @@ namespace BffServer
         public CareNoteOptionKind CareNoteOption { get; set; }
     }
 
-    internal sealed class Staff
+    internal sealed partial class Staff
     {
         public long RowNo { get; set; }
 
@@ -152,7 +155,7 @@ namespace BffServer
         public string FirstNamePhonetic { get; set; }
     }
 
-    internal sealed class Resident
+    internal sealed partial class Resident
     {
         public long RowNo { get; set; }
 

@@ -431,6 +431,7 @@ namespace DosingChecker.SubView.LabelSheet
             this.sheetGroupBox.ResumeLayout(false);
             this.sheetGroupBox.PerformLayout();
             this.positionGroupBox.ResumeLayout(false);
+            this.positionGroupBox.PerformLayout();
             this.settingGroupBox.ResumeLayout(false);
             this.settingGroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.samplePictureBox)).EndInit();
