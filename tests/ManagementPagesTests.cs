@@ -94,7 +94,7 @@ namespace Tests
             var page = await Open("アカウント");
             var grid = Find<DataGridView>(page, "accountGrid");
             await Until(() => grid.Rows.Count > 0);
-            Assert.Equal(new[] { "admin", "nofacility", "manager" }, Column(grid, "LoginId"));
+            Assert.Equal(new[] { "admin", "nofacility", "manager", "suzuki" }, Column(grid, "LoginId"));
             Assert.Equal("佐藤 健一", grid.Rows[1].Cells["StaffName"].Value);
 
             Find<TextBox>(page, "filterTextBox").Text = "山田";
