@@ -12,6 +12,7 @@ using Common;
 using Common.Models;
 using DosingChecker;
 using DosingChecker.Contents;
+using DosingChecker.Controls;
 using DosingChecker.Management;
 using DosingChecker.Share;
 using Velnelin.Fukuyakkun.DataModels.Master;
@@ -147,6 +148,7 @@ namespace Tests
             var grid = Find<DataGridView>(screen, "informationGrid");
             Assert.Equal(new[] { "新機能のご案内", "メンテナンスのお知らせ" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["SubjectColumn"].Value));
             Assert.True(Find<Panel>(screen, "agreementPanel").Visible);
+            Assert.Equal("sp2024", Find<SupportPanelControl>(screen, "supportPanel").SecretTextBox.Text);
 
             await ((TestMenuControl)screen).Agree();
 

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common;
 using DosingChecker.Config;
+using DosingChecker.Controls;
 using DosingChecker.Share;
 using WebService.Rest.Repository;
 
@@ -32,6 +33,7 @@ namespace DosingChecker.Contents
         private Label agreementLabel;
         private ucCommandButton AgreeButton;
         private FlowLayoutPanel screenButtonPanel;
+        private SupportPanelControl supportPanel;
 
         public ScreenMode ScreenKind => ScreenMode.None;
         protected override string ThisName => "メニュー";
@@ -100,12 +102,14 @@ namespace DosingChecker.Contents
                 {
                     informationGrid.Rows.Add(item.RegisterDate.ToString("yyyy/MM/dd HH:mm"), item.Subject, item.Text);
                 }
+                supportPanel.SetSecret(messages.Result.SupportSecret);
             }
 
             var account = await _authenticationRepository.LoadAccountAsync(Bender.Id, CancellationToken.None);
             if (account.IsSuccessfulStatusCode)
             {
                 agreementPanel.Visible = account.Result.ServiceAgreementDoneDateTime == null;
+                supportPanel.Visible = account.Result.Oem?.Support != false;
             }
         }
 
@@ -179,6 +183,7 @@ namespace DosingChecker.Contents
             this.agreementLabel = new Label();
             this.AgreeButton = new ucCommandButton();
             this.screenButtonPanel = new FlowLayoutPanel();
+            this.supportPanel = new SupportPanelControl();
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.informationGrid)).BeginInit();
             this.agreementPanel.SuspendLayout();
@@ -306,6 +311,8 @@ namespace DosingChecker.Contents
                 button.Click += new EventHandler(this.ScreenButton_Click);
                 this.screenButtonPanel.Controls.Add(button);
             }
+            this.supportPanel.Name = "supportPanel";
+            this.screenButtonPanel.Controls.Add(this.supportPanel);
             // 
             // MenuControl
             // 

@@ -86,13 +86,13 @@ namespace DosingChecker.Controls
 
         /// <summary>
         /// Skips null or empty addresses, so clearing a URL property turns its button into a no-op.
-        /// Process.Start hands the string to the shell, which opens it with the default handler.
+        /// ViewBrowserHelper hands the string to the shell, which opens it with the default handler.
         /// </summary>
         void BrowserIfUrl(string uri)
         {
             if (!string.IsNullOrEmpty(uri))
             {
-                Process.Start(uri);
+                Common.ViewBrowserHelper.Execute(uri);
             }
         }
 
