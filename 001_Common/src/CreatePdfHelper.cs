@@ -104,8 +104,7 @@ namespace Common
                 // Process.Start with a file path may return null when an existing viewer process
                 // handles the file; then there is no wait, and the file may be deleted while still
                 // opening.
-                // Mono hands no document to the desktop's opener itself, so xdg-open is asked by name there.
-                proc = Environment.OSVersion.Platform == PlatformID.Unix ? Process.Start("xdg-open", "\"" + pdfFilePath + "\"") : Process.Start(pdfFilePath);
+                proc = ViewBrowserHelper.ShellOpen(pdfFilePath);
                 proc?.WaitForExit();
             }
             finally

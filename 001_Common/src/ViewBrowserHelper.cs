@@ -12,14 +12,19 @@ namespace Common
 
         public static void Execute(string uri)
         {
-            // On .NET Framework, a URL passed here opens through the shell in the default browser;
-            // Mono hands no URL to the desktop's opener itself, so xdg-open is asked by name there.
-            if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
-            {
-                Process.Start("xdg-open", "\"" + uri + "\"");
-                return;
-            }
-            Process.Start(uri);
+            // On .NET Framework, a URL passed here opens through the shell in the default browser.
+            ShellOpen(uri);
+        }
+
+        /// <summary>
+        /// Opens a URL or document with the desktop's handler. Mono hands neither to the desktop's
+        /// opener itself, so xdg-open is asked by name there.
+        /// </summary>
+        internal static Process ShellOpen(string target)
+        {
+            return System.Environment.OSVersion.Platform == System.PlatformID.Unix
+                ? Process.Start("xdg-open", "\"" + target + "\"")
+                : Process.Start(target);
         }
     }
 }
