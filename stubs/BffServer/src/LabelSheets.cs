@@ -43,7 +43,19 @@ namespace BffServer
         /// <summary>The PDF (Base64) of the labels, each count times, from the start position; or why it can't be made.</summary>
         private static (string Pdf, string Refusal) CreateLabelSheetPdf(int sheetType, int count, int startIndexFromOne, int leftMarginMm, int topMarginMm, QrLabel[] labels)
         {
-            if (!LabelSheets.TryGetValue(sheetType, out var sheet))
+            var font = LabelFont();
+            return CreateLabelSheetPdf(LabelSheets, sheetType, count, startIndexFromOne, leftMarginMm, topMarginMm, labels,
+                (canvas, label, x, y, widthMm, heightMm) => DrawLabel(canvas, font, label, x, y, widthMm * PointsPerMm, heightMm * PointsPerMm));
+        }
+
+        /// <summary>
+        /// The PDF (Base64) of an A4 sheet of the type's label grid, centred and moved by the margins,
+        /// the labels each count times from the start position on, each drawn by draw at its cell (x and
+        /// y in points, width and height in mm); or why it can't be made.
+        /// </summary>
+        private static (string Pdf, string Refusal) CreateLabelSheetPdf<T>(Dictionary<int, (float Width, float Height, int Rows, int Columns)> sheets, int sheetType, int count, int startIndexFromOne, int leftMarginMm, int topMarginMm, T[] labels, Action<PdfContentByte, T, float, float, float, float> draw)
+        {
+            if (!sheets.TryGetValue(sheetType, out var sheet))
             {
                 return (null, "ラベルシートの種類が正しくありません。");
             }
@@ -59,7 +71,6 @@ namespace BffServer
             var page = PageSize.A4;
             var left = (page.Width - sheet.Columns * sheet.Width * PointsPerMm) / 2 + leftMarginMm * PointsPerMm;
             var top = page.Height - (page.Height - sheet.Rows * sheet.Height * PointsPerMm) / 2 - topMarginMm * PointsPerMm;
-            var font = LabelFont();
             using (var stream = new MemoryStream())
             {
                 var document = new Document(page, 0, 0, 0, 0);
@@ -76,7 +87,7 @@ namespace BffServer
                     }
                     var x = left + position % sheet.Columns * sheet.Width * PointsPerMm;
                     var y = top - (position / sheet.Columns + 1) * sheet.Height * PointsPerMm;
-                    DrawLabel(canvas, font, label, x, y, sheet.Width * PointsPerMm, sheet.Height * PointsPerMm);
+                    draw(canvas, label, x, y, sheet.Width, sheet.Height);
                     position++;
                 }
                 document.Close();

@@ -1,7 +1,7 @@
 // Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
 // The plan screen's QR label sheet (TakeTimingMasterRestRepository.CreateMedicationQrLabelSheetAsync):
-// an A4 PDF of labels in the grid of the chosen sheet, each label drawn with its colour bar, QR,
-// resident, taking point and day, each as many times as asked, from the chosen position on.
+// the A4 label sheet of LabelSheets.cs, each label drawn with its colour bar, QR, resident, taking
+// point and day.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -29,46 +29,18 @@ namespace BffServer
             ApprovedFacility(request);
             RequirePermission(request, PermissionIds.WinPlanFormQrPrint);
             var req = request.Body<MedicationQrLabelSheetCreateRequestDto>() ?? throw new BffException(HttpStatusCode.BadRequest);
-            MedicationQrLabelSheetCreateResponseDto Refuse(string message) => new MedicationQrLabelSheetCreateResponseDto { IsSuccess = false, Message = message };
-            if (!MedicationLabelSheets.TryGetValue(req.LabelSheetType, out var sheet))
-            {
-                return Refuse("ラベルシートの種類が正しくありません。");
-            }
-            if (req.StartIndexFromOne < 1 || req.StartIndexFromOne > sheet.Rows * sheet.Columns)
-            {
-                return Refuse("印刷位置が正しくありません。");
-            }
-            var labels = (req.LabelItems ?? Array.Empty<MedicationQrLabelSheetCreateItem>()).SelectMany(x => Enumerable.Repeat(x, Math.Max(req.Count, 0))).ToArray();
-            if (labels.Length == 0)
-            {
-                return Refuse("印刷するラベルがありません。");
-            }
-
-            const float PointsPerMm = 72f / 25.4f;
-            var left = ((210f - sheet.Width * sheet.Columns) / 2 + req.LeftMarginOffsetMm) * PointsPerMm;
-            var top = ((297f - sheet.Height * sheet.Rows) / 2 + req.TopMarginOffsetMm) * PointsPerMm;
-            using (var pdf = new MemoryStream())
-            {
-                var document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 0, 0, 0, 0);
-                var writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, pdf);
-                document.Open();
-                var position = req.StartIndexFromOne - 1;
-                foreach (var label in labels)
+            var labels = req.LabelItems ?? Array.Empty<MedicationQrLabelSheetCreateItem>();
+            var (pdf, refusal) = CreateLabelSheetPdf(MedicationLabelSheets, req.LabelSheetType, req.Count, req.StartIndexFromOne, req.LeftMarginOffsetMm, req.TopMarginOffsetMm, labels,
+                (canvas, label, x, y, widthMm, heightMm) =>
                 {
-                    if (position == sheet.Rows * sheet.Columns)
-                    {
-                        document.NewPage();
-                        position = 0;
-                    }
-                    var image = iTextSharp.text.Image.GetInstance(MedicationLabelPng(label, sheet.Width, sheet.Height));
-                    image.ScaleAbsolute(sheet.Width * PointsPerMm, sheet.Height * PointsPerMm);
-                    image.SetAbsolutePosition(left + position % sheet.Columns * sheet.Width * PointsPerMm, document.PageSize.Height - top - (position / sheet.Columns + 1) * sheet.Height * PointsPerMm);
-                    writer.DirectContent.AddImage(image);
-                    position++;
-                }
-                document.Close();
-                return new MedicationQrLabelSheetCreateResponseDto { IsSuccess = true, Message = string.Empty, PdfBase64 = Convert.ToBase64String(pdf.ToArray()) };
-            }
+                    var image = iTextSharp.text.Image.GetInstance(MedicationLabelPng(label, widthMm, heightMm));
+                    image.ScaleAbsolute(widthMm * PointsPerMm, heightMm * PointsPerMm);
+                    image.SetAbsolutePosition(x, y);
+                    canvas.AddImage(image);
+                });
+            return refusal != null
+                ? new MedicationQrLabelSheetCreateResponseDto { IsSuccess = false, Message = refusal }
+                : new MedicationQrLabelSheetCreateResponseDto { IsSuccess = true, Message = string.Empty, PdfBase64 = pdf };
         }
 
         /// <summary>One label as a PNG at 8 dots per mm: the colour bar on the left, the QR, then the texts beside it (wide labels) or under it.</summary>
