@@ -67,7 +67,7 @@ namespace BffServer
             {
                 throw new BffException(HttpStatusCode.Forbidden, "この施設では入院期間を設定できません。");
             }
-            if (!_store.Residents.Any(r => r.ResidentId == id && r.FacilityId == facility.FacilityId && r.IsAlive))
+            if (FacilityResident(facility, id) == null)
             {
                 throw new BffException(HttpStatusCode.NotFound, "入居者が見つかりません。");
             }

@@ -51,7 +51,7 @@ namespace BffServer
         private Resident JahisLiteResident(BffRequest request, Facility facility)
         {
             long.TryParse(request.PathValues["residentRowNo"], out var rowNo);
-            return _store.Residents.SingleOrDefault(r => r.RowNo == rowNo && r.FacilityId == facility.FacilityId && r.IsAlive)
+            return ResidentOfRowNo(facility, rowNo)
                 ?? throw new BffException(HttpStatusCode.NotFound, "入居者が見つかりません。");
         }
 

@@ -18,7 +18,7 @@ namespace BffServer
             var facility = ApprovedFacility(request);
             RequirePermission(request, PermissionIds.WinResidentPharmacyIdFormIsRead);
             long.TryParse(request.Query["resident_row_no"], out var residentRowNo);
-            var resident = _store.Residents.SingleOrDefault(r => r.RowNo == residentRowNo && r.FacilityId == facility.FacilityId && r.IsAlive);
+            var resident = ResidentOfRowNo(facility, residentRowNo);
             if (resident == null)
             {
                 return new PatientCodeSettingsInitializeResponseDto { IsSuccess = false, Message = "入居者が見つかりません。最新の情報を表示してください。", Items = Array.Empty<PatientCodeSettingsInitializeResponseDto.PatientCodeSettingItem>() };
@@ -57,7 +57,7 @@ namespace BffServer
             var facility = ApprovedFacility(request);
             RequirePermission(request, PermissionIds.WinResidentPharmacyIdFormWrite);
             var req = request.Body<PatientCodeSettingsSaveRequestDto>() ?? throw new BffException(HttpStatusCode.BadRequest);
-            var resident = _store.Residents.SingleOrDefault(r => r.RowNo == req.ResidentRowNo && r.FacilityId == facility.FacilityId && r.IsAlive);
+            var resident = ResidentOfRowNo(facility, req.ResidentRowNo);
             if (resident == null)
             {
                 return new PatientCodeSettingsSaveResponseDto(false, "入居者が見つかりません。最新の情報を表示してください。");

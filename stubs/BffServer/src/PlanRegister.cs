@@ -39,7 +39,7 @@ namespace BffServer
             var memos = updates.Select(x => new { Plan = PlanOf(x.DosingId), x.Memo }).ToArray();
 
             PlanByResidentSaveRev2RestOutDto Refuse(string message) => new PlanByResidentSaveRev2RestOutDto { IsSuccess = false, UserMessage = message };
-            if (!_store.Residents.Any(r => r.ResidentId == residentId && r.FacilityId == facility.FacilityId && r.IsAlive))
+            if (FacilityResident(facility, residentId) == null)
             {
                 return Refuse("入居者が見つかりません。最新の情報を表示してください。");
             }
@@ -359,7 +359,7 @@ namespace BffServer
         /// <summary>Whether the resident (alive) and the taking point are both the facility's.</summary>
         private bool IsPlanTarget(Facility facility, Guid residentId, Guid takingPointId)
         {
-            return _store.Residents.Any(r => r.ResidentId == residentId && r.FacilityId == facility.FacilityId && r.IsAlive)
+            return FacilityResident(facility, residentId) != null
                 && _store.TakingPoints.Any(t => t.TakingPointId == takingPointId && t.FacilityId == facility.FacilityId);
         }
 
@@ -449,7 +449,7 @@ namespace BffServer
             var residentId = parts[0] == "4"
                 ? _store.Residents.FirstOrDefault(r => r.FacilityId == facility.FacilityId && r.LocalId == parts[3])?.ResidentId
                 : _store.PatientCodes.FirstOrDefault(c => c.PharmacyId == pharmacy?.PharmacyId && c.MachineCode == parts[2] && c.Code == parts[3])?.ResidentId;
-            var resident = _store.Residents.SingleOrDefault(r => r.ResidentId == residentId && r.FacilityId == facility.FacilityId && r.IsAlive);
+            var resident = FacilityResident(facility, residentId ?? Guid.Empty);
             if (takingPoint == null || resident == null)
             {
                 failedReason = takingPoint == null ? "QRコードの服用時点はこの施設にありません。" : "QRコードの入居者はこの施設にいません。";

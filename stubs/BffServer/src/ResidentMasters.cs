@@ -298,7 +298,7 @@ namespace BffServer
             RequirePermission(request, PermissionIds.WinResidentQrPrintIsExecute);
             var body = request.Body<ResidentQrLabelSheetCreateRequestDto>() ?? throw new BffException(HttpStatusCode.BadRequest);
             var labels = (body.ResidentRowNoes ?? Array.Empty<long>())
-                .Select(rowNo => _store.Residents.SingleOrDefault(r => r.RowNo == rowNo && r.FacilityId == facility.FacilityId && r.IsAlive)
+                .Select(rowNo => ResidentOfRowNo(facility, rowNo)
                     ?? throw new BffException(HttpStatusCode.NotFound, "入居者が見つかりません。最新の情報を表示してください。"))
                 .Select(r => new QrLabel($"1{r.RowNo:D10}", $"{r.LastName} {r.FirstName} 様", r.Room));
             var (pdf, refusal) = CreateLabelSheetPdf(body.LabelSheetType, body.Count, body.StartIndexFromOne, body.LeftMarginOffsetMm, body.TopMarginOffsetMm, labels.ToArray());
@@ -340,7 +340,7 @@ namespace BffServer
             var changed = "入居者またはグループが変更されています。最新の情報を表示してください。";
             foreach (var item in items)
             {
-                if (!_store.Residents.Any(r => r.ResidentId == item.ResidentId && r.FacilityId == facility.FacilityId && r.IsAlive)
+                if (FacilityResident(facility, item.ResidentId) == null
                     || (item.AllocateGroupIds ?? Array.Empty<Guid>()).Concat(item.DeallocateGroupIds ?? Array.Empty<Guid>()).Any(id => !groups.ContainsKey(id)))
                 {
                     throw new BffException(HttpStatusCode.BadRequest, changed);
@@ -367,13 +367,14 @@ namespace BffServer
         {
             var facility = ApprovedFacility(request);
             var residentId = PathGuid(request, "residentId");
-            return _store.Residents.SingleOrDefault(r => r.ResidentId == residentId && r.FacilityId == facility.FacilityId && r.IsAlive)
+            return FacilityResident(facility, residentId)
                 ?? throw new BffException(HttpStatusCode.NotFound, "入居者が見つかりません。最新の情報を表示してください。");
         }
 
-        private Resident ResidentOfRowNo(Facility facility, string rowNo)
+        /// <summary>The facility's resident (not removed) of the row number; null when there is none.</summary>
+        private Resident ResidentOfRowNo(Facility facility, long rowNo)
         {
-            return _store.Residents.SingleOrDefault(r => r.RowNo.ToString(CultureInfo.InvariantCulture) == rowNo && r.FacilityId == facility.FacilityId && r.IsAlive);
+            return _store.Residents.SingleOrDefault(r => r.RowNo == rowNo && r.FacilityId == facility.FacilityId && r.IsAlive);
         }
 
         /// <summary>The facility's groups of the row numbers; null when one is not the facility's.</summary>
