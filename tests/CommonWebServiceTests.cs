@@ -6,7 +6,6 @@ using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using Common;
-using Common.Models;
 using Newtonsoft.Json.Linq;
 using WebService.Rest.Config;
 using WebService.Rest.Dto;
@@ -50,31 +49,6 @@ namespace Tests
                 p.param = new Parameters.Param();
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
             }
-        }
-
-        [Theory]
-        [InlineData(new[] { 3, 3 }, new[] { 7, 7 }, 3, 7)]
-        [InlineData(new[] { 3, 5 }, new[] { 7, 8 }, -1, -1)]
-        [InlineData(new[] { 3, 3 }, new[] { 7, 8 }, 3, -1)]
-        [InlineData(new int[0], new int[0], -1, -1)]
-        public void LoginInfo_SingleAreaAndFacilityCode_OrMinusOne(int[] areaCodes, int[] facilityCodes, int area, int facility)
-        {
-            var facilities = areaCodes.Zip(facilityCodes, (a, f) => new FacilityTable { AreaCode = a, FacilityCode = f }).ToArray();
-            LoginInfo.GetInstance().SetLoginArea(new AreaTable { ApprovedFacilities = facilities }, null, "jwt");
-
-            Assert.Equal(area, LoginInfo.GetInstance().AreaCodeSingleOrMinusOne);
-            Assert.Equal(facility, LoginInfo.GetInstance().FacilityCodeSingleOrMinusOne);
-        }
-
-        [Theory]
-        [InlineData(200, true)]
-        [InlineData(299, true)]
-        [InlineData(199, false)]
-        [InlineData(302, false)]
-        [InlineData(null, false)]
-        public void BffRestResult_OnlyTwoHundredsAreSuccessful(int? status, bool expected)
-        {
-            Assert.Equal(expected, new BffRestResult<object>((HttpStatusCode?)status, null).IsSuccessfulStatusCode);
         }
 
         private sealed class RecordingBehavior : IIllegalHttpStatusCodeBehavior

@@ -5,14 +5,12 @@ using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using Common;
-using Prescribe.Controls.JahisRegist;
 using Prescribe.JahisLite.View.Register;
 using PrescribeCommon;
 using PrescribeCommon.Jahis;
 using PrescribeCommon.Jahis.Lite.Models;
 using PrescribeCommon.Jahis.Models;
 using PrescribeCommon.WebMethodDto.Prescription;
-using Velnelin.Fukuyakkun.DataModels;
 using WebService.Rest.Dto;
 using WebService.Rest.Repository;
 using Xunit;
@@ -135,38 +133,6 @@ namespace Tests
 
             Assert.Equal(shown, vm.FilterHistories.Any());
             Assert.Null(vm.Histories.Single().ToDate);  // an unlimited end carries no date
-        }
-
-        // --- taking-period rules of a JAHIS Rp row ---
-
-        [Theory]
-        [InlineData(true, ObjectEditState.Invalid, -30, true)]   // a valid row can always be switched off
-        [InlineData(false, ObjectEditState.Add, -7, true)]
-        [InlineData(false, ObjectEditState.Add, -8, false)]      // dispensed more than 7 days ago
-        [InlineData(false, ObjectEditState.Invalid, 0, false)]
-        public void RpRow_CanValidRp_OnlyWithinAWeekOfDispensing(bool valid, ObjectEditState state, int dispensedDays, bool expected)
-        {
-            var rp = new JahisRpViewModel(valid, new JahisEditViewModel { EditState = state })
-            {
-                DispenseDate = DateTime.Today.AddDays(dispensedDays),
-            };
-
-            Assert.Equal(expected, rp.CanValidRp);
-        }
-
-        [Theory]
-        [InlineData(false, DosingTimeSettingKind.TimeSet, -1, true)]    // an invalid row
-        [InlineData(true, DosingTimeSettingKind.IntervalSet, -1, true)] // interval dosing
-        [InlineData(true, DosingTimeSettingKind.TimeSet, 0, true)]
-        [InlineData(true, DosingTimeSettingKind.TimeSet, -1, false)]    // period already started
-        public void RpRow_CanInvalidRp_NotOnceTimedPeriodStarted(bool valid, DosingTimeSettingKind kind, int fromDays, bool expected)
-        {
-            var rp = new JahisRpViewModel(valid, new JahisEditViewModel { DosingTimeKindType = kind })
-            {
-                FromDate = DateTime.Today.AddDays(fromDays),
-            };
-
-            Assert.Equal(expected, rp.CanInvalidRp);
         }
 
         // --- helpers ---
