@@ -237,7 +237,13 @@ namespace Tests
 
             grid.Rows[0].Cells["ResidentFilterColumn"].Value = true;
             grid.Rows[1].Cells["IsAllocationColumn"].Value = false;
+            // What the screen logs is kept with the notices: a refusal logs no completion.
+            var log = Velnelin.Common.Tools.LogOutput.GetInstance();
+            log.Init(Path.Combine(Path.GetTempPath(), "TakingPointScreenTestsLog"), 1);
+            Velnelin.Common.Tools.LogOutput.LogWriteEventDelegate logged = (dt, kind, msg) => _messages.Add(msg);
+            log.LogWriteEvent += logged;
             await screen.SaveAllocations();
+            log.LogWriteEvent -= logged;
 
             Assert.Equal("施設[ひまわり荘]には薬局[ひまわり薬局]の服用時点があるため、割当を解除できません。", _messages.Single());
             Assert.Equal(new object[] { true, true }, new[] { grid.Rows[0].Cells["ResidentFilterColumn"].Value, grid.Rows[1].Cells["IsAllocationColumn"].Value });
@@ -420,7 +426,7 @@ namespace Tests
         {
             private readonly List<string> _messages;
             public TestPharmacyControl(TakingPointScreenTests t) : this(t, new Surroundings(Facility1)) { }
-            private TestPharmacyControl(TakingPointScreenTests t, Surroundings s) : base(s, s) { _messages = t._messages; }
+            private TestPharmacyControl(TakingPointScreenTests t, Surroundings s) : base(s, s) { _messages = t._messages; Log = Velnelin.Common.Tools.LogOutput.GetInstance(); }
             public Task Select(Guid pharmacyId) => SelectPharmacyAsync(pharmacyId);
             public Task SaveAllocations() => SaveFacilityAllocationsAsync();
             protected override bool ShowOkCancelDialog(string message) => true;

@@ -453,7 +453,8 @@ namespace DosingChecker.Contents
                 if (!result.Result.IsSuccess)
                 {
                     ShowWarningDialog(result.Result.UserMessage);
-                    break;
+                    await ReFleshFacilityAllocationsAsync();
+                    return;
                 }
             }
             LogGuidance(ProcessingMessageResource.RegistCompleted);
