@@ -76,7 +76,7 @@ namespace Tests
             Find<TextBox>(input, "nameTextBox").Text = "疼痛時";
             Find<NumericUpDown>(input, "intervalNumericUpDown").Value = 6;
             var codes = Find<DataGridView>(input, "codeGrid");
-            codes.Rows[0].Cells["codeColumn"].Value = "0030";
+            codes.Rows[0].Cells["codeColumn"].Value = "30";
             codes.Rows[0].Cells["aliasColumn"].Value = "痛";
             await Click(dialog, "SaveButton_Click");
 

@@ -97,7 +97,7 @@ namespace DosingChecker.Controls.TakingPointRegistered
                     .Select(x => new CodeInputItem
                     {
                         MachineId = ((MachineItem)x.Tag).Id,
-                        Code = x.Cells[CodeColumnIndex].Value.ToString().Trim(),
+                        Code = TakingPointCodeHelper.PadLeftOrEmpty(x.Cells[CodeColumnIndex].Value.ToString().Trim()),
                         Alias = x.Cells[AliasColumnIndex].Value?.ToString().Trim() ?? string.Empty,
                     })
                     .ToArray(),
