@@ -102,26 +102,21 @@ namespace Tests
         });
 
         [Fact]
-        public Task LanrilorSettings_CreatesAFacilitysSettings_AndSavesThem() => OnOneThread(async () =>
+        public Task LanrilorSettings_OffersNoCreationForAFacilityThatCantLink_AndSavesALinkedOne() => OnOneThread(async () =>
         {
             var page = await Open("Lanrilor 連携設定");
             var grid = Find<DataGridView>(page, "facilityGrid");
             await Until(() => grid.Rows.Count == 2);
             grid.CurrentCell = grid.Rows[0].Cells[0];
             Assert.True(Find<TextBox>(page, "sysKbnTextBox").Enabled);
-            Find<TextBox>(page, "hozinCodeTextBox").Text = "H0002";
-            Find<TextBox>(page, "zikikanCodeTextBox").Text = "1370000002";
-            Find<TextBox>(page, "zikikanKbnTextBox").Text = "1";
-            Find<TextBox>(page, "sysKbnTextBox").Text = "01";
-            Click(page, "CreateButton");
-            await Until(() => (string)grid.Rows[0].Cells["WsHozinCode"].Value == "H0002" && !Find<TextBox>(page, "sysKbnTextBox").Enabled);
+            Assert.False(Find<Button>(page, "CreateButton").Enabled);
 
-            Find<TextBox>(page, "hozinCodeTextBox").Text = "H0003";
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            await Until(() => Find<TextBox>(page, "hozinCodeTextBox").Text == "H001" && !Find<TextBox>(page, "sysKbnTextBox").Enabled);
             Find<CheckBox>(page, "linkStartCheckBox").Checked = true;
             Click(page, "SaveButton");
-            await Until(() => (string)grid.Rows[0].Cells["WsHozinCode"].Value == "H0003");
-            Assert.EndsWith("連携中", (string)grid.Rows[0].Cells["DosingResultLinkStatusText"].Value);
-            Assert.Equal("01", Find<TextBox>(page, "sysKbnTextBox").Text);
+            await Until(() => ((string)grid.Rows[1].Cells["DosingResultLinkStatusText"].Value).EndsWith("連携中"));
+            Assert.Equal("1", Find<TextBox>(page, "sysKbnTextBox").Text);
         });
 
         [Fact]

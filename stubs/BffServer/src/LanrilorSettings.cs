@@ -111,13 +111,17 @@ namespace BffServer
             };
         }
 
-        /// <summary>The facility's first settings; a facility that has them, or codes left blank, get 400.</summary>
+        /// <summary>The facility's first settings; a facility that can't link (careNoteOption) or has them, or codes left blank, get 400.</summary>
         [Route("POST", LanrilorSettingsApi + "/{facilityId}")]
         private WsRev2CreateFacilitySettingsRestResponseDto LanrilorFacilitySettingsCreate(BffRequest request)
         {
             RequirePermission(request, PermissionIds.WinManagerSystemLinkLanrilorSettingsFormIsUpdate);
             var facility = ApprovedFacility(request);
             var req = request.Body<WsRev2CreateFacilitySettingsRestRequestDto>() ?? throw new BffException(HttpStatusCode.BadRequest);
+            if (facility.CareNoteOption != CareNoteOptionKind.Lanrilor)
+            {
+                throw new BffException(HttpStatusCode.BadRequest, "この施設はLanrilorと連携できません。");
+            }
             if (_store.LanrilorFacilitySettings.Any(x => x.FacilityId == facility.FacilityId))
             {
                 throw new BffException(HttpStatusCode.BadRequest, "この施設の連携設定は既に登録されています。");

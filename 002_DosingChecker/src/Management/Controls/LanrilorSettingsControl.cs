@@ -14,7 +14,7 @@ namespace DosingChecker.Management.Controls
 {
     /// <summary>
     /// Lanrilor 連携設定: the facilities with their linkage codes; the selected facility's settings,
-    /// created (新規登録) when it has none, else saved (保存). The codes only a creation sends can't
+    /// created (新規登録) when it has none and can link, else saved (保存). The codes only a creation sends can't
     /// be changed afterwards.
     /// </summary>
     public class LanrilorSettingsControl : ManagementPageControl
@@ -132,7 +132,7 @@ namespace DosingChecker.Management.Controls
                 ? "連携設定は未登録です。"
                 : $"暗号化自機関：{s.WsEncryptZikikanStatus}　服用実績の連携開始：{s.DosingResultLinkStartAt?.ToString("yyyy/MM/dd HH:mm") ?? "なし"}";
             _sysKbn.Enabled = _kbtKbn.Enabled = _kKikanCode.Enabled = _kKikanName.Enabled = _encryptZikikan.Enabled = creating;
-            _createButton.Enabled = _chooseZikikanButton.Enabled = creating && _selected != null;
+            _createButton.Enabled = _chooseZikikanButton.Enabled = creating && _selected?.CanLink == true;
             _saveButton.Enabled = !creating;
         }
 
