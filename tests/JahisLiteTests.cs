@@ -136,14 +136,17 @@ namespace Tests
                     && User.Click(form, "SaveButton"),
             };
             var shown = new List<string[]>();
+            // The form opens on the record it is given (as お薬辞典's 手帳 cell gives it): the first saved, listed second.
+            var first = (await _repository.BookHistoriesLoadAsync(Lite, 5, CancellationToken.None)).Result.Histories.Last().JahisInfoRowNo;
             user.Run(async () =>
             {
-                using (var form = new JahisLiteHistoriesForm(Lite, 5))
+                using (var form = new JahisLiteHistoriesForm(Lite, 5) { InitialSelectedJahisInfoRowNo = first })
                 {
                     form.Show();
                     var grid = User.Find<DataGridView>(form, "historyDataGridView");
                     string[] States() => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["todayStateForDisplayDataGridViewTextBoxColumn"].Value).ToArray();
                     await User.Until(() => grid.Rows.Count == 2);
+                    Assert.Equal(first, ((JahisLiteHistoriesForm.History)grid.CurrentRow.DataBoundItem).JahisInfoRowNo);
                     shown.Add(States());
                     typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["AllocateButton"].Index, 1) });

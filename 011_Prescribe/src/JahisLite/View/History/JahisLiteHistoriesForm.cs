@@ -283,6 +283,13 @@ namespace Prescribe.JahisLite.View.History
 
                 // 最新の一覧取得
                 await ReFleshAsync();
+
+                // The record the caller named (InitialSelectedJahisInfoRowNo) is chosen when it is listed.
+                var initial = historyBindingSource.IndexOf(historyBindingSource.List.OfType<History>().FirstOrDefault(x => x.JahisInfoRowNo == _model.InitialSelectedJahisInfoRowNo));
+                if (initial >= 0)
+                {
+                    historyBindingSource.Position = initial;
+                }
             }
             catch (Exception ex)
             {
