@@ -181,6 +181,7 @@ namespace Tests
             var screen = new DictionaryScreen();
             var found = new List<string[]>();
             string name = null, takers = null;
+            object notSame = null;
             user.Run(async () =>
             {
                 using (var form = new Form())
@@ -207,6 +208,7 @@ namespace Tests
                             await User.Until(() => takerGrid.Rows.Count > 0);
                             takers = string.Join(",", takerGrid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<Prescribe.DataMart.EffectSummary.Controls.EffectSummaryForLiteControl.EffectSummaryForLiteSummaryViewModel>()
                                 .Where(x => x.ResidentLocalId == "R103").Select(x => $"{x.MedicationName}:{x.IsSameMedicine}:{x.HasEfficacy}"));
+                            notSame = takerGrid.Rows.Cast<DataGridViewRow>().First(r => !((Prescribe.DataMart.EffectSummary.Controls.EffectSummaryForLiteControl.EffectSummaryForLiteSummaryViewModel)r.DataBoundItem).IsSameMedicine).Cells["isSameMedicineDataGridViewCheckBoxColumn"].FormattedValue;
                         }
                         User.Find<TextBox>(control, box).Text = string.Empty;
                     }
@@ -218,6 +220,8 @@ namespace Tests
             Assert.Equal("検索結果が存在しません", found[2].Last());
             Assert.Equal("ロキソニン錠60mg", name);
             Assert.Equal("カロナール錠200:False:True", takers);
+            // a false 同一 shows an empty picture: Mono draws its red error image for a null one
+            Assert.IsAssignableFrom<System.Drawing.Image>(notSame);
         }
 
         [Fact]

@@ -820,18 +820,20 @@ namespace Prescribe.DataMart.EffectSummary.Controls
             public string MedicationName => SecurityTool.Decrypt(Model.MedicationName);
 
             /// <summary>
-            /// A false flag gives no image, so the cell stays blank by the column NullValue set in
-            /// the constructor.
+            /// A false flag gives an empty picture, so the cell stays blank: Mono draws its error
+            /// image for a null value whatever the column's NullValue.
             /// </summary>
             private static Bitmap GetStatusImage(bool val)
             {
                 if (!val)
                 {
-                    return null;
+                    return NoStatusImage;
                 }
 
                 return Resource.pre_status_valid;
             }
+
+            private static readonly Bitmap NoStatusImage = new Bitmap(1, 1);
         }
 
         #endregion
