@@ -17,4 +17,5 @@ mkdir -p run
 # the program's Windows font families, mapped to the IPA Gothic fonts (fonts-ipafont-gothic)
 export FONTCONFIG_FILE="$PWD/fonts.conf"
 cd run
-mono ../002_DosingChecker/bin/Debug/net48/DosingChecker.exe
+# the program in Japanese (Mono takes its current culture, ja-JP, from LANG), as its users run it
+LANG=ja_JP.UTF-8 mono ../002_DosingChecker/bin/Debug/net48/DosingChecker.exe
