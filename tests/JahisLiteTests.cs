@@ -10,6 +10,7 @@ using Common.Models;
 using DosingChecker;
 using DosingChecker.Contents;
 using DosingChecker.Share;
+using Prescribe.DataMart.Models;
 using Prescribe.JahisLite.View.History;
 using Prescribe.JahisLite.View.Register;
 using Prescribe.JahisLite.View.Register.SubView;
@@ -234,6 +235,25 @@ namespace Tests
 
             Assert.Equal(0, screen.Hidden);
             Assert.False(User.Find<Button>(control, "keywordSearchButton").Enabled);
+        }
+
+        [Fact]
+        public void MedicineDictionary_AShorterListAfterARowLowerDown_IsShown()
+        {
+            // Search "5mg", pick the second drug, then search "na", which finds one.
+            using (var form = new Form())
+            {
+                var list = new Prescribe.DataMart.Controls.DictionaryResultList();
+                form.Controls.Add(list);
+                form.Show();
+                var grid = list.Controls.OfType<DataGridView>().Single();
+                list.SetData(new[] { new DrugListViewModel("2171022F1022", "アムロジピン錠5mg「サワイ」"), new DrugListViewModel("2171022F1014", "ノルバスク錠5mg") });
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+
+                list.SetData(new[] { new DrugListViewModel("1149019F1560", "ロキソプロフェンNa錠60mg「サワイ」") });
+
+                Assert.Equal("ロキソプロフェンNa錠60mg「サワイ」", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells[0].Value);
+            }
         }
 
         #region the user and the screens' surroundings

@@ -52,6 +52,8 @@ namespace Prescribe.DataMart.Controls
         /// </summary>
         public void SetData(DrugListViewModel[] list)
         {
+            // Back to the first row first: Mono's grid throws when a new list ends above its current row.
+            _bindingSource.Position = 0;
             _bindingSource.DataSource = list;
             _grid.ClearSelection();
         }
