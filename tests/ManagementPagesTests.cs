@@ -89,6 +89,27 @@ namespace Tests
         });
 
         [Fact]
+        public Task RoleAndJobLists_ARowsSelectionChangedRaisedAgain_ReadTheRowOnce() => OnOneThread(async () =>
+        {
+            foreach (var (title, list, name, load) in new[] { ("ロール", "roleGrid", "roleNameTextBox", "/roles/a0000000-0000-0000-0000-000000000002/trigger/loadRev2 ->"), ("職種マスタ", "jobGrid", "jobNameTextBox", "/jobMasters/settings/trigger/load") })
+            {
+                var page = await Open(title);
+                var grid = Find<DataGridView>(page, list);
+                await Until(() => grid.Rows.Count > 1 && Find<TextBox>(page, name).Text == Column(grid, grid.Columns[0].Name)[0]);
+                await Task.Delay(300);
+                var before = _fixture.PrintedCount(load);
+
+                // Mono raises SelectionChanged more than once for one click on a row.
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                typeof(DataGridView).GetMethod("OnSelectionChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+                await Until(() => Find<TextBox>(page, name).Text == Column(grid, grid.Columns[0].Name)[1]);
+                await Task.Delay(300);
+
+                Assert.Equal(before + 1, _fixture.PrintedCount(load));
+            }
+        });
+
+        [Fact]
         public Task AccountList_ListsTheAccounts_NarrowedByTheTextTyped() => OnOneThread(async () =>
         {
             var page = await Open("アカウント");

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -94,6 +95,12 @@ namespace Tests
         public bool Printed(string text)
         {
             lock (_output) return _output.Any(x => x.Contains(text));
+        }
+
+        /// <summary>How many lines the stand-in printed with the text (one per request of a route).</summary>
+        public int PrintedCount(string text)
+        {
+            lock (_output) return _output.Count(x => x.Contains(text));
         }
 
         public void Dispose()
@@ -204,6 +211,25 @@ namespace Tests
             await again.ActiveAsync(Facility);
             Assert.Equal("さくら調剤薬局 本店", Find<TextBox>(again, "pharmacyNameTextBox").Text);
             Assert.Equal(new[] { "M01", "M02", "M09" }, Find<DataGridView>(again, "machineGrid").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+        }
+
+        [Fact]
+        public async Task PharmacyControl_ARowsSelectionChangedRaisedAgain_LoadsThePharmacyOnce()
+        {
+            var screen = new Screen<PharmacyControl>(s => new TestPharmacyControl(s)).Control;
+            await screen.ActiveAsync(Facility);
+            var grid = Find<DataGridView>(screen, "pharmacyGrid");
+            const string load = "/pharmacies/9a000000-0000-0000-0000-000000000002 -> 200";
+            var before = _fixture.PrintedCount(load);
+
+            // Mono raises SelectionChanged more than once for one click on a row.
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            typeof(DataGridView).GetMethod("OnSelectionChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+            for (var i = 0; i < 50 && Find<DataGridView>(screen, "facilityGrid").Rows.Count == 0; i++) await Task.Delay(100);
+            await Task.Delay(500);
+
+            Assert.Equal("P002", Find<TextBox>(screen, "pharmacyCodeTextBox").Text);
+            Assert.Equal(before + 1, _fixture.PrintedCount(load));
         }
 
         [Fact]

@@ -26,6 +26,9 @@ namespace DosingChecker.Contents
         private Guid? _currentPharmacyId;
         private Guid? _currentMachineId;
 
+        /// <summary>The pharmacy last asked for, so Mono's repeated SelectionChanged of its row starts no second load.</summary>
+        private Guid? _selectedPharmacyId;
+
         /// <summary>Set while the grids are refilled, so their selection events load nothing.</summary>
         private bool _binding;
 
@@ -166,6 +169,7 @@ namespace DosingChecker.Contents
         protected async Task SelectPharmacyAsync(Guid? pharmacyId)
         {
             _currentPharmacyId = null;
+            _selectedPharmacyId = pharmacyId;
             pharmacyCodeTextBox.Text = pharmacyNameTextBox.Text = string.Empty;
             SetMachineRows(null);
             SetFacilityRows(null);
@@ -228,7 +232,7 @@ namespace DosingChecker.Contents
 
         private async void PharmacyGrid_SelectionChanged(object sender, EventArgs e)
         {
-            if (_binding || !(pharmacyGrid.CurrentRow?.Tag is Guid pharmacyId) || pharmacyId == _currentPharmacyId)
+            if (_binding || !(pharmacyGrid.CurrentRow?.Tag is Guid pharmacyId) || pharmacyId == _selectedPharmacyId)
             {
                 return;
             }

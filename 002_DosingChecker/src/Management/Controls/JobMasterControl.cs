@@ -30,6 +30,9 @@ namespace DosingChecker.Management.Controls
         private List<JobItem> _jobs = new List<JobItem>();
         private JobMasterLoadRestOutDto _selected;
 
+        /// <summary>The job last asked for, so Mono's repeated SelectionChanged of its row reads it once.</summary>
+        private JobItem _selectedJob;
+
         public override ManagementKind Kind => ManagementKind.JobMaster;
 
         public JobMasterControl()
@@ -75,7 +78,8 @@ namespace DosingChecker.Management.Controls
         private async Task SelectAsync()
         {
             var job = Current<JobItem>(_grid);
-            if (job == null || job.JobMasterRowNo == _selected?.JobMaster.JobMasterRowNo) return;
+            if (job == null || job == _selectedJob) return;
+            _selectedJob = job;
             _selected = null;
             SetButtons();
             var result = await _repository.LoadJobMasterAsync(job.JobMasterRowNo, CancellationToken.None);

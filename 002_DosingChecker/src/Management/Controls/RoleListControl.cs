@@ -23,6 +23,9 @@ namespace DosingChecker.Management.Controls
         private readonly ucCommandButton _saveButton;
         private RoleSettingsLoadRev2RestOutDto _settings;
 
+        /// <summary>The role last asked for, so Mono's repeated SelectionChanged of its row reads it once.</summary>
+        private RoleItem _selectedRole;
+
         public override ManagementKind Kind => ManagementKind.RoleList;
 
         public RoleListControl()
@@ -61,7 +64,8 @@ namespace DosingChecker.Management.Controls
         private async Task SelectAsync()
         {
             var role = Current<RoleItem>(_roleGrid);
-            if (role == null || role.Id == _settings?.Item.Id) return;
+            if (role == null || role == _selectedRole) return;
+            _selectedRole = role;
             var result = await _repository.LoadRoleSettingsRev2Async(role.Id, CancellationToken.None);
             if (!result.IsSuccessfulStatusCode || Current<RoleItem>(_roleGrid) != role) return;
             _settings = result.Result;
