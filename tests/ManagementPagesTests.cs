@@ -163,6 +163,7 @@ namespace Tests
                 var grid = Find<DataGridView>(page, "receiveGrid");
                 Assert.Equal(new[] { "ID01", "ID02" }, Column(grid, "IdentCode"));
                 Assert.Null(grid.Rows[1].Cells["CompletedJst"].Value);
+                Assert.Equal("未取込", grid.Rows[1].Cells["CompletedJst"].FormattedValue);
 
                 grid.CurrentCell = grid.Rows[1].Cells[0];
                 var timings = Find<DataGridView>(page, "receiveDataGrid");

@@ -31,6 +31,8 @@ namespace DosingChecker.Management.Controls
             _receiveGrid = AddGrid(Body, "receiveGrid", DockStyle.Top, "IdentCode", "識別コード", "TakeTimingMasterPharmacyCode", "薬局コード", "CompletedJst", "取込日時");
             _receiveGrid.Height = 220;
             _receiveGrid.Columns["CompletedJst"].DefaultCellStyle.NullValue = "未取込";
+            // Mono hands a column's NullValue to no cell (a null shows empty), so the column's is put in here.
+            _receiveGrid.CellFormatting += (sender, e) => { if (e.Value == null && e.ColumnIndex >= 0) { e.Value = _receiveGrid.Columns[e.ColumnIndex].DefaultCellStyle.NullValue; e.FormattingApplied = true; } };
             _receiveGrid.Columns["CompletedJst"].DefaultCellStyle.Format = _dataGrid.Columns["ReceiveJst"].DefaultCellStyle.Format = "yyyy/MM/dd HH:mm";
             _receiveGrid.SelectionChanged += async (sender, e) => await RunAsync(SelectAsync, ErrorMessageResource.GetFailed);
             CommandBar.Visible = false;
