@@ -90,6 +90,20 @@ namespace Tests
         }
 
         [Fact]
+        public async Task GridEdit_ANewPlansBoldMarkAndAMemosColour_StayInTheirOwnCells()
+        {
+            var day = Today.AddDays(30);
+            var screen = await OpenAsync(2, day, day);
+            PlanCell(screen, "朝食後", day).SetNormalPlan();
+            PlanCell(screen, "夕食後", day).Memo1 = "half";
+
+            Assert.True(PlanCell(screen, "朝食後", day).Style.Font.Bold);
+            Assert.Equal(System.Drawing.Color.Yellow, PlanCell(screen, "夕食後", day).Style.BackColor);
+            Assert.False(PlanCell(screen, "昼食後", day).Style.Font.Bold);
+            Assert.Equal(System.Drawing.Color.White, PlanCell(screen, "昼食後", day).Style.BackColor);
+        }
+
+        [Fact]
         public async Task PlanOnlyFilter_HidesTheTakingPointsWithoutPlans_AndAllShowsThemAgain()
         {
             var screen = await OpenAsync(2, new DateTime(2026, 12, 16), new DateTime(2026, 12, 18));

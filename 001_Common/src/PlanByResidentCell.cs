@@ -22,6 +22,17 @@ namespace Common
             Style.Font = _regularFont;
         }
 
+        /// <summary>
+        /// Each copy gets a style of its own: Mono's Clone hands the template's style object to
+        /// every cell of the column, so one cell's font or colour would show in all of them.
+        /// </summary>
+        public override object Clone()
+        {
+            var cell = (PlanByResidentCell)base.Clone();
+            cell.Style = new DataGridViewCellStyle(Style);
+            return cell;
+        }
+
         private readonly Font _regularFont;
 
         private readonly Font _boldFont;
