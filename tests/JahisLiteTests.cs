@@ -181,7 +181,7 @@ namespace Tests
             var user = new User();
             var screen = new DictionaryScreen();
             var found = new List<string[]>();
-            string name = null, takers = null;
+            string name = null, takers = null, request = null;
             user.Run(async () =>
             {
                 using (var form = new Form())
@@ -208,6 +208,8 @@ namespace Tests
                             await User.Until(() => takerGrid.Rows.Count > 0);
                             takers = string.Join(",", takerGrid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<Prescribe.DataMart.EffectSummary.Controls.EffectSummaryForLiteControl.EffectSummaryForLiteSummaryViewModel>()
                                 .Where(x => x.ResidentLocalId == "R103").Select(x => $"{x.MedicationName}:{x.IsSameMedicine}:{x.HasEfficacy}"));
+                            var effect = User.Find<Control>(control, "effectSummaryForLiteControl");
+                            request = string.Join("|", new[] { "termsOfMedicineTextBox", "termsOfMedicineCodeTextBox", "resultLabel" }.Select(x => User.Find<Control>(effect, x).Text));
                         }
                         User.Find<TextBox>(control, box).Text = string.Empty;
                     }
@@ -219,6 +221,7 @@ namespace Tests
             Assert.Equal("検索結果が存在しません", found[2].Last());
             Assert.Equal("ロキソニン錠60mg", name);
             Assert.Equal("カロナール錠200:False:True", takers);
+            Assert.Equal("ロキソニン錠60mg|1149019F1021|1件の検索結果を取得しました。", request);
         }
 
         [Fact]

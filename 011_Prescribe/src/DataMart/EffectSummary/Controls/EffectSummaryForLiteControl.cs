@@ -112,6 +112,9 @@ namespace Prescribe.DataMart.EffectSummary.Controls
             // バインディング制御。
             bindingSource.DataSource = _viewModel;
             summaryBindingSource.DataSource = _viewModel.FilteredSummaries;
+            // Mono binds the labels only when a binding context reaches them, and this control
+            // makes its own only when first asked for one; it is made here.
+            BindingContext = new BindingContext();
         }
 
         /// <summary>
@@ -153,6 +156,9 @@ namespace Prescribe.DataMart.EffectSummary.Controls
             await _viewModel.ExecuteSearch(facility.FacilityId, facility.AreaCode, facility.FacilityCode, yjCode, medicineName);
 
             bindingSource.DataSource = _viewModel;
+            // Mono's BindingSource passes no PropertyChanged of the same view model on to the
+            // labels bound to it, so their values are read again.
+            bindingSource.ResetBindings(false);
             summaryBindingSource.DataSource = _viewModel.Summaries;
 
             // Results arrive unfiltered in Summaries. This step applies the radio selections and
