@@ -146,6 +146,12 @@ namespace Tests
                     string[] States() => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["todayStateForDisplayDataGridViewTextBoxColumn"].Value).ToArray();
                     await User.Until(() => grid.Rows.Count == 2);
                     shown.Add(States());
+                    // A reload that comes while the grid moves to the row clicked ran in the book
+                    // load's progress; with fewer rows the move ended out of range.
+                    form.BeginInvoke(new Action(() => User.Find<RadioButton>(form, "historyFilterIsAliveOrBeforeFromRadioButton").Checked = true));
+                    grid.CurrentCell = grid.Rows[1].Cells["FromDate"];
+                    await User.Until(() => grid.Rows.Count == 1);
+                    User.Find<RadioButton>(form, "historyFilterIsAllRadioButton").Checked = true;
                     typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["AllocateButton"].Index, 1) });
                     await User.Until(() => States().Contains("×無効"));

@@ -396,6 +396,11 @@ namespace Prescribe.JahisLite.View.History
 
         private async void HistoryBindingSource_PositionChanged(object sender, EventArgs e)
         {
+            // Mono's grid raises this while it moves to the row clicked; the progress below pumps
+            // messages, and a reload that ran there rebound the grid in the middle of that move
+            // (ArgumentOutOfRangeException), so the load starts once the move is done.
+            await Task.Yield();
+
             // Runs on every position change, including those caused by rebinding; a null Current,
             // as on an empty list, leaves the detail pane as it was.
             if (!(historyBindingSource.Current is History current))
@@ -407,10 +412,9 @@ namespace Prescribe.JahisLite.View.History
             {
                 progress.VisibleToProcessing();
 
-                // Replies are not matched to the row that asked for them, so a slower reply for an
-                // earlier row can overwrite the detail pane after a later one.
+                // A reply for a row no longer current (as after a reload, which moves twice) is dropped.
                 var r = await _repository.BookLoadAsync(_facilityId, _model.CalledResidentRowNo, current.JahisInfoRowNo, CancellationToken.None);
-                if (!r.IsSuccessfulStatusCode)
+                if (!r.IsSuccessfulStatusCode || historyBindingSource.Current != current)
                 {
                     return;
                 }
