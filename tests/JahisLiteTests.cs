@@ -10,6 +10,7 @@ using Common.Models;
 using DosingChecker;
 using DosingChecker.Contents;
 using DosingChecker.Share;
+using Prescribe.DataMart.Models;
 using Prescribe.JahisLite.View.History;
 using Prescribe.JahisLite.View.Register;
 using Prescribe.JahisLite.View.Register.SubView;
@@ -148,6 +149,12 @@ namespace Tests
                     await User.Until(() => grid.Rows.Count == 2);
                     Assert.Equal(first, ((JahisLiteHistoriesForm.History)grid.CurrentRow.DataBoundItem).JahisInfoRowNo);
                     shown.Add(States());
+                    // A reload that comes while the grid moves to the row clicked ran in the book
+                    // load's progress; with fewer rows the move ended out of range.
+                    form.BeginInvoke(new Action(() => User.Find<RadioButton>(form, "historyFilterIsAliveOrBeforeFromRadioButton").Checked = true));
+                    grid.CurrentCell = grid.Rows[1].Cells["FromDate"];
+                    await User.Until(() => grid.Rows.Count == 1);
+                    User.Find<RadioButton>(form, "historyFilterIsAllRadioButton").Checked = true;
                     typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["AllocateButton"].Index, 1) });
                     await User.Until(() => States().Contains("×無効"));
@@ -183,7 +190,7 @@ namespace Tests
             var user = new User();
             var screen = new DictionaryScreen();
             var found = new List<string[]>();
-            string name = null, takers = null;
+            string name = null, takers = null, request = null;
             object notSame = null;
             user.Run(async () =>
             {
@@ -212,6 +219,8 @@ namespace Tests
                             takers = string.Join(",", takerGrid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<Prescribe.DataMart.EffectSummary.Controls.EffectSummaryForLiteControl.EffectSummaryForLiteSummaryViewModel>()
                                 .Where(x => x.ResidentLocalId == "R103").Select(x => $"{x.MedicationName}:{x.IsSameMedicine}:{x.HasEfficacy}"));
                             notSame = takerGrid.Rows.Cast<DataGridViewRow>().First(r => !((Prescribe.DataMart.EffectSummary.Controls.EffectSummaryForLiteControl.EffectSummaryForLiteSummaryViewModel)r.DataBoundItem).IsSameMedicine).Cells["isSameMedicineDataGridViewCheckBoxColumn"].FormattedValue;
+                            var effect = User.Find<Control>(control, "effectSummaryForLiteControl");
+                            request = string.Join("|", new[] { "termsOfMedicineTextBox", "termsOfMedicineCodeTextBox", "resultLabel" }.Select(x => User.Find<Control>(effect, x).Text));
                         }
                         User.Find<TextBox>(control, box).Text = string.Empty;
                     }
@@ -225,6 +234,7 @@ namespace Tests
             Assert.Equal("カロナール錠200:False:True", takers);
             // a false 同一 shows an empty picture: Mono draws its red error image for a null one
             Assert.IsAssignableFrom<System.Drawing.Image>(notSame);
+            Assert.Equal("ロキソニン錠60mg|1149019F1021|1件の検索結果を取得しました。", request);
         }
 
         [Fact]
@@ -241,6 +251,25 @@ namespace Tests
 
             Assert.Equal(0, screen.Hidden);
             Assert.False(User.Find<Button>(control, "keywordSearchButton").Enabled);
+        }
+
+        [Fact]
+        public void MedicineDictionary_AShorterListAfterARowLowerDown_IsShown()
+        {
+            // Search "5mg", pick the second drug, then search "na", which finds one.
+            using (var form = new Form())
+            {
+                var list = new Prescribe.DataMart.Controls.DictionaryResultList();
+                form.Controls.Add(list);
+                form.Show();
+                var grid = list.Controls.OfType<DataGridView>().Single();
+                list.SetData(new[] { new DrugListViewModel("2171022F1022", "アムロジピン錠5mg「サワイ」"), new DrugListViewModel("2171022F1014", "ノルバスク錠5mg") });
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+
+                list.SetData(new[] { new DrugListViewModel("1149019F1560", "ロキソプロフェンNa錠60mg「サワイ」") });
+
+                Assert.Equal("ロキソプロフェンNa錠60mg「サワイ」", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells[0].Value);
+            }
         }
 
         #region the user and the screens' surroundings
