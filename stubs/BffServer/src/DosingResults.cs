@@ -151,6 +151,7 @@ namespace BffServer
                     IsConfirm = x.Dosing.Confirm != null,
                     ConfirmStaffFullName = StaffName(x.Dosing.Confirm?.StaffId),
                     IsApproval = x.Dosing.Approval != null,
+                    JobName = _store.JobName(_store.Staffs.SingleOrDefault(s => s.StaffId == result?.StaffId)?.JobRowNo),
                     ApprovalStaffFullName = StaffName(x.Dosing.Approval?.StaffId),
                     ReasonRowNo = reason?.Row,
                     ReasonName = reason?.Name,
