@@ -87,6 +87,14 @@ namespace Tests
         }
 
         [Fact]
+        public async Task Search_PlanAtThenResultAt_OrdersADayByResultTime_WithEachStaffsJob()
+        {
+            var rows = await Search(await OpenResults(), c => { c.SortKind = DosingResultSearchSortKind.PlanAtThenResultAt; c.StartDate = c.EndDate = new DateTime(2026, 12, 13); });
+            Assert.Equal(new long[] { 25, 28, 26, 29, 27, 30 }, rows.Select(r => r.DosingRowNo));
+            Assert.Equal(new[] { "看護師", "介護職", "介護職", "介護職", "介護職", null }, rows.Select(r => r.JobName));
+        }
+
+        [Fact]
         public async Task ConfirmAndApproval_WithAndWithoutStaff_AreSeenInTheNextSearch()
         {
             var screen = await OpenResults();

@@ -106,6 +106,9 @@ namespace BffServer
                 case DosingResultSearchSortKind.ResultAt:
                     sorted = sorted.ThenBy(x => x.Dosing.Result == null).ThenByDescending(x => x.Dosing.Result?.ResultDateTime).ThenByDescending(x => x.Dosing.PlanDate).ThenBy(x => x.TakingPoint.SortOrder);
                     break;
+                case DosingResultSearchSortKind.PlanAtThenResultAt:
+                    sorted = sorted.ThenBy(x => x.Dosing.PlanDate).ThenBy(x => x.Dosing.Result?.ResultDateTime ?? DateTime.MaxValue).ThenBy(x => x.TakingPoint.SortOrder).ThenBy(x => residentKey1(x.Resident));
+                    break;
                 case DosingResultSearchSortKind.PlanAtThenResident:
                     sorted = sorted.ThenByDescending(x => x.Dosing.PlanDate).ThenBy(x => residentKey1(x.Resident)).ThenBy(x => residentKey2(x.Resident)).ThenBy(x => x.TakingPoint.SortOrder);
                     break;
@@ -148,10 +151,10 @@ namespace BffServer
                     PlanResidentFullName = FullName(x.Resident.ResidentId),
                     MedicationResidentFullName = FullName(result?.MedicationResidentId),
                     StaffFullName = StaffName(result?.StaffId),
+                    JobName = _store.JobName(_store.Staffs.SingleOrDefault(s => s.StaffId == result?.StaffId)?.JobRowNo),
                     IsConfirm = x.Dosing.Confirm != null,
                     ConfirmStaffFullName = StaffName(x.Dosing.Confirm?.StaffId),
                     IsApproval = x.Dosing.Approval != null,
-                    JobName = _store.JobName(_store.Staffs.SingleOrDefault(s => s.StaffId == result?.StaffId)?.JobRowNo),
                     ApprovalStaffFullName = StaffName(x.Dosing.Approval?.StaffId),
                     ReasonRowNo = reason?.Row,
                     ReasonName = reason?.Name,
