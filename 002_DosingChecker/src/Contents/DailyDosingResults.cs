@@ -249,7 +249,7 @@ namespace DosingChecker.Contents
 
             if (!creates.Any() && !removes.Any())
             {
-                ShowWarningDialog("変更内容がありませんでした.");
+                ShowWarningDialog("変更内容がありませんでした。");
                 return;
             }
             if (!ShowOkCancelDialog($"{_loadedDate:yyyy/MM/dd} の予定を保存しますか？"))
