@@ -177,7 +177,7 @@ public class SummaryControl : BaseContentControl, IFacilitySelector, IContentCon
             // nothing, and an exception is shown as a possible file-lock error.
             if (CurrentSummary().ExportCsv(saveFileDialog.FileName, encodingComboBox.CurrentEncoding))
             {
-                ShowInfoDialog(ErrorMessageResource.CsvImportCompleted);
+                ShowInfoDialog(ErrorMessageResource.CsvOutputCompleted);
             }
         }
         catch (Exception ex)
