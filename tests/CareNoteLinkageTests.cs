@@ -133,6 +133,8 @@ namespace Tests
                 Click<FdsStaffSyncForm>("CloseButton"));
 
             Assert.Equal(new[] { "FDS職員CD F001 職種：介護職", "FDS職員CD F002 職種：看護師", "FDS職員CD F003 職種：介護職" }, remarks);
+            var staffs = Call(new StaffMasterRestRepository().StaffMastersLoadAsync(Sakura.FacilityId, CancellationToken.None)).Result.Staffs;
+            Assert.Equal(new[] { "S001 介護職", "S002 看護師", "S003 介護職", "F003 介護職" }, staffs.Select(s => $"{s.LocalId} {s.JobName}"));
         }
 
         [Fact]

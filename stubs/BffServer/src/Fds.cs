@@ -334,8 +334,8 @@ namespace BffServer
         }
 
         /// <summary>
-        /// Takes the FDS staff member into its linked staff member (a disabled one removes it); with
-        /// none linked, registers and links a new one unless disabled.
+        /// Takes the FDS staff member (and the job its FDS job names) into its linked staff member (a
+        /// disabled one removes it); with none linked, registers and links a new one unless disabled.
         /// </summary>
         private (Staff, string) SyncStaff(Facility facility, FdsFacilitySetting setting, FdsApiStaffDto fds, Staff staff)
         {
@@ -344,6 +344,7 @@ namespace BffServer
                 return (null, "無効のため対象外");
             }
             var result = "変更なし";
+            var jobRowNo = _store.JobsOf(facility.TenantId).FirstOrDefault(j => j.IsAlive && setting.Jobs.TryGetValue(fds.JobCd ?? string.Empty, out var job) && j.JobName == job)?.RowNo ?? staff?.JobRowNo;
             if (staff == null)
             {
                 staff = new Staff { RowNo = _store.Staffs.Max(s => s.RowNo) + 1, StaffId = Guid.NewGuid(), FacilityId = facility.FacilityId, LocalId = fds.StfCd };
@@ -354,7 +355,7 @@ namespace BffServer
             {
                 result = staff.IsAlive ? "退職により削除" : result;
             }
-            else if (staff.LastName != fds.Family || staff.FirstName != fds.Given || !staff.IsAlive)
+            else if (staff.LastName != fds.Family || staff.FirstName != fds.Given || !staff.IsAlive || staff.JobRowNo != jobRowNo)
             {
                 result = "更新";
             }
@@ -362,6 +363,7 @@ namespace BffServer
             staff.LastName = fds.Family;
             staff.FirstName = fds.Given;
             staff.IsAlive = !fds.IsDisabled();
+            staff.JobRowNo = jobRowNo;
             return (staff, result);
         }
 
