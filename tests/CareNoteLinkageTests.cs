@@ -118,7 +118,8 @@ namespace Tests
             Assert.Contains("同じ職員が複数の従業員の連携先に選ばれています。", messages);
             Assert.Equal("従業員の初回同期が完了しました。", messages.Last());
             var staffs = Call(new StaffMasterRestRepository().StaffMastersLoadAsync(Sakura.FacilityId, CancellationToken.None)).Result.Staffs;
-            Assert.Equal(new[] { "S001", "S002", "S003", "F003" }, staffs.Select(s => s.LocalId));
+            // The refused try stored no FDS jobs, so the accepted first sync had none to give.
+            Assert.Equal(new[] { "S001 看護師", "S002 介護職", "S003 介護職", "F003 " }, staffs.Select(s => $"{s.LocalId} {s.JobName}"));
         }
 
         [Fact]
@@ -161,7 +162,8 @@ namespace Tests
                 Click<FdsStaffSyncForm>("CloseButton"));
 
             Assert.Contains("FDSから従業員を取得できませんでした。", messages);
-            Assert.Equal(new[] { "花子 変更なし", "健二 更新", "拓也 変更なし" }, results);
+            // 花子 and 拓也 take the jobs the first sync didn't know yet.
+            Assert.Equal(new[] { "花子 更新", "健二 更新", "拓也 更新" }, results);
         }
 
         [Fact]

@@ -106,17 +106,6 @@ namespace DosingChecker.Fds
                 return;
             }
 
-            // 職種を先に同期して、従業員の職種が参照できるようにする
-            var jobResult = await Repository.SyncJobAsync(Facility.FacilityId, new FdsSyncJobRestInDto
-            {
-                FdsApiDataSet = _jobDataSet,
-                RetrieveJst = _retrieveJst,
-            }, CancellationToken.None);
-            if (!jobResult.IsSuccessfulStatusCode)
-            {
-                return;
-            }
-
             var result = await Repository.FirstSyncStaffAsync(Facility.FacilityId, new FdsFirstSyncStaffRestInDto
             {
                 RetrieveJst = _retrieveJst,
@@ -136,6 +125,17 @@ namespace DosingChecker.Fds
             {
                 var messages = result.Result.SyncFailedMessages ?? new string[0];
                 ShowErrorDialog(messages.Any() ? string.Join(Environment.NewLine, messages) : "従業員の初回同期に失敗しました。");
+                return;
+            }
+
+            // 職種は初回同期が受け付けられてから同期する (拒否された初回同期では何も保存しない)
+            var jobResult = await Repository.SyncJobAsync(Facility.FacilityId, new FdsSyncJobRestInDto
+            {
+                FdsApiDataSet = _jobDataSet,
+                RetrieveJst = _retrieveJst,
+            }, CancellationToken.None);
+            if (!jobResult.IsSuccessfulStatusCode)
+            {
                 return;
             }
 
