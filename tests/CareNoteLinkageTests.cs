@@ -113,13 +113,14 @@ namespace Tests
         [Fact]
         public void FdsStaffFirstSync_RefusesOneStaffForTwo_ThenRegistersTheUnlinked()
         {
-            var messages = FirstSyncStaffs(duplicateFirst: true);
+            var jobsSyncedOnRefusal = true;
+            var messages = FirstSyncStaffs(duplicateFirst: true, afterRefusal: () => jobsSyncedOnRefusal = _bff.Printed("/fds/jobs/sync"));
 
             Assert.Contains("同じ職員が複数の従業員の連携先に選ばれています。", messages);
             Assert.Equal("従業員の初回同期が完了しました。", messages.Last());
+            Assert.False(jobsSyncedOnRefusal);  // a refused first sync stores nothing
             var staffs = Call(new StaffMasterRestRepository().StaffMastersLoadAsync(Sakura.FacilityId, CancellationToken.None)).Result.Staffs;
-            // The refused try stored no FDS jobs, so the accepted first sync had none to give.
-            Assert.Equal(new[] { "S001 看護師", "S002 介護職", "S003 介護職", "F003 " }, staffs.Select(s => $"{s.LocalId} {s.JobName}"));
+            Assert.Equal(new[] { "S001 介護職", "S002 看護師", "S003 介護職", "F003 介護職" }, staffs.Select(s => $"{s.LocalId} {s.JobName}"));
         }
 
         [Fact]
@@ -134,8 +135,6 @@ namespace Tests
                 Click<FdsStaffSyncForm>("CloseButton"));
 
             Assert.Equal(new[] { "FDS職員CD F001 職種：介護職", "FDS職員CD F002 職種：看護師", "FDS職員CD F003 職種：介護職" }, remarks);
-            var staffs = Call(new StaffMasterRestRepository().StaffMastersLoadAsync(Sakura.FacilityId, CancellationToken.None)).Result.Staffs;
-            Assert.Equal(new[] { "S001 介護職", "S002 看護師", "S003 介護職", "F003 介護職" }, staffs.Select(s => $"{s.LocalId} {s.JobName}"));
         }
 
         [Fact]
@@ -162,8 +161,7 @@ namespace Tests
                 Click<FdsStaffSyncForm>("CloseButton"));
 
             Assert.Contains("FDSから従業員を取得できませんでした。", messages);
-            // 花子 and 拓也 take the jobs the first sync didn't know yet.
-            Assert.Equal(new[] { "花子 更新", "健二 更新", "拓也 更新" }, results);
+            Assert.Equal(new[] { "花子 変更なし", "健二 更新", "拓也 変更なし" }, results);
         }
 
         [Fact]
@@ -266,13 +264,13 @@ namespace Tests
         }
 
         /// <summary>Staff first sync with the links found (F003 unlinked), after one try linking S001 to F002 too.</summary>
-        private static List<string> FirstSyncStaffs(bool duplicateFirst)
+        private static List<string> FirstSyncStaffs(bool duplicateFirst, Action afterRefusal = null)
         {
             var steps = new List<Func<Form, bool>>();
             if (duplicateFirst)
             {
                 steps.Add(Act<FdsStaffFirstSyncForm>(f => Grid(f).Rows.Count == 3 && SetStaffLink(f, "S001") && Click(f, "ExecuteButton")));
-                steps.Add(Act<FdsStaffFirstSyncForm>(f => SetStaffLink(f, "S002")));
+                steps.Add(Act<FdsStaffFirstSyncForm>(f => { afterRefusal?.Invoke(); return SetStaffLink(f, "S002"); }));
             }
             steps.Add(Act<FdsStaffFirstSyncForm>(f => Grid(f).Rows.Count == 3 && Click(f, "ExecuteButton")));
             return Play(() => Assert.True(new FdsStaffSyncFacade(string.Empty).ExecuteFirstSync(Sakura)), steps.ToArray());

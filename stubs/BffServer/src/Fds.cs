@@ -60,6 +60,9 @@ namespace BffServer
 
         /// <summary>The FDS jobs (jobCd to name) of the last job sync.</summary>
         public Dictionary<string, string> Jobs { get; set; } = new Dictionary<string, string>();
+
+        /// <summary>The FDS job code of each staff member (row no) synced before the job sync knew it (the first sync).</summary>
+        public Dictionary<long, string> PendingStaffJobs { get; set; } = new Dictionary<long, string>();
     }
 
     internal sealed partial class BffServer
@@ -274,15 +277,21 @@ namespace BffServer
             return new FdsSyncStaffRestOutDto { SyncItems = items };
         }
 
-        /// <summary>Keeps the FDS jobs (jobCd and name), which the staff sync names.</summary>
+        /// <summary>Keeps the FDS jobs (jobCd and name), which the staff sync names, and gives the staff the first sync took in their jobs.</summary>
         [Route("POST", Api + "facilities/{facilityId}/fds/jobs/sync")]
         private FdsSyncJobRestOutDto FdsSyncJobs(BffRequest request)
         {
-            var (_, setting) = FdsFacility(request, PermissionIds.WinFdsStaffSyncIsExecute);
+            var (facility, setting) = FdsFacility(request, PermissionIds.WinFdsStaffSyncIsExecute);
             foreach (var job in FdsRows<JObject>(request.Body<FdsSyncJobRestInDto>()?.FdsApiDataSet))
             {
                 setting.Jobs[(string)job["jobCd"] ?? string.Empty] = (string)job["jobName"];
             }
+            foreach (var pending in setting.PendingStaffJobs)
+            {
+                var staff = _store.Staffs.Single(s => s.RowNo == pending.Key);
+                staff.JobRowNo = FdsJobRowNo(facility, setting, pending.Value) ?? staff.JobRowNo;
+            }
+            setting.PendingStaffJobs.Clear();
             return new FdsSyncJobRestOutDto();
         }
 
@@ -344,7 +353,7 @@ namespace BffServer
                 return (null, "無効のため対象外");
             }
             var result = "変更なし";
-            var jobRowNo = _store.JobsOf(facility.TenantId).FirstOrDefault(j => j.IsAlive && setting.Jobs.TryGetValue(fds.JobCd ?? string.Empty, out var job) && j.JobName == job)?.RowNo ?? staff?.JobRowNo;
+            var jobRowNo = FdsJobRowNo(facility, setting, fds.JobCd) ?? staff?.JobRowNo;
             if (staff == null)
             {
                 staff = new Staff { RowNo = _store.Staffs.Max(s => s.RowNo) + 1, StaffId = Guid.NewGuid(), FacilityId = facility.FacilityId, LocalId = fds.StfCd };
@@ -364,7 +373,17 @@ namespace BffServer
             staff.FirstName = fds.Given;
             staff.IsAlive = !fds.IsDisabled();
             staff.JobRowNo = jobRowNo;
+            if (!string.IsNullOrEmpty(fds.JobCd) && !setting.Jobs.ContainsKey(fds.JobCd))
+            {
+                setting.PendingStaffJobs[staff.RowNo] = fds.JobCd;
+            }
             return (staff, result);
+        }
+
+        /// <summary>The tenant's job named as the FDS job of the code; null when the job sync did not name it.</summary>
+        private long? FdsJobRowNo(Facility facility, FdsFacilitySetting setting, string jobCd)
+        {
+            return _store.JobsOf(facility.TenantId).FirstOrDefault(j => j.IsAlive && setting.Jobs.TryGetValue(jobCd ?? string.Empty, out var job) && j.JobName == job)?.RowNo;
         }
 
         /// <summary>
