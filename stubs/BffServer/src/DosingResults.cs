@@ -123,9 +123,10 @@ namespace BffServer
                 return r == null ? null : r.LastName + " " + r.FirstName;
             }
 
+            Staff StaffOf(Guid? id) => _store.Staffs.SingleOrDefault(x => x.StaffId == id);
             string StaffName(Guid? id)
             {
-                var s = _store.Staffs.SingleOrDefault(x => x.StaffId == id);
+                var s = StaffOf(id);
                 return s == null ? null : s.LastName + " " + s.FirstName;
             }
 
@@ -151,7 +152,7 @@ namespace BffServer
                     PlanResidentFullName = FullName(x.Resident.ResidentId),
                     MedicationResidentFullName = FullName(result?.MedicationResidentId),
                     StaffFullName = StaffName(result?.StaffId),
-                    JobName = _store.JobName(_store.Staffs.SingleOrDefault(s => s.StaffId == result?.StaffId)?.JobRowNo),
+                    JobName = _store.JobName(StaffOf(result?.StaffId)?.JobRowNo),
                     IsConfirm = x.Dosing.Confirm != null,
                     ConfirmStaffFullName = StaffName(x.Dosing.Confirm?.StaffId),
                     IsApproval = x.Dosing.Approval != null,

@@ -383,7 +383,9 @@ namespace BffServer
         /// <summary>The tenant's job named as the FDS job of the code; null when the job sync did not name it.</summary>
         private long? FdsJobRowNo(Facility facility, FdsFacilitySetting setting, string jobCd)
         {
-            return _store.JobsOf(facility.TenantId).FirstOrDefault(j => j.IsAlive && setting.Jobs.TryGetValue(jobCd ?? string.Empty, out var job) && j.JobName == job)?.RowNo;
+            return setting.Jobs.TryGetValue(jobCd ?? string.Empty, out var name)
+                ? _store.JobsOf(facility.TenantId).FirstOrDefault(j => j.IsAlive && j.JobName == name)?.RowNo
+                : null;
         }
 
         /// <summary>
