@@ -171,7 +171,7 @@ namespace Tests
         /// Runs the test on one thread that also runs every continuation posted back to it, as the
         /// program's UI thread does: the pages' handlers and the test's steps take turns, never at once.
         /// </summary>
-        private static Task OnOneThread(Func<Task> test)
+        internal static Task OnOneThread(Func<Task> test)
         {
             var done = new TaskCompletionSource<bool>();
             var queue = new BlockingCollection<Action>();

@@ -233,6 +233,35 @@ namespace Tests
         }
 
         [Fact]
+        public Task PharmacyControl_AClickOnAnotherPharmacyWhileOneLoads_StopsThatLoad_AndShowsTheLastClicked() => ManagementPagesTests.OnOneThread(async () =>
+        {
+            var expected = (TestPharmacyControl)new Screen<PharmacyControl>(s => new TestPharmacyControl(s)).Control;
+            await expected.ActiveAsync(Facility);
+            var pharmacies = Find<DataGridView>(expected, "pharmacyGrid").Rows.Cast<DataGridViewRow>().Select(r => (Guid)r.Tag).ToArray();
+            await expected.Select(pharmacies[1]);
+            var screen = (TestPharmacyControl)new Screen<PharmacyControl>(s => new TestPharmacyControl(s)).Control;
+            await screen.ActiveAsync(Facility);
+            await Task.Delay(500);
+            const string facilities = "/facilityAllocations/trigger/load -> 200";
+            var before = _fixture.PrintedCount(facilities);
+
+            // P001 has its settings and awaits its machines when P002 is clicked.
+            var overtaken = screen.Select(pharmacies[0]);
+            for (var watch = Stopwatch.StartNew(); Find<TextBox>(screen, "pharmacyCodeTextBox").Text != "P001" && watch.Elapsed.TotalSeconds < 30;) await Task.Yield();
+            await Task.WhenAll(overtaken, screen.Select(pharmacies[1]));
+            await Task.Delay(500);
+
+            Assert.Equal("P002", Find<TextBox>(screen, "pharmacyCodeTextBox").Text);
+            foreach (var grid in new[] { "machineGrid", "facilityGrid" })
+            {
+                Assert.Equal(Rows(Find<DataGridView>(expected, grid)), Rows(Find<DataGridView>(screen, grid)));
+            }
+            Assert.Equal(before + 1, _fixture.PrintedCount(facilities));
+        });
+
+        private static string[] Rows(DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+
+        [Fact]
         public async Task SettingsControl_ShowsNotifySettings_SavesThem_AndSendsATestMail()
         {
             var screen = new Screen<SettingsControl>(s => new TestSettingsControl(s));
@@ -361,6 +390,7 @@ namespace Tests
         {
             private readonly List<string> _messages;
             public TestPharmacyControl(Screen<PharmacyControl> s) : base(s, s) { _messages = s.Messages; }
+            public Task Select(Guid pharmacyId) => SelectPharmacyAsync(pharmacyId);
             public Task SavePharmacy(SaveKind kind) => SavePharmacyAsync(kind);
             public Task CreateMachine() => CreateMachineAsync();
             protected override bool ShowOkCancelDialog(string message) => true;

@@ -26,7 +26,7 @@ namespace DosingChecker.Contents
         private Guid? _currentPharmacyId;
         private Guid? _currentMachineId;
 
-        /// <summary>The pharmacy last asked for, so Mono's repeated SelectionChanged of its row starts no second load.</summary>
+        /// <summary>The pharmacy last asked for: Mono's repeated SelectionChanged of its row starts no second load, and a load it overtakes stops.</summary>
         private Guid? _selectedPharmacyId;
 
         /// <summary>Set while the grids are refilled, so their selection events load nothing.</summary>
@@ -178,8 +178,9 @@ namespace DosingChecker.Contents
                 return;
             }
 
+            // A load that a later click has overtaken stops where it is; the later one shows its pharmacy.
             var settings = await _repository.GetPharmacySettingsAsync(pharmacyId.Value, CancellationToken.None);
-            if (!settings.IsSuccessfulStatusCode)
+            if (!settings.IsSuccessfulStatusCode || _selectedPharmacyId != pharmacyId)
             {
                 return;
             }
@@ -193,7 +194,10 @@ namespace DosingChecker.Contents
             pharmacyNameTextBox.Text = settings.Result.PharmacyName;
 
             await ReFleshMachinesAsync();
-            await ReFleshFacilityAllocationsAsync();
+            if (_currentPharmacyId == pharmacyId)
+            {
+                await ReFleshFacilityAllocationsAsync();
+            }
         }
 
         private async Task ReFleshMachinesAsync()
