@@ -1,5 +1,7 @@
 using Common.Models;
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Common
@@ -13,6 +15,25 @@ namespace Common
         {
             // 選択されたヘッダーの背景色を通常の時と同じ色に戻す
             g.ColumnHeadersDefaultCellStyle.SelectionBackColor = g.ColumnHeadersDefaultCellStyle.BackColor;
+        }
+
+        /// <summary>
+        /// The dialogs' command buttons as their Designer lays them out: colour picture, icon, flat face and メイリオ.
+        /// </summary>
+        public static void SetupCommandButton(ucCommandButton button, string name, string text, ucCommandButton.BackgroundColorType color, ucCommandButton.IconType icon, Point location, Size size, EventHandler click)
+        {
+            button.BackgroundCustomImage = color;
+            button.BackgroundImageLayout = ImageLayout.Stretch;
+            button.CustomIcon = icon;
+            button.FlatAppearance.BorderSize = 0;
+            button.FlatStyle = FlatStyle.Flat;
+            button.Font = new Font("メイリオ", 11.25F);
+            button.ImageAlign = ContentAlignment.MiddleLeft;
+            button.Location = location;
+            button.Name = name;
+            button.Size = size;
+            button.Text = text;
+            button.Click += click;
         }
 
         /// <summary>

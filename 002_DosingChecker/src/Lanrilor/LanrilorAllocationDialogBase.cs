@@ -528,20 +528,9 @@ namespace DosingChecker.Lanrilor
 		/// </summary>
 		protected static void SetupButton(ucCommandButton button, string name, string text, ucCommandButton.BackgroundColorType color, ucCommandButton.IconType icon, Point location, AnchorStyles anchor, int tabIndex, EventHandler click)
 		{
+			ControlHelper.SetupCommandButton(button, name, text, color, icon, location, new Size(120, 38), click);
 			button.Anchor = anchor;
-			button.BackgroundCustomImage = color;
-			button.BackgroundImageLayout = ImageLayout.Stretch;
-			button.CustomIcon = icon;
-			button.FlatAppearance.BorderSize = 0;
-			button.FlatStyle = FlatStyle.Flat;
-			button.Font = new Font("メイリオ", 11.25F);
-			button.ImageAlign = ContentAlignment.MiddleLeft;
-			button.Location = location;
-			button.Name = name;
-			button.Size = new Size(120, 38);
 			button.TabIndex = tabIndex;
-			button.Text = text;
-			button.Click += click;
 		}
 
 		/// <summary>

@@ -359,20 +359,9 @@ namespace DosingChecker.SubView
         /// </summary>
         private static void SetupButton(ucCommandButton button, string name, string text, ucCommandButton.BackgroundColorType color, ucCommandButton.IconType icon, int left, int tabIndex, EventHandler click)
         {
+            ControlHelper.SetupCommandButton(button, name, text, color, icon, new Point(left, 408), new Size(90, 42), click);
             button.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            button.BackgroundCustomImage = color;
-            button.BackgroundImageLayout = ImageLayout.Stretch;
-            button.CustomIcon = icon;
-            button.FlatAppearance.BorderSize = 0;
-            button.FlatStyle = FlatStyle.Flat;
-            button.Font = new Font("メイリオ", 11.25F);
-            button.ImageAlign = ContentAlignment.MiddleLeft;
-            button.Location = new Point(left, 408);
-            button.Name = name;
-            button.Size = new Size(90, 42);
             button.TabIndex = tabIndex;
-            button.Text = text;
-            button.Click += click;
         }
 
         private void InitializeComponent()

@@ -497,19 +497,8 @@ namespace DosingChecker.SubView
         /// </summary>
         private static void SetupButton(ucCommandButton button, string name, string text, ucCommandButton.BackgroundColorType color, ucCommandButton.IconType icon, Point location, int width, int tabIndex, EventHandler click)
         {
-            button.BackgroundCustomImage = color;
-            button.BackgroundImageLayout = ImageLayout.Stretch;
-            button.CustomIcon = icon;
-            button.FlatAppearance.BorderSize = 0;
-            button.FlatStyle = FlatStyle.Flat;
-            button.Font = new Font("メイリオ", 11.25F);
-            button.ImageAlign = ContentAlignment.MiddleLeft;
-            button.Location = location;
-            button.Name = name;
-            button.Size = new Size(width, 42);
+            ControlHelper.SetupCommandButton(button, name, text, color, icon, location, new Size(width, 42), click);
             button.TabIndex = tabIndex;
-            button.Text = text;
-            button.Click += click;
         }
 
         private void InitializeComponent()

@@ -88,18 +88,7 @@ namespace DosingChecker.SubView
 
         private static void SetupButton(ucCommandButton button, string name, string text, ucCommandButton.BackgroundColorType color, ucCommandButton.IconType icon, int left, EventHandler click)
         {
-            button.BackgroundCustomImage = color;
-            button.BackgroundImageLayout = ImageLayout.Stretch;
-            button.CustomIcon = icon;
-            button.FlatAppearance.BorderSize = 0;
-            button.FlatStyle = FlatStyle.Flat;
-            button.Font = new Font("メイリオ", 11.25F);
-            button.ImageAlign = ContentAlignment.MiddleLeft;
-            button.Location = new Point(left, 186);
-            button.Name = name;
-            button.Size = new Size(120, 42);
-            button.Text = text;
-            button.Click += click;
+            ControlHelper.SetupCommandButton(button, name, text, color, icon, new Point(left, 186), new Size(120, 42), click);
         }
 
         private void InitializeComponent()
