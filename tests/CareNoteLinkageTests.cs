@@ -351,11 +351,7 @@ namespace Tests
             var settle = 0;
             var thread = new Thread(() =>
             {
-                // Mono's WindowsFormsSynchronizationContext posts continuations to a control of the
-                // first thread that used Windows Forms; here that is made this thread's.
-                var invoke = new Control();
-                invoke.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, invoke);
+                StartTests.ContinueAwaitsOnThisThread();
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {

@@ -288,10 +288,7 @@ namespace Tests
                 Exception error = null;
                 var thread = new Thread(() =>
                 {
-                    // As in StartTests: awaits continue on this thread's own control.
-                    var invoke = new Control();
-                    invoke.CreateControl();
-                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, invoke);
+                    StartTests.ContinueAwaitsOnThisThread();
                     var timer = new System.Windows.Forms.Timer { Interval = 300 };
                     timer.Tick += (s, e) => Step();
                     timer.Start();

@@ -58,11 +58,7 @@ namespace Tests
             Exception error = null;
             var thread = new Thread(() =>
             {
-                // Mono posts every await's continuation to one control, made by the first thread that
-                // used Windows Forms; here it is made on this thread, as on the program's main thread.
-                var invoke = new Control();
-                invoke.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, invoke);
+                StartTests.ContinueAwaitsOnThisThread();
                 var timer = new System.Windows.Forms.Timer { Interval = 250 };
                 timer.Tick += (s, e) =>
                 {

@@ -110,12 +110,7 @@ namespace Tests
             Exception error = null;
             var thread = new Thread(() =>
             {
-                // Mono's WindowsFormsSynchronizationContext posts every await's continuation to one
-                // control, made by the first thread that used Windows Forms (another test's); in the
-                // program that is Main's thread, so here it is made on this one.
-                var invoke = new Control();
-                invoke.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, invoke);
+                ContinueAwaitsOnThisThread();
                 var timer = new System.Windows.Forms.Timer { Interval = 300 };
                 timer.Tick += (s, e) => user.Step();
                 timer.Start();
@@ -137,6 +132,18 @@ namespace Tests
             Assert.True(ended, "the program did not reach the end of its start");
             if (error != null) throw error;
             return user;
+        }
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts every await's continuation to one control, made by
+        /// the first thread that used Windows Forms (another test's); in the program that is Main's thread, so
+        /// a test's own UI thread makes it there.
+        /// </summary>
+        internal static void ContinueAwaitsOnThisThread()
+        {
+            var invoke = new Control();
+            invoke.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, invoke);
         }
 
         [Fact]
