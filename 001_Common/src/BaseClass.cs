@@ -57,7 +57,7 @@ namespace Common
             param = Parameters.GetInstance();
             log = LogOutput.GetInstance();
             // _parentProgress sits on the form itself, while progress below sits on BaseControl;
-            // VisibleToProcessing shows the first but InvisibleToProcessing hides the second.
+            // VisibleToProcessing and InvisibleToProcessing show and hide the first.
             this._parentProgress = new ucProgress(this);
 
             foreach (var g in thickBackColorControls)
@@ -288,7 +288,7 @@ namespace Common
             _activeProgressCount = Math.Max(0, _activeProgressCount - 1);
             if (_activeProgressCount == 0)
             {
-                this.progress.InVisible();
+                this._parentProgress.InVisible();
             }
         }
     }
