@@ -79,8 +79,8 @@ namespace Common
 			// Only the first page of the template is imported; other template pages are not used.
 			page = writer.GetImportedPage(reader, 1);
 
-			doc.Open();
 			doc.SetPageSize(reader.GetPageSize(1));
+			doc.Open();
 
 
 			// システムフォルダ下のフォントフォルダパスを指定
@@ -90,6 +90,7 @@ namespace Common
 			font = FontFactory.GetFont("MS-Gothic", "Identity-H", true, FONTSIZE_DEFAULT);
 
 			pdfb = writer.DirectContent;
+			pdfb.AddTemplate(page, 0, 0);
 			ct = new ColumnText(pdfb);
 
 			this.initEnd = true;
