@@ -87,6 +87,14 @@ namespace Tests
             Assert.True(await screen.SaveAsync());
 
             Assert.Equal("水分を多めに", PlanCell(await OpenAsync(1, Dec15, Dec15), "夕食後", Dec15).ToolTipTextEx);
+
+            // A stored memo longer than the tooltip's 40 characters loads whole and unedited.
+            var longMemo = new string('水', 50);
+            screen = await OpenAsync(1, Dec15, Dec15);
+            PlanCell(screen, "夕食後", Dec15).ToolTipTextEx = longMemo;
+            Assert.True(await screen.SaveAsync());
+            var cell = PlanCell(await OpenAsync(1, Dec15, Dec15), "夕食後", Dec15);
+            Assert.Equal((longMemo, false), (cell.ToolTipTextEx, cell.IsChangeMemo));
         }
 
         [Fact]

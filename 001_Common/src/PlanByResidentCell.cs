@@ -24,18 +24,21 @@ namespace Common
 
         /// <summary>
         /// Each copy gets a style of its own: Mono's Clone hands the template's style object to
-        /// every cell of the column, so one cell's font or colour would show in all of them.
+        /// every cell of the column, so one cell's font or colour would show in all of them. It also
+        /// keeps the column's fonts, which the default constructor that Clone uses would replace.
         /// </summary>
         public override object Clone()
         {
             var cell = (PlanByResidentCell)base.Clone();
             cell.Style = new DataGridViewCellStyle(Style);
+            cell._regularFont = _regularFont;
+            cell._boldFont = _boldFont;
             return cell;
         }
 
-        private readonly Font _regularFont;
+        private Font _regularFont;
 
-        private readonly Font _boldFont;
+        private Font _boldFont;
 
         public Guid? ResidentId { get; private set; }
 
@@ -109,13 +112,13 @@ namespace Common
             set
             {
                 _toolTipTextEx = value;
-                // The saved memo is cut to 40 characters, so a longer memo passed to Set makes
-                // Memo1 and ToolTipTextEx differ immediately.
-                if (_toolTipTextEx.Length > 40)
+                // The saved memo is cut to 128 characters like Memo1; only the displayed tooltip
+                // is cut to 40 characters.
+                if (_toolTipTextEx.Length > 128)
                 {
-                    _toolTipTextEx = _toolTipTextEx.Substring(0, 40);
+                    _toolTipTextEx = _toolTipTextEx.Substring(0, 128);
                 }
-                ToolTipText = _toolTipTextEx;
+                ToolTipText = (_toolTipTextEx.Length > 40) ? _toolTipTextEx.Substring(0, 40) : _toolTipTextEx;
                 MemoTextChange();
             }
         }
@@ -142,8 +145,8 @@ namespace Common
         }
 
         /// <summary>
-        /// Memo1 holds the edited memo and ToolTipTextEx the loaded one; null and empty are treated
-        /// as equal.
+        /// ToolTipTextEx holds the edited memo (the one saved) and Memo1 the loaded one; null and
+        /// empty are treated as equal.
         /// </summary>
         public bool IsChangeMemo => (Memo1 ?? string.Empty) != (ToolTipTextEx ?? string.Empty);
 
