@@ -17,7 +17,7 @@ namespace Common
             c.Items.Add("UTF-8");
             c.Items.Add("ShiftJIS");
             // 設定値に応じて切り替える
-            c.SelectedItem = selectIndex;
+            c.SelectedIndex = selectIndex >= 0 && selectIndex < c.Items.Count ? selectIndex : -1;
             if (c.SelectedIndex < 0)
             {
                 c.SelectedIndex = 0;
