@@ -993,7 +993,7 @@ namespace DosingChecker.Contents
             }
 
             var header = string.Join(CsvSeparate, _csvOutputHeaders);
-            var records = _resultList
+            var records = results
                 .Select(x =>
                 {
                     var data = new[] {
