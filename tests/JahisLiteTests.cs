@@ -229,7 +229,8 @@ namespace Tests
 
             Assert.Equal(new[] { "ロキソニン錠60mg", "ロキソプロフェンNa錠60mg「サワイ」", "2 件の検索結果が見つかりました" }, found[0]);
             Assert.Equal(new[] { "ロキソニン錠60mg", "ロキソプロフェンNa錠60mg「サワイ」", "2 件の検索結果が見つかりました" }, found[1]);
-            Assert.Equal("検索結果が存在しません", found[2].Last());
+            // a search that finds nothing empties the list
+            Assert.Equal(new[] { "検索結果が存在しません" }, found[2]);
             Assert.Equal("ロキソニン錠60mg", name);
             Assert.Equal("カロナール錠200:False:True", takers);
             // a false 同一 shows an empty picture: Mono draws its red error image for a null one

@@ -185,7 +185,7 @@ namespace DosingChecker.Contents
                         // ジェネリック医薬品の検索
                         this.dictionaryGenericResultList.Clear();
 
-                        if (detail.ExistGeneric == 1)
+                        if (detail != null && detail.ExistGeneric == 1)
                         {
                             // The drug's own code is passed so it is left out of its own generic
                             // list.
@@ -379,10 +379,14 @@ namespace DosingChecker.Contents
                 // and shows "no results".
                 var list = (await DrugSearchFromRepository(type, searchKeyword))?.ToList() ?? new List<DrugListViewModel>();
 
-                // The result list is only given data when there is at least one row.
+                // The result list is given the rows found, or emptied when there are none.
                 if (list.Any())
                 {
                     this.dictionaryResultList1.SetData(list.ToArray());
+                }
+                else
+                {
+                    this.dictionaryResultList1.Clear();
                 }
 
                 // 検索結果件数を表示
