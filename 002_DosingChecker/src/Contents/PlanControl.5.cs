@@ -199,11 +199,11 @@ namespace DosingChecker.Contents
             // throw.
             var f_rowsDic = this.dataGridView_Plan.Rows.Cast<DataGridViewRow>().ToDictionary(x => x.Tag is Pair<Guid?, Guid> ? ((Pair<Guid?, Guid>)x.Tag).Key.Value : Guid.Empty);
 
-            await PlanByResidentCoreResult();
-
             //前回の情報をクリアー
             this.ClearPlanAllCell(resident.ResidentId);
             this.PotionGridNumberClear();
+
+            await PlanByResidentCoreResult();
 
             this.dataGridView_Plan.ResumeLayout();
 
@@ -258,7 +258,7 @@ namespace DosingChecker.Contents
                                 }
                                 f_cell.Tag = new PlanTagModel(false, set.AuthenticationCheck, set.PlanSettingGuid, set.ResultOfEachPlanRelatedToSameDateAndTime?.Select(set => set.Result) ?? Array.Empty<PlanResultType>());
                                 return f_cell;
-                            });
+                            }).ToList();
                         }));
                     });
                 }
