@@ -859,7 +859,20 @@ namespace DosingChecker.Contents
             ClearGroupFilter();
             //グループを編集した場合は位置をセットしてリフレッシュ
             _gridPositionHandler.SetCurrent();
-            await DisplayReFleshAsync();
+            try
+            {
+                VisibleToProcessing();
+                await DisplayReFleshAsync();
+            }
+            catch (Exception ex)
+            {
+                LogError(ex, MethodBase.GetCurrentMethod(), "取得処理でエラーが発生しました。");
+                ShowErrorDialog("取得処理でエラーが発生しました。");
+            }
+            finally
+            {
+                InvisibleToProcessing();
+            }
         }
 
         //Click-FDS初回同期
