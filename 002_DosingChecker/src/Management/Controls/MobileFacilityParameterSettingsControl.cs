@@ -305,11 +305,10 @@ namespace DosingChecker.Management.Controls
             ReFleshValue(generalNetworkConnectTimeoutTrackBar);
             SetTrackBar(generalNetworkReadTimeoutTrackBar, p.General.ReadTimeoutSecRangeMin, p.General.ReadTimeoutSecRangeMax, p.General.ReadTimeoutSec);
             ReFleshValue(generalNetworkReadTimeoutTrackBar); ;
-            // The staff sign-in reset bar works in 10-minute steps: the maximum and value are
-            // divided by 10 (integer division, so 95 minutes shows as 90), while the minimum is
-            // passed through undivided. The label handler multiplies back by 10, so a bar value of
-            // 9 reads as 1時間30分.
-            SetTrackBar(generalStaffAllocationResetMinuteTrackBar, p.General.StaffAllocationResetMinuteRangeMin, p.General.StaffAllocationResetMinuteRangeMax / 10, p.General.StaffAllocationResetMinute / 10);
+            // The staff sign-in reset bar works in 10-minute steps: the minimum, maximum and value
+            // are divided by 10 (integer division, so 95 minutes shows as 90). The label handler
+            // multiplies back by 10, so a bar value of 9 reads as 1時間30分.
+            SetTrackBar(generalStaffAllocationResetMinuteTrackBar, p.General.StaffAllocationResetMinuteRangeMin / 10, p.General.StaffAllocationResetMinuteRangeMax / 10, p.General.StaffAllocationResetMinute / 10);
             // One tick must equal one 10-minute step. Without these, the arrow keys and page keys
             // would move the bar by the control's default amounts instead.
             generalStaffAllocationResetMinuteTrackBar.SmallChange = 1;
