@@ -190,7 +190,8 @@ namespace Tests
                 Get<DataGridView>(d, "grid").Rows[0].Cells[6].Value = code;
                 Click(d, "saveButton");
             });
-            Show(dialog, Enter("P0001"));
+            // A refused code keeps the dialog open with the edit, so the user can cancel it.
+            Show(dialog, Enter("P0001"), On<ResidentIdDialog>(d => Click(d, "cancelButton")));
             var codes = new PatientCodeSettingsRestRepository();
             Assert.Equal(string.Empty, (await codes.PatientCodeSettingsInitializeAsync(Facility, 3, CancellationToken.None)).Result.Items[0].PatientCode);
 

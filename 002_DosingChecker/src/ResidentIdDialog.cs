@@ -351,11 +351,13 @@ namespace DosingChecker
                 else
                 {
                     LogWarning($"登録処理に失敗しました。 [{response.Result.Message}]");
+                    return;
                 }
             }
             catch (Exception ex)
             {
                 LogError(ex, MethodInfo.GetCurrentMethod(), "患者IDの保存処理で異常が発生しました。");
+                return;
             }
             finally
             {
@@ -363,9 +365,8 @@ namespace DosingChecker
                 InvisibleToProgressUnlock();
             }
 
-            // This line is reached after success, after a backend failure, and after an exception.
-            // In each case the dialog closes as OK, but no close happens on the early return for
-            // no changes.
+            // This line is reached only after success, and the dialog closes as OK. No close
+            // happens on the early returns for no changes, a backend failure, or an exception.
             DialogResult = DialogResult.OK;
             Close();
         }
