@@ -310,12 +310,14 @@ namespace DosingChecker.SubView
       {
         VisibleToProgressLock();
         // A failed status code returns before DialogResult is set, so the dialog stays open. An
-        // exception is logged and falls through to OK.
+        // exception is logged and shown, and the dialog also stays open.
         if (!await InternalSaveAsync(model)) return;
       }
       catch (Exception ex)
       {
         LogError(ex, MethodBase.GetCurrentMethod(), Common.ErrorMessageResource.UpdateFailed);
+        ShowErrorDialog(Common.ErrorMessageResource.UpdateFailed);
+        return;
       }
       finally
       {
