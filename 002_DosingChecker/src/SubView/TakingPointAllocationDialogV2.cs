@@ -117,8 +117,8 @@ namespace DosingChecker.SubView
 
         /// <summary>
         /// The QR handler is registered in Shown rather than in Load. A scan that arrives while the
-        /// first load is still running therefore cannot open an input dialog over a grid that is
-        /// not filled yet.
+        /// first load is still running is ignored by the handler, so it cannot open an input dialog
+        /// over a grid that is not filled yet.
         /// </summary>
         private void TakingPointAllocationDialogV2_Shown(object sender, EventArgs e)
         {
@@ -161,6 +161,7 @@ namespace DosingChecker.SubView
             }
             else
             {
+                if (!(bindingSource.DataSource is GridBindModel[])) return;
                 InternalCodeAddOrNew(qr);
             }
         }
