@@ -102,7 +102,7 @@ namespace Tests
             await Click(input, "TimeRangeShortCutButton_Click");
 
             var data = input.GetInputData();
-            Assert.Equal((new TimeSpan(14, 0, 0), new TimeSpan(16, 0, 0)), (data.From.Value, data.To.Value));
+            Assert.Equal((new TimeSpan(14, 30, 0), new TimeSpan(15, 30, 0)), (data.From.Value, data.To.Value));
         }
 
         [Fact]

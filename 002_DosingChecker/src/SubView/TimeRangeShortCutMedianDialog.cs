@@ -17,8 +17,8 @@ namespace DosingChecker.SubView
         private readonly System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, string>> _offsets =
             new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, string>>(){
         new System.Collections.Generic.KeyValuePair<int, string>(15, "30分" ),
-        new System.Collections.Generic.KeyValuePair<int, string>( 60, "1時間" ),
-        new System.Collections.Generic.KeyValuePair<int, string>( 120, "2時間" ),
+        new System.Collections.Generic.KeyValuePair<int, string>( 30, "1時間" ),
+        new System.Collections.Generic.KeyValuePair<int, string>( 60, "2時間" ),
             };
         public TimeRangeShortCutMedianDialog()
         {
@@ -72,7 +72,7 @@ namespace DosingChecker.SubView
                 row.CreateCells ( this.toGrid );
                 row.Height = 55;
 
-                // A centre of 06:00 with the 120 entry gives 04:00 to 08:00; the result can fall
+                // A centre of 06:00 with the 60 entry gives 05:00 to 07:00; the result can fall
                 // outside the 6:00–20:45 grid and is returned as is.
                 row.Cells[0].Value = median - TimeSpan.FromMinutes(t.Key);
                 row.Cells[1].Value = "～";
