@@ -103,10 +103,9 @@ namespace DosingChecker.Summaries
 
             // 用法区分リスト
             var dosingList = new SortedDictionary<long, GridModel.DosingKindItem>();
-            // Columns come only from the first row's items, so every later row may only carry
-            // kinds that row also has; a kind seen only later has no entry in tempDic or countDic
-            // and the lookup below throws. Duplicate row numbers keep the first item.
-            rows.First().Items.ToList().ForEach(x =>
+            // Columns come from every row's items, so each kind seen on any date has a column.
+            // Duplicate row numbers keep the first item.
+            rows.SelectMany(r => r.Items).ToList().ForEach(x =>
             {
                 if (!dosingList.ContainsKey(x.DosingTimeKindRowNo))
                 {
