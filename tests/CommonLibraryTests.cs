@@ -164,8 +164,9 @@ namespace Tests
         [Fact]
         public void NonPrefixSerial_SplitsEachLineIntoItsOwnCode()
         {
-            var got = Frame(new FedNonPrefixSerial(), "A001\rB002\r", "\u0002C003\u0003");
-            Assert.Equal(new[] { "A001", "B002", "C003" }, got);
+            // A code may come in two chunks.
+            var got = Frame(new FedNonPrefixSerial(), "A001\rB002\r", "\u0002C003\u0003", "D0", "04\r");
+            Assert.Equal(new[] { "A001", "B002", "C003", "D004" }, got);
         }
     }
 }

@@ -10,6 +10,7 @@ namespace Velnelin.Common.SerialControl
          
         protected override void NotifyThread()
         {
+            string pending = string.Empty;
             while (true)
             {
                 try
@@ -29,12 +30,13 @@ namespace Velnelin.Common.SerialControl
                     //コードリーダーによっては下記いずれかが来るやも
                     recv = recv.Replace('\r', '\n').Replace((char)0x03, '\n').Replace(((char)0x02).ToString(), string.Empty);
                     //改行でSplitして列挙する（複数データが１つになることがあるので）。
-                    recvArray = recv.Split('\n');
+                    recvArray = (pending + recv).Split('\n');
                     if (recvArray == null && recvArray.Length == 0)
                     {
                         continue;
                     }
-                    for (int i = 0; i < recvArray.Length; i++)
+                    pending = recvArray[recvArray.Length - 1];
+                    for (int i = 0; i < recvArray.Length - 1; i++)
                     {
                         if (recvArray[i] == string.Empty)
                         {
