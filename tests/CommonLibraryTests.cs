@@ -157,8 +157,9 @@ namespace Tests
         [Fact]
         public void PrefixSerial_JoinsChunksFromStxToEtx()
         {
-            var got = Frame(new FedPrefixSerial(), "\u0002JAHIS5\r\n1,", "Name\r\n", "\u0003", "\u0002second\u0003");
-            Assert.Equal(new[] { "JAHIS5\r\n1,Name\r\n", "second" }, got);
+            // A chunk may end one code and start the next.
+            var got = Frame(new FedPrefixSerial(), "\u0002JAHIS5\r\n1,", "Name\r\n", "\u0003", "\u0002second\u0003", "\u0002third\u0003\u0002fo", "urth\u0003");
+            Assert.Equal(new[] { "JAHIS5\r\n1,Name\r\n", "second", "third", "fourth" }, got);
         }
 
         [Fact]

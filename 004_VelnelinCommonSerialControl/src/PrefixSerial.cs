@@ -30,17 +30,16 @@ namespace Velnelin.Common.SerialControl
                     recv = recv.Replace(((char)0x02).ToString(), string.Empty);
 
                     //JAHIS制御文字ETX(0x03)があったらそこまでをひとまとめに送付する
-                    if (recv.Contains((char)0x03) == true)
+                    while (recv.Contains((char)0x03) == true)
                     {
-                        sb.Append(recv.Replace(((char)0x03).ToString(), string.Empty));
+                        int etx = recv.IndexOf((char)0x03);
+                        sb.Append(recv.Substring(0, etx));
                         string tmp = sb.ToString();
                         sb.Clear();
                         OnNotifyRecvEvent(tmp);
+                        recv = recv.Substring(etx + 1);
                     }
-                    else
-                    {
-                        sb.Append(recv);
-                    }
+                    sb.Append(recv);
                 }
                 catch (ThreadAbortException)
                 {
