@@ -33,7 +33,7 @@ namespace Velnelin.Common.Tools.DataAccess
                 DbName = EnvironmentHelper.GetMachine(dbNameKey, false),
                 UserName = EnvironmentHelper.GetMachine(userIdKey, true),
                 Password = EnvironmentHelper.GetMachine(secretKey, true),
-                IsSqlUserAuth = false,
+                IsSqlUserAuth = true,
                 TimeoutSec = timeOutSec
             };
             // A new settings object is built on every call; nothing is cached between loads.
