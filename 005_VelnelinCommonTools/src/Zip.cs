@@ -84,6 +84,10 @@ namespace Velnelin.Common.Tools
                         throw new IOException("Zip entry is outside the target directory: " + entry.FullName);
                     }
                     DirectoryManager.CreateDirectory(DirectoryManager.GetDirectoryName(path));
+                    if (string.IsNullOrEmpty(entry.Name))
+                    {
+                        continue;
+                    }
                     entry.ExtractToFile(path, true);
                 }
             }
