@@ -46,8 +46,9 @@ namespace Velnelin.Jahis.Parser.Std.Records
             }
 
 
-            // RpNo, DispensingQuantity, DosageFormCode and UsageCodeType all allow empty groups,
-            // and each empty one makes int.Parse throw FormatException. For example,
+            // RpNo, DispensingQuantity, DosageFormCode and UsageCodeType all allow empty groups.
+            // An empty RpNo or DispensingQuantity makes int.Parse throw FormatException, while an
+            // empty DosageFormCode or UsageCodeType gives the default enum value. For example,
             // "301,1,name,14,day,1,1,code" gives DispensingQuantity 14.
             var val = new JahisRecord.Usage301
             {
@@ -55,13 +56,19 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 Name = m.Groups["UsageName"].Value,
                 DispensingQuantity = int.Parse(m.Groups["DispensingQuantity"].Value),
                 DispensingUnit = m.Groups["DispensingUnit"].Value,
-                DosageFormCode = (Enums.DosageFormType)int.Parse(m.Groups["DosageFormCode"].Value),
-                UsageCodeType = (Enums.UsageType)int.Parse(m.Groups["UsageCodeType"].Value),
+                DosageFormCode = (Enums.DosageFormType)ParseOptionalCode(m.Groups["DosageFormCode"].Value),
+                UsageCodeType = (Enums.UsageType)ParseOptionalCode(m.Groups["UsageCodeType"].Value),
                 UsageCode = m.Groups["UsageCode"].Value,
                 
             };
 
             return val;
+        }
+
+        /// <summary>省略可能なコードを解析する。空の場合は既定値を返す。</summary>
+        protected static int ParseOptionalCode(string value)
+        {
+            return string.IsNullOrEmpty(value) ? default(int) : int.Parse(value);
         }
     }
 }
