@@ -45,14 +45,18 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 throw new FormatException("フォーマット相違エラー。用法補足レコードの解析に失敗しました。");
             }
 
-            // RpNo always has digits, but AuthorCode may be empty, and then int.Parse throws
-            // FormatException.
+            // RpNo always has digits, but AuthorCode may be empty, and then the record's default
+            // author code is kept.
             var val = new JahisRecord.DosageSupplementary311
             {
                 RpNo = int.Parse(m.Groups["RpNo"].Value),
                 Supplementary = m.Groups["Supplementary"].Value,
-                AuthorCode = (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value),
             };
+
+            if (m.Groups["AuthorCode"].Length > 0)
+            {
+                val.AuthorCode = (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value);
+            }
 
             return val;
         }
