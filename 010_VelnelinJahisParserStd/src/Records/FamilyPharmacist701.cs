@@ -129,7 +129,7 @@ namespace Velnelin.Jahis.Parser.Std.Records
             }
 
             // The dates go through ParserHelper.ConvertToDateTime even when empty. An empty author
-            // makes int.Parse throw FormatException.
+            // yields the default RecordAuthor value.
             var record701 = new FamilyPharmacist701()
             {
                 FullName = match.Groups["FullName"].Value,
@@ -137,7 +137,7 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 ContactAddress = match.Groups["ContactAddress"].Value,
                 StartDate = ParserHelper.ConvertToDateTime(match.Groups["StartDate"].Value),
                 EndDate = ParserHelper.ConvertToDateTime(match.Groups["EndDate"].Value),
-                AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value),
+                AuthorCode = string.IsNullOrEmpty(match.Groups["AuthorCode"].Value) ? default(RecordAuthor) : (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value),
             };
 
             return record701;
