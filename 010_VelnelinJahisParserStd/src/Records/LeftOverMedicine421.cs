@@ -150,11 +150,12 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 throw new FormatException("フォーマット相違エラー。421:残薬確認レコードの解析に失敗しました。");
             }
 
-            // An empty author, as in "421,none,", makes int.Parse throw FormatException.
+            // An empty author, as in "421,none,", yields the default RecordAuthor value.
+            var authorCode = match.Groups["AuthorCode"].Value;
             var record421 = new LeftOverMedicine421()
             {
                 LeftOver = match.Groups["LeftOver"].Value,
-                AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
+                AuthorCode = string.IsNullOrEmpty(authorCode) ? default(RecordAuthor) : (RecordAuthor)int.Parse(authorCode)
             };
 
             return record421;
