@@ -37,17 +37,17 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 throw new FormatException("フォーマット相違エラー。薬品レコードの解析に失敗しました。");
             }
 
-            // AuthorCode allows zero or one digit. If it is empty, int.Parse throws, so a record
-            // ending in ",," fails even though IsMatch accepted it.
+            // AuthorCode allows zero or one digit. If it is empty, the default value 0 is used,
+            // as for an empty DOSAGE or MEDICODETYPE.
             var val = new JahisRecord.Medicine201
             {
                 RpNo = int.Parse(m.Groups["RP"].Value),
                 MedicineName = m.Groups["MEDICINENAME"].Value,
-                Dosage = decimal.Parse(m.Groups["DOSAGE"].Value),
+                Dosage = m.Groups["DOSAGE"].Value.Length == 0 ? 0m : decimal.Parse(m.Groups["DOSAGE"].Value),
                 DosageUnit = m.Groups["DOSAGEUNIT"].Value,
-                MedicineCodeType = (Enums.MedicineCodeType)int.Parse(m.Groups["MEDICODETYPE"].Value),
+                MedicineCodeType = (Enums.MedicineCodeType)(m.Groups["MEDICODETYPE"].Value.Length == 0 ? 0 : int.Parse(m.Groups["MEDICODETYPE"].Value)),
                 MedicineCode = m.Groups["MEDICODE"].Value,
-                AuthorCode = (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value)
+                AuthorCode = (Enums.RecordAuthor)(m.Groups["AuthorCode"].Value.Length == 0 ? 0 : int.Parse(m.Groups["AuthorCode"].Value))
             };
 
             return val;
