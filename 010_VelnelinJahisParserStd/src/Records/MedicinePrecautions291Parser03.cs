@@ -53,12 +53,12 @@ namespace Velnelin.Jahis.Parser.Std.Records
             }
 
             // For "291,2,text,1", the result is RpNo 2, Precaution "text" and AuthorCode cast from
-            // 1. An empty author digit throws in int.Parse.
+            // 1. An empty author digit yields the type's default value.
             var val = new JahisRecord.MedicinePrecautions291
             {
                 RpNo = int.Parse(m.Groups["RpNo"].Value),
                 Precaution = m.Groups["Note"].Value,
-                AuthorCode = (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value),
+                AuthorCode = string.IsNullOrEmpty(m.Groups["AuthorCode"].Value) ? default(Enums.RecordAuthor) : (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value),
             };
             return val;
         }
