@@ -31,8 +31,8 @@ namespace Velnelin.Jahis.Parser.Std.Records
         /// <returns>記録群を解析したデータ。</returns>
         public override JahisRecord.MedicineSupplementary281 Parse(string record)
         {
-            // The supplementary text may be empty, but both RpNo and AuthorCode must contain
-            // digits or int.Parse throws.
+            // The supplementary text may be empty and an empty AuthorCode is read as 0, but RpNo
+            // must contain digits or int.Parse throws.
             var r = new System.Text.RegularExpressions.Regex(this.RegexPattern);
             var m = r.Match(record);
             if (!m.Success)
@@ -46,7 +46,7 @@ namespace Velnelin.Jahis.Parser.Std.Records
             {
                 RpNo = int.Parse(m.Groups["RpNo"].Value),
                 Supplementary = m.Groups["Supplementary"].Value,
-                AuthorCode = (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value),
+                AuthorCode = (Enums.RecordAuthor)(string.IsNullOrEmpty(m.Groups["AuthorCode"].Value) ? 0 : int.Parse(m.Groups["AuthorCode"].Value)),
             };
             return val;
         }
