@@ -159,9 +159,10 @@ namespace Velnelin.Jahis.Parser.Std.Records
             var report = new JahisRecord.PatientSpecialReport002
             {
                 ReportTypeCode = (PatientSpecialReportType)int.Parse(match.Groups["ReportTypeCode"].Value),
-                Report = match.Groups["Report"].Value,
-                AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
+                Report = match.Groups["Report"].Value
             };
+            if (match.Groups["AuthorCode"].Value.Length > 0)
+                report.AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value);
 
             return report;
         }
