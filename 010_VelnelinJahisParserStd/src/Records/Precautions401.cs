@@ -159,12 +159,17 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 throw new FormatException("フォーマット相違エラー。401:処方服用注意レコードの解析に失敗しました。");
             }
 
-            // An empty author field, as in "401,text,", makes int.Parse throw FormatException.
+            // An empty author field, as in "401,text,", leaves AuthorCode at its default.
             var record401 = new Precautions401()
             {
                 Precaution = match.Groups["Notice"].Value,
-                AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
             };
+
+            var authorCode = match.Groups["AuthorCode"].Value;
+            if (authorCode.Length > 0)
+            {
+                record401.AuthorCode = (RecordAuthor)int.Parse(authorCode);
+            }
 
             return record401;
         }
