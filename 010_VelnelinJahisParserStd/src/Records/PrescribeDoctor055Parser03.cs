@@ -47,15 +47,17 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 throw new FormatException("フォーマット相違エラー。55:処方－医師レコードの解析に失敗しました。");
             }
 
-            // Every field may be empty under the pattern, but an empty AuthorCode makes int.Parse
-            // throw FormatException, so a line such as "55,name,dept," passes IsMatch yet fails
-            // here.
+            // Every field may be empty under the pattern; an empty AuthorCode leaves the
+            // record's default value in place.
             var val = new JahisRecord.PrescribeDoctor055
             {
                 FullName = m.Groups["FullName"].Value,
                 TreatmentDepartment = m.Groups["TreatmentDepartment"].Value,
-                AuthorCode = (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value),
             };
+            if (m.Groups["AuthorCode"].Value.Length > 0)
+            {
+                val.AuthorCode = (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value);
+            }
 
             return val;
         }
