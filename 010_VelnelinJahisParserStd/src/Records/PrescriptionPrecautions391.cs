@@ -86,13 +86,13 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 throw new FormatException("フォーマット相違エラー。391:処方服用注意レコードの解析に失敗しました。");
             }
 
-            // The author digit may be empty, as in "391,1,text,". int.Parse then throws
-            // FormatException instead of producing a default author.
+            // The author digit may be empty, as in "391,1,text,". The default author
+            // is then used.
             var record391 = new PrescriptionPrecautions391()
             {
                 RpNo = int.Parse(match.Groups["RpNo"].Value),
                 Precautions = match.Groups["Notice"].Value,
-                AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
+                AuthorCode = match.Groups["AuthorCode"].Value.Length == 0 ? default(RecordAuthor) : (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
             };
 
             return record391;
