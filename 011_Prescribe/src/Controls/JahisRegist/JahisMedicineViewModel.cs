@@ -75,10 +75,9 @@ namespace Prescribe.Controls.JahisRegist
         {
             Guid = guid;
             RowNo = rowNo;
-            // CanEditDetail reads FromDate, DispensingQuantity, IntervalDay and ConditioType
-            // through this reference, so those must already be set on rpViewModel when the row is
-            // built.
-            RpViewModel = DeepCopyHelper.DeepCopy(rpViewModel);
+            // The row shares its parent Rp, so CanEditDetail and EditState read the Rp's current
+            // FromDate, DispensingQuantity, IntervalDay, ConditioType and edit state.
+            RpViewModel = rpViewModel;
             SecuenceNo = sequenceNo;
             Medicine = medicine;
             Dosage = dosage;
