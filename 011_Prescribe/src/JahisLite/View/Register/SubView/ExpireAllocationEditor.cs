@@ -321,6 +321,7 @@ namespace Prescribe.JahisLite.View.Register.SubView
                 }
             }
 
+            this.quantityTextBox.DataBindings.Clear();
             this.quantityTextBox.DataBindings.Add("Text", this.Model, nameof(this.Model.QuantityForDisplay));
 
             //表示有効
