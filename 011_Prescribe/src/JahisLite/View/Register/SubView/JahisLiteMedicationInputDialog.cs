@@ -19,9 +19,9 @@ namespace Prescribe.JahisLite.View.Register.SubView
 
             yjCodeTextBox.Text = yjCode;
             medicationNameTextBox.Text = medicationName;
-            // Invariant culture always writes "." as the decimal point, so 1.5m shows as "1.5"
-            // whatever the machine's regional settings are.
-            dosageQuantityTextBox.Text = quantity.ToString( CultureInfo.InvariantCulture );
+            // Current culture writes the machine's decimal mark, the same culture that
+            // decimal.Parse uses when the value is read back.
+            dosageQuantityTextBox.Text = quantity.ToString( CultureInfo.CurrentCulture );
             quantityUnitComboBox.Text = quantityUnit;
         }
 
