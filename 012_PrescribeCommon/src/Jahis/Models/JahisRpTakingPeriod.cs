@@ -65,7 +65,7 @@ namespace PrescribeCommon.Jahis.Models
             }
             else
             {
-                return compareDateTime <= ExpirationDateTime;
+                return compareDateTime.Date <= ExpirationDateTime.Date;
             }
         }
         /// <summary>
