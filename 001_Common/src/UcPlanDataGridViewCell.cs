@@ -119,12 +119,13 @@ namespace Common
             set
             {
                 _toolTipTextEx = value;
-                // The saved memo is limited to 40 characters, which is also all the tooltip shows.
-                if (_toolTipTextEx.Length > 40)
+                // The saved memo is cut to 128 characters like Memo1; only the displayed tooltip
+                // is cut to 40 characters.
+                if (_toolTipTextEx.Length > 128)
                 {
-                    _toolTipTextEx = _toolTipTextEx.Substring(0, 40);
+                    _toolTipTextEx = _toolTipTextEx.Substring(0, 128);
                 }
-                ToolTipText = _toolTipTextEx;
+                ToolTipText = (_toolTipTextEx.Length > 40) ? _toolTipTextEx.Substring(0, 40) : _toolTipTextEx;
                 MemoTextChange();
             }
         }
