@@ -46,18 +46,19 @@ namespace Velnelin.Jahis.Parser.Std.Records
             }
 
 
-            // Five numeric groups are parsed, and any empty one throws FormatException. The enum
-            // casts accept values outside the named members without checking.
+            // An empty RpNo or DispensingQuantity makes int.Parse throw FormatException, while an
+            // empty DosageFormCode, UsageCodeType or AuthorCode gives the default enum value. The
+            // enum casts accept values outside the named members without checking.
             var val = new JahisRecord.Usage301
             {
                 RpNo = int.Parse(m.Groups["RpNo"].Value),
                 Name = m.Groups["UsageName"].Value,
                 DispensingQuantity = int.Parse(m.Groups["DispensingQuantity"].Value),
                 DispensingUnit = m.Groups["DispensingUnit"].Value,
-                DosageFormCode = (Enums.DosageFormType)int.Parse(m.Groups["DosageFormCode"].Value),
-                UsageCodeType = (Enums.UsageType)int.Parse(m.Groups["UsageCodeType"].Value),
+                DosageFormCode = (Enums.DosageFormType)ParseOptionalCode(m.Groups["DosageFormCode"].Value),
+                UsageCodeType = (Enums.UsageType)ParseOptionalCode(m.Groups["UsageCodeType"].Value),
                 UsageCode = m.Groups["UsageCode"].Value,
-                AuthorCode = (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value),
+                AuthorCode = (Enums.RecordAuthor)ParseOptionalCode(m.Groups["AuthorCode"].Value),
             };
 
             return val;
