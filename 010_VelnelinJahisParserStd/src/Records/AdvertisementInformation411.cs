@@ -118,14 +118,13 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 throw new FormatException("フォーマット相違エラー。411:医療機関等提供情報レコードの解析に失敗しました。");
             }
 
-            // Both numeric fields go through int.Parse. An empty type or author, as in
-            // "411,text,,1", throws FormatException. The type code is cast without a range check,
-            // so "99" becomes an enum value of 99.
+            // An empty type or author, as in "411,text,,1", yields the enum's default value. The
+            // type code is cast without a range check, so "99" becomes an enum value of 99.
             var record411 = new AdvertisementInformation411()
             {
-                AdvertisementTypeCode = (ProvidedInformationType)int.Parse(match.Groups["InformationTypeCode"].Value),
+                AdvertisementTypeCode = string.IsNullOrEmpty(match.Groups["InformationTypeCode"].Value) ? default(ProvidedInformationType) : (ProvidedInformationType)int.Parse(match.Groups["InformationTypeCode"].Value),
                 Information = match.Groups["Information"].Value,
-                AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
+                AuthorCode = string.IsNullOrEmpty(match.Groups["AuthorCode"].Value) ? default(RecordAuthor) : (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
             };
 
             return record411;
