@@ -65,6 +65,26 @@ namespace Tests
         }
 
         [Fact]
+        public void Parse_EmptyAuthorCode_ReadsAsInvalid()
+        {
+            var qr = Tc07.Replace("5,20240401,1", "5,20240401,")
+                .Replace("55,佐藤医師,内科,1", "55,佐藤医師,内科,")
+                .Replace("4,1149019F1560,1", "4,1149019F1560,")
+                .Replace("301,2,1日3回毎食後,7,日分,1,1,,1", "301,2,1日3回毎食後,7,日分,1,1,,")
+                .Replace("501,残薬なし,1", "501,残薬なし,\r\n411,お知らせ,,");
+
+            var model = new JahisParser().Parse(qr);
+
+            var dispense = Assert.Single(model.DispenseGroupList);
+            Assert.Equal(RecordAuthor.Invalid, dispense.DispenseDate005.AuthorCode);
+            Assert.Equal(RecordAuthor.Invalid, Assert.Single(dispense.Remarks501List).AuthorCode);
+            var doctor = Assert.Single(dispense.DoctorsPrescriptionGroupList);
+            Assert.Equal(RecordAuthor.Invalid, doctor.PrescribeDoctor055.AuthorCode);
+            Assert.Equal(RecordAuthor.Invalid, doctor.RpGroupList[1].MedicineGroupList[0].Medicine201.AuthorCode);
+            Assert.Equal(RecordAuthor.Invalid, doctor.RpGroupList[1].Usage301.AuthorCode);
+        }
+
+        [Fact]
         public void SplitQr_JoinedInPageOrder_ParsesAsOnePrescription()
         {
             var page1 = "JAHISTC07,1\r\n911,123,2,1\r\n" + string.Join("\r\n", Tc07.Split(new[] { "\r\n" }, StringSplitOptions.None).Skip(1).Take(6));
