@@ -18,4 +18,4 @@ mkdir -p run
 export FONTCONFIG_FILE="$PWD/fonts.conf"
 cd run
 # the program in Japanese (Mono takes its current culture, ja-JP, from LANG), as its users run it
-LANG=ja_JP.UTF-8 mono ../002_DosingChecker/bin/Debug/net48/DosingChecker.exe
+LANG=ja_JP.UTF-8 mono ../DosingChecker/bin/Debug/net48/DosingChecker.exe

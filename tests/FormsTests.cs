@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Every Form and UserControl of 001, 002 and 011 builds its layout (InitializeComponent), the
+    /// Every Form and UserControl of Common, DosingChecker and Prescribe builds its layout (InitializeComponent), the
     /// pictures and settings of its .resx read as the types its Designer code casts them to.
     /// </summary>
     public class FormsTests

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // Sign-in and the signed-in account: the login the Logon dialog sends, and the routes of
 // AuthenticationRepository.
 using System;

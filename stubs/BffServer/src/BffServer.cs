@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // This file holds the HTTP side: the listener, the route table and the JSON in and out.
 // A route is a method of this partial class marked [Route("METHOD", "path")]; the path is the one
 // the repository writes, with {name} for a value it puts into the path. Each area of routes has

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The routes of the daily plan screen (PlanRepository.PlanByDailyInitializeRev2Async and
 // PlanByDailySaveAsync): a facility's residents, taking points and the plans of one day.
 using System;

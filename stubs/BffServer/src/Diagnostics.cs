@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The routes of the diagnostics screen: DiagnosticsRepository (delayed echo, client log,
 // diagnostics message) and DosingResultListRepository.GetDiagnosticsReadQrhAsync (what was read
 // for a dosing).

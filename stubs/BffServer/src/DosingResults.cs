@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The routes of the dosing results screen (DosingResultListRepository): what the account may do
 // there, the taking points to choose from, and the plans of the chosen facilities and days with
 // their results, judged from the stored plan and what was read.

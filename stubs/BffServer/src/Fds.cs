@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // FDS linkage (FdsRestRepository): a facility's FDS link settings, and the matching, first sync and
 // sync of the residents and staff that the program read from the FDS service (stubs/FdsServer) and
 // sends here as FdsApiDataSet (the DataSet's JSON, AES-encrypted, gzipped, base64).

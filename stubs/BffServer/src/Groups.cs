@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The group masters (グループ) of a facility and the residents each holds (GroupMasterRepository), and
 // the plain resident and staff lists of the select dialogs (CommonMasterRepository).
 using System;

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // A resident's hospital stay (入院期間) of the plan screen (PlanRepository.HospitalizationSettings*),
 // kept only where the facility enables hospitalization. The answers carry nothing: a refusal is a
 // status code with the message the client shows.

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The routes of InformationRestRepository: the information messages and the service agreement.
 using System;
 using System.Linq;

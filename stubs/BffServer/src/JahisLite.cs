@@ -1,8 +1,8 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The routes of JahisLiteRepository: the JAHIS lite register and history screens (residents, saved
 // prescriptions, QR parse, save, remove, allocation), the residents who take a drug of the same kind,
 // and the drug data mart of the dictionary (search, details). The QR parse reads the text with the
-// project's own JAHIS parser (010).
+// project's own JAHIS parser (Velnelin.Jahis.Parser.Std).
 using System;
 using System.Collections.Generic;
 using System.IO;

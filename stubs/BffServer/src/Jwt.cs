@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The sign-in token: a plain stand-in of the server's JWT, with no real signing service. It is
 // header.payload.signature, each part base64url; the payload is JSON with the claims
 // Common.FkV1JwtDto reads plus iat/exp, and the signature is a fixed "stand-in" text.

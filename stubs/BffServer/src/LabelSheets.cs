@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The QR label sheets the resident and staff masters print (labelSheet/create): an A4 PDF (made by
 // iTextSharp.LGPLv2.Core) of the sheet's label grid, each label holding a person's QR (encoded by
 // ZXing.Net) and text, from the start position chosen, each person as many times as asked.

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // Lanrilor linkage (LanrilorRestRepository, but its facility settings routes): the JSON files sent
 // to the server (a facility's residents or staff, the tenant's institutions (zikikan), one JSON object
 // a line), and the matching of the residents and staff of a file with the facility's, which the

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The Lanrilor (care-record system) linkage settings of each facility (LanrilorRestRepository's
 // settings/facilities routes): the codes that name the facility on the Lanrilor side and which
 // linkage runs. A facility is linked once its settings are created.

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The routes of the management screen (ManagementRepository): which management pages the account
 // has, and a facility's mobile device parameters, mobile permissions, mobile modes and devices.
 // The permission ids hold no mobile entries, so the mobile pages are read with the management

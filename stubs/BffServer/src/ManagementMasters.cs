@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The tenant-wide masters of the management screen (ManagementRepository): job masters (職種),
 // roles with the permissions allocated to each, and the accounts. Their paths carry no facility id:
 // the signed-in account's tenant is their scope.

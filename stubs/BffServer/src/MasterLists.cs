@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The lists the master screens load when they open: a facility's residents with a resident's
 // thumbnail (ResidentMasterRestRepository.ResidentMastersLoadAsync, LoadWinThumbnailAsync), its staff
 // (StaffMasterRestRepository.StaffMastersLoadAsync) and its taking points

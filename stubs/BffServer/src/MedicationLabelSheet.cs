@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The plan screen's QR label sheet (TakeTimingMasterRestRepository.CreateMedicationQrLabelSheetAsync):
 // the A4 label sheet of LabelSheets.cs, each label drawn with its colour bar, QR, resident, taking
 // point and day.

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The medication QR codes the program prints on its labels (PlanManagerLogic.CreateQrPrintData:
 // "kind,pharmacy code,machine,patient code,plan date yyyyMMdd,dosing kind code"), read back by
 // SharedRepository.MedicationQrParseAsync and by the JAHIS lite register screen's resident search.

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The patient codes (利用者コード) by which each pharmacy's packing machine knows a resident
 // (PatientCodeSettingsRestRepository); the plan screen's QR labels carry them (printPatientCodes).
 using System;

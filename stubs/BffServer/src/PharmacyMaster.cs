@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The routes of the pharmacy master screen (PharmacyMasterRepository): the pharmacies of the
 // account's tenant, their settings, and their packaging machines.
 using System;

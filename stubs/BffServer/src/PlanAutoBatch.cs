@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The auto batch settings (自動一括登録) of one resident and taking point (PlanAutoBatchRepository):
 // a running setting keeps its plans registered the given number of days ahead, on the days its
 // interval condition names, within its period.

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The read routes of the plan screen (服薬予定) when it opens and shows a resident
 // (PlanRepository.PlanByResidentInitializeAsync and PlanByResidentReFleshAsync): a facility's
 // residents, their hospital stays and taking points, and one resident's plans per day and taking

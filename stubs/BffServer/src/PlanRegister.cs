@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The plan screen's (服薬予定) writing routes and the lists it opens (PlanRepository): a resident's
 // plans saved from the grid, plans registered from a medication QR or over a period (一括登録), the
 // log of those registrations, the facility's plans by resident and taking point, the 頓服 taking

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories),
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories),
 // which can't be had here. Start: mono BffServer.exe <port>; it loads seed.json from its own folder
 // and serves http://127.0.0.1:<port>/ until it is killed.
 using System;

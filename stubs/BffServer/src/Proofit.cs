@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The PROOFIT linkage (ProofitRestRepository): what the packing machines of a pharmacy with
 // proofitLink sent, held as received. The take-timing masters a machine sent are compared with the
 // facility's taking points and merged into them (名称変更, コード割当, 新規登録, 完了); the plans it

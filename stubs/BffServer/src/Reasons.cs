@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The reasons (理由) a facility gives plans and results that were not taken as planned: the reason
 // masters of the settings screen (ReasonMastersV2Repository: load, create, remove, order) and the
 // reason allocation of the dosing results screen (PlanRepository.ReasonAllocationInitializeAsync and

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The resident master (入居者設定) beyond its list: one resident's settings (initialize, load, create,
 // update, remove, photo), its custom QR, the CSV import, the QR label sheet and the bulk group
 // allocation (ResidentMasterRestRepository); the resident's patient codes on each packaging machine

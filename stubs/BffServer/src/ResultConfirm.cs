@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The confirm / approval routes of the dosing results screen (PlanRepository.SaveConfirmAsync ...):
 // a staff member confirms plans and results, approves confirmed ones, or takes a confirmation back.
 // Without a staff account the staff is the one whose confirm secret (暗証番号) is sent; with one, the

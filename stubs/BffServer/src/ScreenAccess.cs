@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // What the routes of the main window's screens check first: the facility in the path is one the
 // signed-in account may use, and the account holds the permission the route needs.
 using System;

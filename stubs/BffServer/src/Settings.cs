@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The routes of the settings screen (SettingsRepository): what the account may do there, and a
 // facility's notify settings with their mail addresses and test mail.
 using System;

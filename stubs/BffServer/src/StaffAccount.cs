@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // A staff member's account (StaffMasterRestRepository's settings initialize and load, the account
 // routes under masters/staffs/{staffId}/accounts, the role list) and the account policy
 // (SettingsRepository.AccountPolicyAsync). A staff member's account is the one linked to it

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The staff master (職員設定) beyond its list: create, update and remove a staff member, the CSV
 // import, the QR label sheet and the creation of a staff member's login account
 // (StaffMasterRestRepository). A staff member's job (職種) is one of the tenant's jobs (seed "jobs").

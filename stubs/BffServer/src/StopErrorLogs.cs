@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The stop / error logs of the dosing checks (PlanRepository.LoadDosingStopErrorLogsAsync): what a
 // device read when a check was stopped by an error and no result was stored.
 using System;

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The server's data, held in memory: loaded at start from seed.json, changed by the routes, lost
 // when the stand-in stops. Routes compute their answers from it.
 using System;

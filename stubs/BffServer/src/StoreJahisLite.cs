@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The data of the JAHIS lite routes: the drug list of the data mart (お薬辞典), loaded from seed.json,
 // and the JAHIS prescriptions the register screen saves (none at start).
 using System;

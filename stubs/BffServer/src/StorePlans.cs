@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The data of the plan screen (服薬予定) beside the plans themselves, loaded from seed.json with the
 // rest of the store: hospital stays, auto batch settings, patient codes and the log of block
 // registrations.

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The data of the screens the main window opens (daily plan, pharmacy master, settings,
 // diagnostics, management): loaded from seed.json with the rest of the store, changed by the routes.
 using System;

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The hours of a taking point, loaded from seed.json with the rest of the store: the taking point
 // master lists them, and the dosing results search judges a result's time by them.
 using System;

@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The summaries (SummaryRestRepository): counts of the stored plans and their results by day and
 // taking point, by day, by facility for a month and by staff for a month. A plan without a result is
 // "not taken", with or without a reason; a result is right or not as the results screen judges it.

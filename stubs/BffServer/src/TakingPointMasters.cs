@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The taking point master screen (服薬時間設定) and what hangs on it (PharmacyMasterRepository): save,
 // remove and create of a facility's taking points, the codes each packing machine prints for them,
 // their CSV, the facilities a pharmacy serves and the residents a pharmacy may see.

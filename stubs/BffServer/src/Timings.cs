@@ -1,4 +1,4 @@
-// Part of the stand-in of the BFF REST server (the server behind 013_WebServiceRest's repositories).
+// Part of the stand-in of the BFF REST server (the server behind WebService's repositories).
 // The 服用タイミング (the groups of the taking point screen's グループ設定, TimingRepository): a
 // facility's timings, each a time of the day from one hour to another, and the time-set taking
 // points allocated to each.

@@ -1,4 +1,4 @@
-// Stand-in for the FDS SOAP service (the ChojuData web service of 002's FdsServer/ChojuDataSoap),
+// Stand-in for the FDS SOAP service (the ChojuData web service of DosingChecker's FdsServer/ChojuDataSoap),
 // which can't be had here. Start: mono FdsServer.exe [port] (else $FDS_PORT, else 5100); it serves
 // http://127.0.0.1:<port>/ (any path) until it is killed, answering the three operations the FDS
 // sync forms call from the offices, residents (riyosha), staff and jobs (shokushu) of seed.json.
