@@ -140,18 +140,13 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 throw new FormatException("フォーマット相違エラー。501:備考レコードの解析に失敗しました。");
             }
 
-            // An empty author digit leaves AuthorCode unset. Any single digit is
+            // An empty author digit leaves AuthorCode at its default. Any single digit is
             // cast to RecordAuthor without a range check.
-            var record501 = match.Groups["AuthorCode"].Value.Length == 0
-                ? new Remarks501()
-                {
-                    Remark = match.Groups["Notice"].Value,
-                }
-                : new Remarks501()
-                {
-                    Remark = match.Groups["Notice"].Value,
-                    AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
-                };
+            var record501 = new Remarks501()
+            {
+                Remark = match.Groups["Notice"].Value,
+                AuthorCode = match.Groups["AuthorCode"].Value.Length == 0 ? default(RecordAuthor) : (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
+            };
 
             return record501;
         }
