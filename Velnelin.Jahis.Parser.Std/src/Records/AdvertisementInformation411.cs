@@ -122,9 +122,9 @@ namespace Velnelin.Jahis.Parser.Std.Records
             // type code is cast without a range check, so "99" becomes an enum value of 99.
             var record411 = new AdvertisementInformation411()
             {
-                AdvertisementTypeCode = string.IsNullOrEmpty(match.Groups["InformationTypeCode"].Value) ? default(ProvidedInformationType) : (ProvidedInformationType)int.Parse(match.Groups["InformationTypeCode"].Value),
+                AdvertisementTypeCode = (ProvidedInformationType)ParserHelper.ParseOptionalCode(match.Groups["InformationTypeCode"].Value),
                 Information = match.Groups["Information"].Value,
-                AuthorCode = string.IsNullOrEmpty(match.Groups["AuthorCode"].Value) ? default(RecordAuthor) : (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value)
             };
 
             return record411;

@@ -56,19 +56,13 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 Name = m.Groups["UsageName"].Value,
                 DispensingQuantity = int.Parse(m.Groups["DispensingQuantity"].Value),
                 DispensingUnit = m.Groups["DispensingUnit"].Value,
-                DosageFormCode = (Enums.DosageFormType)ParseOptionalCode(m.Groups["DosageFormCode"].Value),
-                UsageCodeType = (Enums.UsageType)ParseOptionalCode(m.Groups["UsageCodeType"].Value),
+                DosageFormCode = (Enums.DosageFormType)ParserHelper.ParseOptionalCode(m.Groups["DosageFormCode"].Value),
+                UsageCodeType = (Enums.UsageType)ParserHelper.ParseOptionalCode(m.Groups["UsageCodeType"].Value),
                 UsageCode = m.Groups["UsageCode"].Value,
                 
             };
 
             return val;
-        }
-
-        /// <summary>省略可能なコードを解析する。空の場合は既定値を返す。</summary>
-        protected static int ParseOptionalCode(string value)
-        {
-            return string.IsNullOrEmpty(value) ? default(int) : int.Parse(value);
         }
     }
 }

@@ -55,10 +55,10 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 Name = m.Groups["UsageName"].Value,
                 DispensingQuantity = int.Parse(m.Groups["DispensingQuantity"].Value),
                 DispensingUnit = m.Groups["DispensingUnit"].Value,
-                DosageFormCode = (Enums.DosageFormType)ParseOptionalCode(m.Groups["DosageFormCode"].Value),
-                UsageCodeType = (Enums.UsageType)ParseOptionalCode(m.Groups["UsageCodeType"].Value),
+                DosageFormCode = (Enums.DosageFormType)ParserHelper.ParseOptionalCode(m.Groups["DosageFormCode"].Value),
+                UsageCodeType = (Enums.UsageType)ParserHelper.ParseOptionalCode(m.Groups["UsageCodeType"].Value),
                 UsageCode = m.Groups["UsageCode"].Value,
-                AuthorCode = (Enums.RecordAuthor)ParseOptionalCode(m.Groups["AuthorCode"].Value),
+                AuthorCode = (Enums.RecordAuthor)ParserHelper.ParseOptionalCode(m.Groups["AuthorCode"].Value),
             };
 
             return val;

@@ -51,12 +51,8 @@ namespace Velnelin.Jahis.Parser.Std.Records
             {
                 RpNo = int.Parse(m.Groups["RpNo"].Value),
                 Supplementary = m.Groups["Supplementary"].Value,
+                AuthorCode = (Enums.RecordAuthor)ParserHelper.ParseOptionalCode(m.Groups["AuthorCode"].Value),
             };
-
-            if (m.Groups["AuthorCode"].Length > 0)
-            {
-                val.AuthorCode = (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value);
-            }
 
             return val;
         }

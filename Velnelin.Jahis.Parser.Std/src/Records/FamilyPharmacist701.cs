@@ -137,7 +137,7 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 ContactAddress = match.Groups["ContactAddress"].Value,
                 StartDate = ParserHelper.ConvertToDateTime(match.Groups["StartDate"].Value),
                 EndDate = ParserHelper.ConvertToDateTime(match.Groups["EndDate"].Value),
-                AuthorCode = string.IsNullOrEmpty(match.Groups["AuthorCode"].Value) ? default(RecordAuthor) : (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value),
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value),
             };
 
             return record701;

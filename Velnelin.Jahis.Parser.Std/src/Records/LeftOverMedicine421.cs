@@ -151,11 +151,10 @@ namespace Velnelin.Jahis.Parser.Std.Records
             }
 
             // An empty author, as in "421,none,", yields the default RecordAuthor value.
-            var authorCode = match.Groups["AuthorCode"].Value;
             var record421 = new LeftOverMedicine421()
             {
                 LeftOver = match.Groups["LeftOver"].Value,
-                AuthorCode = string.IsNullOrEmpty(authorCode) ? default(RecordAuthor) : (RecordAuthor)int.Parse(authorCode)
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value)
             };
 
             return record421;

@@ -45,9 +45,9 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 MedicineName = m.Groups["MEDICINENAME"].Value,
                 Dosage = m.Groups["DOSAGE"].Value.Length == 0 ? 0m : decimal.Parse(m.Groups["DOSAGE"].Value),
                 DosageUnit = m.Groups["DOSAGEUNIT"].Value,
-                MedicineCodeType = (Enums.MedicineCodeType)(m.Groups["MEDICODETYPE"].Value.Length == 0 ? 0 : int.Parse(m.Groups["MEDICODETYPE"].Value)),
+                MedicineCodeType = (Enums.MedicineCodeType)ParserHelper.ParseOptionalCode(m.Groups["MEDICODETYPE"].Value),
                 MedicineCode = m.Groups["MEDICODE"].Value,
-                AuthorCode = (Enums.RecordAuthor)(m.Groups["AuthorCode"].Value.Length == 0 ? 0 : int.Parse(m.Groups["AuthorCode"].Value))
+                AuthorCode = (Enums.RecordAuthor)ParserHelper.ParseOptionalCode(m.Groups["AuthorCode"].Value)
             };
 
             return val;

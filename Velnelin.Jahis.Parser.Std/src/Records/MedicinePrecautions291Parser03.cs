@@ -58,7 +58,7 @@ namespace Velnelin.Jahis.Parser.Std.Records
             {
                 RpNo = int.Parse(m.Groups["RpNo"].Value),
                 Precaution = m.Groups["Note"].Value,
-                AuthorCode = string.IsNullOrEmpty(m.Groups["AuthorCode"].Value) ? default(Enums.RecordAuthor) : (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value),
+                AuthorCode = (Enums.RecordAuthor)ParserHelper.ParseOptionalCode(m.Groups["AuthorCode"].Value),
             };
             return val;
         }

@@ -46,7 +46,7 @@ namespace Velnelin.Jahis.Parser.Std.Records
             {
                 RpNo = int.Parse(m.Groups["RpNo"].Value),
                 Supplementary = m.Groups["Supplementary"].Value,
-                AuthorCode = (Enums.RecordAuthor)(string.IsNullOrEmpty(m.Groups["AuthorCode"].Value) ? 0 : int.Parse(m.Groups["AuthorCode"].Value)),
+                AuthorCode = (Enums.RecordAuthor)ParserHelper.ParseOptionalCode(m.Groups["AuthorCode"].Value),
             };
             return val;
         }

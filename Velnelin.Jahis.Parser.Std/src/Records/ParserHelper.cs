@@ -29,6 +29,12 @@ namespace Velnelin.Jahis.Parser.Std.Records
             }
         }
 
+        /// <summary>省略可能なコードを解析する。空の場合は既定値を返す。</summary>
+        public static int ParseOptionalCode(string value)
+        {
+            return string.IsNullOrEmpty(value) ? default(int) : int.Parse(value);
+        }
+
         public static string[] SplitLine(string text)
         {
             if (string.IsNullOrEmpty(text)) return new string[0];

@@ -159,10 +159,9 @@ namespace Velnelin.Jahis.Parser.Std.Records
             var report = new JahisRecord.PatientSpecialReport002
             {
                 ReportTypeCode = (PatientSpecialReportType)int.Parse(match.Groups["ReportTypeCode"].Value),
-                Report = match.Groups["Report"].Value
+                Report = match.Groups["Report"].Value,
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value)
             };
-            if (match.Groups["AuthorCode"].Value.Length > 0)
-                report.AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value);
 
             return report;
         }

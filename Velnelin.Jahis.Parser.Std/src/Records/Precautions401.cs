@@ -163,13 +163,8 @@ namespace Velnelin.Jahis.Parser.Std.Records
             var record401 = new Precautions401()
             {
                 Precaution = match.Groups["Notice"].Value,
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value)
             };
-
-            var authorCode = match.Groups["AuthorCode"].Value;
-            if (authorCode.Length > 0)
-            {
-                record401.AuthorCode = (RecordAuthor)int.Parse(authorCode);
-            }
 
             return record401;
         }

@@ -53,11 +53,8 @@ namespace Velnelin.Jahis.Parser.Std.Records
             {
                 FullName = m.Groups["FullName"].Value,
                 TreatmentDepartment = m.Groups["TreatmentDepartment"].Value,
+                AuthorCode = (Enums.RecordAuthor)ParserHelper.ParseOptionalCode(m.Groups["AuthorCode"].Value),
             };
-            if (m.Groups["AuthorCode"].Value.Length > 0)
-            {
-                val.AuthorCode = (Enums.RecordAuthor)int.Parse(m.Groups["AuthorCode"].Value);
-            }
 
             return val;
         }

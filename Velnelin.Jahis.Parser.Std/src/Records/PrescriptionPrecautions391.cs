@@ -92,7 +92,7 @@ namespace Velnelin.Jahis.Parser.Std.Records
             {
                 RpNo = int.Parse(match.Groups["RpNo"].Value),
                 Precautions = match.Groups["Notice"].Value,
-                AuthorCode = match.Groups["AuthorCode"].Value.Length == 0 ? default(RecordAuthor) : (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value)
             };
 
             return record391;

@@ -48,13 +48,8 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 Name = match.Groups["MedicineName"].Value,  // 一般医薬品商品名
                 StartDate = ParserHelper.ConvertToDateTime(match.Groups["StartDate"].Value), // 服用開始日、日付不明の場合は空欄
                 EndDate = ParserHelper.ConvertToDateTime(match.Groups["EndDate"].Value), // 服用終了日、日付不明の場合は空欄
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value), // 入力者コード(ある場合のみ）
             };
-
-            var authorCode = match.Groups["AuthorCode"].Value;
-            if (authorCode.Length > 0)
-            {
-                unit.AuthorCode = (RecordAuthor)int.Parse(authorCode); // 入力者コード(ある場合のみ）
-            }
 
             return unit;
         }

@@ -116,12 +116,8 @@ namespace Velnelin.Jahis.Parser.Std.Records
             {
                 Memo = match.Groups["Memo"].Value,// 手帳記入メモ
                 InputDate = ParserHelper.ConvertToDateTime(match.Groups["InputDate"].Value), // 入力日、日付不明の場合は空欄
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value), // 入力者コード（ある場合のみ）
             };
-            var authorCode = match.Groups["AuthorCode"].Value;
-            if (authorCode.Length > 0)
-            {
-                unit.AuthorCode = (RecordAuthor)int.Parse(authorCode); // 入力者コード（ある場合のみ）
-            }
 
             return unit;
         }

@@ -141,11 +141,8 @@ namespace Velnelin.Jahis.Parser.Std.Records
             var unit = new JahisRecord.DispenseDate005()
             {
                 DispenseDate = ParserHelper.ConvertToDateTime(match.Groups["PrepareDateTime"].Value),  // 調剤年月日
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value), // 入力者コード(ある場合のみ）
             };
-            if (match.Groups["AuthorCode"].Value.Length > 0)
-            {
-                unit.AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value); // 入力者コード(ある場合のみ）
-            }
 
             return unit;
         }

@@ -195,12 +195,8 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 FacilityZipCode = match.Groups["FacilityZipCode"].Value, // 調剤-医療機関郵便番号
                 FacilityAddress = match.Groups["FacilityAddress"].Value, // 調剤-医療機関住所
                 FacilityTelephone = match.Groups["FacilityTelephone"].Value, // 調剤-医療機関電話番号
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value), // 入力者コード(コメントの有無により処理分け)
             };
-
-            if (match.Groups["AuthorCode"].Value.Length > 0)
-            {
-                unit.AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value); // 入力者コード(コメントの有無により処理分け)
-            }
 
             return unit;
         }

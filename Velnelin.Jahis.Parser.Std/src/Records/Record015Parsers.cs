@@ -177,12 +177,8 @@ namespace Velnelin.Jahis.Parser.Std.Records
             {
                 FullName = match.Groups["FullName"].Value, // 担当者氏名
                 ContactAddress = match.Groups["ContactAddress"].Value, // 担当者連絡先
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value), // 入力者コード(コメントの有無により処理分け)
             };
-
-            if (match.Groups["AuthorCode"].Value.Length > 0)
-            {
-                unit.AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value); // 入力者コード(コメントの有無により処理分け)
-            }
 
             return unit;
         }

@@ -151,12 +151,8 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 PrefectureCode = match.Groups["PrefectureCode"].Value, // 医療機関所在都道府県コード
                 PointCode = (MedicalPointCodeType)int.Parse(match.Groups["PointCode"].Value), // 医療機関種別（医科、歯科、薬局）
                 FacilityCode = match.Groups["FacilityCode"].Value, // 処方ー医療機関コード
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value), // 入力者コード(コメントの有無により処理分け)
             };
-
-            if (match.Groups["AuthorCode"].Length > 0)
-            {
-                unit.AuthorCode = (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value); // 入力者コード(コメントの有無により処理分け)
-            }
 
             return unit;
         }

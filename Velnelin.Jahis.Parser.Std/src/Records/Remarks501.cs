@@ -145,7 +145,7 @@ namespace Velnelin.Jahis.Parser.Std.Records
             var record501 = new Remarks501()
             {
                 Remark = match.Groups["Notice"].Value,
-                AuthorCode = match.Groups["AuthorCode"].Value.Length == 0 ? default(RecordAuthor) : (RecordAuthor)int.Parse(match.Groups["AuthorCode"].Value)
+                AuthorCode = (RecordAuthor)ParserHelper.ParseOptionalCode(match.Groups["AuthorCode"].Value)
             };
 
             return record501;
