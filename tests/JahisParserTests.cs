@@ -65,7 +65,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Parse_EmptyAuthorCode_ReadsAsInvalid()
+        public void Parse_EmptyOptionalFields_ReadAsDefaults()
         {
             var qr = Tc07.Replace("5,20240401,1", "5,20240401,")
                 .Replace("55,佐藤医師,内科,1", "55,佐藤医師,内科,")
@@ -82,6 +82,11 @@ namespace Tests
             Assert.Equal(RecordAuthor.Invalid, doctor.PrescribeDoctor055.AuthorCode);
             Assert.Equal(RecordAuthor.Invalid, doctor.RpGroupList[1].MedicineGroupList[0].Medicine201.AuthorCode);
             Assert.Equal(RecordAuthor.Invalid, doctor.RpGroupList[1].Usage301.AuthorCode);
+
+            // A version 2 medicine with no dosage and no code type reads 0 for both.
+            var tc02 = new JahisParser().Parse(Tc02.Replace("ロキソプロフェン錠60mg,3,錠,4,", "ロキソプロフェン錠60mg,,錠,,"));
+            var medicine = tc02.DispenseGroupList[0].DoctorsPrescriptionGroupList[0].RpGroupList[1].MedicineGroupList[0].Medicine201;
+            Assert.Equal((0m, (MedicineCodeType)0), (medicine.Dosage, medicine.MedicineCodeType));
         }
 
         [Fact]

@@ -47,16 +47,16 @@ namespace Velnelin.Jahis.Parser.Std.Records
                 throw new FormatException("フォーマット相違エラー。201:薬品レコードの解析に失敗しました。");
             }
 
-            // RP and MEDICODETYPE allow zero digits and DOSAGE allows any non-comma text, so an
-            // empty or non-numeric value that passed IsMatch throws FormatException at the Parse
-            // call. A dosage of "1.5" becomes 1.5m.
+            // RP and MEDICODETYPE allow zero digits and DOSAGE allows any non-comma text. An empty
+            // DOSAGE or MEDICODETYPE gives the default value 0, while an empty RP or a non-numeric
+            // DOSAGE throws FormatException at the Parse call. A dosage of "1.5" becomes 1.5m.
             var val = new JahisRecord.Medicine201
             {
                 RpNo = int.Parse(m.Groups["RP"].Value),
                 MedicineName = m.Groups["MEDICINENAME"].Value,
-                Dosage = decimal.Parse(m.Groups["DOSAGE"].Value),
+                Dosage = m.Groups["DOSAGE"].Value.Length == 0 ? 0m : decimal.Parse(m.Groups["DOSAGE"].Value),
                 DosageUnit = m.Groups["DOSAGEUNIT"].Value,
-                MedicineCodeType = (Enums.MedicineCodeType)int.Parse(m.Groups["MEDICODETYPE"].Value),
+                MedicineCodeType = (Enums.MedicineCodeType)ParserHelper.ParseOptionalCode(m.Groups["MEDICODETYPE"].Value),
                 MedicineCode = m.Groups["MEDICODE"].Value,
             };
 
