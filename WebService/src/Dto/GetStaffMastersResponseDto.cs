@@ -10,7 +10,7 @@ namespace WebService.Rest.Dto
         #region プロパティ
 
         /// <summary>従業員マスター</summary>
-        [JsonProperty("residents")]
+        [JsonProperty("staffs")]
         public StaffItem[] Staffs { get; set; }
 
         #endregion

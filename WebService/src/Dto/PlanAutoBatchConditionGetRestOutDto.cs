@@ -22,7 +22,7 @@ namespace WebService.Rest.Dto
         /// <summary>
         /// 対象の服用時点ID（テーブル追加時）
         /// </summary>
-        [JsonProperty("take_timing_id")]
+        [JsonProperty("takeTimingId")]
         public System.Guid? TakeTimingGuid { get; set; }
 
         /// <summary>
