@@ -238,6 +238,10 @@ namespace DosingChecker.Contents
                     // Reloads with the last date range used, so the view keeps its period.
                     await ReFleshPlanGridAsync(resident, _lastSelectDataFrom, _lastSelectDataTo, true);
                 }
+                catch (Exception exception)
+                {
+                    this.LogError(exception, System.Reflection.MethodBase.GetCurrentMethod(), "自動一括登録設定後の再表示時に異常が発生しました。");
+                }
                 finally
                 {
                     this.InvisibleToProcessing();

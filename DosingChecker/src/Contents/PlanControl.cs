@@ -329,6 +329,10 @@ namespace DosingChecker.Contents
                 SetGroupFilter(groupFilterRowNo, groupName);
                 await ReFlashDisplayAsync();
             }
+            catch (Exception ex)
+            {
+                LogError(ex, MethodBase.GetCurrentMethod(), ErrorMessageResource.GroupChangeError);
+            }
             finally
             {
                 InvisibleToProcessing();
