@@ -240,7 +240,7 @@ namespace DosingChecker.Contents
                 }
                 catch (Exception exception)
                 {
-                    this.LogError(exception, System.Reflection.MethodBase.GetCurrentMethod(), "自動一括登録設定後の再表示時に異常が発生しました。");
+                    this.LogError(exception, System.Reflection.MethodBase.GetCurrentMethod(), ErrorMessageResource.ReFleshFailed);
                 }
                 finally
                 {
